@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SwivelCode : MonoBehaviour
+{
+	public bool forwards = false;
+	public float speed = (float)2;
+	public float end = (float)0;
+	public float start = (float)0;
+	public virtual void Start()
+	{
+	}
+	
+	/// <summary>
+	/// Moves x back and forth between start and end at speed units per second. A step may overshoot
+	/// a bound by one frame's movement before turning.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (forwards)
+		{
+			float newX = transform.position.x + speed * Time.deltaTime;
+			Vector3 pos = transform.position;
+			pos.x = newX;
+			transform.position = pos;
+		}
+		else
+		{
+			float newX = transform.position.x - speed * Time.deltaTime;
+			Vector3 pos = transform.position;
+			pos.x = newX;
+			transform.position = pos;
+		}
+		if (!(transform.position.x <= end))
+			forwards = false;
+		if (!(transform.position.x >= start))
+			forwards = true;
+	}
+}
