@@ -97,6 +97,8 @@ public class AIBossFrank : MonoBehaviour
 	public bool bouncer1 = false;
 	[System.NonSerialized]
 	public static bool interupt;
+	// Set by RandomGenerationCode at the start of a floor; nothing reads it.
+	public static bool enablePar;
 
 	public int[] timeBouncingPerLevel;
 	public float[] moveSpeedPerLevel;

@@ -115,6 +115,10 @@ public enum FrankState
     EXPLODING
 };
 
+/// <summary>
+/// The three states cycle in order: sitting, then jumping, then landing, then sitting again. Update
+/// drives each change.
+/// </summary>
 [System.Serializable]
 public enum FrogState
 {

@@ -161,11 +161,11 @@ public class AILoungeLizard : MonoBehaviour
 		// HP, experience and speed scale from per-level percentage tables indexed by
 		// Player.dunglvl, so each table must have an entry for every dungeon level or Awake
 		// throws.
-		enemyHP = balancing.baseLevelHP * (balancing.hpPercents[Player.dunglvl] / 100f);
-		expReward = balancing.baseLevelXP * (balancing.xpPercents[Player.dunglvl] / 100f);
-		enemySpeed *= balancing.speedPercents[Player.dunglvl] / 100f;
+		enemyHP = balancing.baseLevelHP * (balancing.hpPercents[(int)Player.dunglvl] / 100f);
+		expReward = balancing.baseLevelXP * (balancing.xpPercents[(int)Player.dunglvl] / 100f);
+		enemySpeed *= balancing.speedPercents[(int)Player.dunglvl] / 100f;
 		particleSlow.Stop(true);
-		damage = damageIP[Player.dunglvl];
+		damage = damageIP[(int)Player.dunglvl];
 		// ES keeps the unslowed speed so each slow divides from the base value instead of
 		// compounding on an already reduced speed.
 		ES = enemySpeed;

@@ -20,6 +20,9 @@ public class LoadingScript : MonoBehaviour {
 	static public int killd;
 	static public int cnc;
 	static public int keyk;
+	// Reset by RandomGenerationCode at the start of a floor; nothing else reads them.
+	static public int keysfound;
+	static public int blueLock;
 	static public int rooms;
 	static public int posMush;
 	static public int negMush;

@@ -1,23 +1,6 @@
 using UnityEngine;
 using System;
 
-/// <summary>
-/// The three states cycle in order: sitting, then jumping, then landing, then sitting again. Update
-/// drives each change.
-/// </summary>
-public enum FrogState
-{
-	sitting,
-	jumping,
-	landing
-}
-
-public enum WraithMaterial
-{
-	NORMAL,
-	HIT
-}
-
 [Serializable]
 public class AINewWraith : MonoBehaviour
 {

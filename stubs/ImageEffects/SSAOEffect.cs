@@ -1,0 +1,7 @@
+// Stand-in for the engine's standard-asset image effect SSAOEffect: a plain camera component that keeps
+// what the scripts set. It draws nothing.
+using UnityEngine;
+
+public class SSAOEffect : MonoBehaviour
+{
+}
