@@ -196,6 +196,8 @@ public virtual void ActuallyLoadLevel() {
 /// under the old name unread.
 /// </summary>
 public virtual void SaveEverything() {
+    // A saved run can be continued from the title screen.
+    PlayerPrefs.SetInt("Start", 1);
     PlayerPrefs.SetFloat("hpp", Player.hpp);
     PlayerPrefs.SetFloat("MaxHP", Player.maxHP);
     // The "curHP" key is written from Player.maxHP, not from a current-health field, so whatever

@@ -779,10 +779,10 @@ public class TitleScreenGUI : MonoBehaviour
  					// reload them.
  					UICharacter.activeOTU = PlayerPrefs.GetFloat("activeOTU") ;
                     UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU1");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU2");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU3");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU4");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU5");
+                    UICharacter.OTU2 = PlayerPrefs.GetFloat("OTU2");
+                    UICharacter.OTU3 = PlayerPrefs.GetFloat("OTU3");
+                    UICharacter.OTU4 = PlayerPrefs.GetFloat("OTU4");
+                    UICharacter.OTU5 = PlayerPrefs.GetFloat("OTU5");
                     PowerUpCraftingTwo.tier1 = 0;
                     PowerUpCraftingTwo.tier2 = 0;
                     PowerUpCraftingTwo.tier3 = 0;
@@ -1567,10 +1567,10 @@ public class TitleScreenGUI : MonoBehaviour
 					
  					UICharacter.activeOTU = PlayerPrefs.GetFloat("activeOTU") ;
                     UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU1");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU2");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU3");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU4");
-                    UICharacter.OTU1 = PlayerPrefs.GetFloat("OTU5");
+                    UICharacter.OTU2 = PlayerPrefs.GetFloat("OTU2");
+                    UICharacter.OTU3 = PlayerPrefs.GetFloat("OTU3");
+                    UICharacter.OTU4 = PlayerPrefs.GetFloat("OTU4");
+                    UICharacter.OTU5 = PlayerPrefs.GetFloat("OTU5");
                     PowerUpCraftingTwo.tier1 = 0;
                     PowerUpCraftingTwo.tier2 = 0;
                     PowerUpCraftingTwo.tier3 = 0;

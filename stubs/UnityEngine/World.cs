@@ -444,6 +444,9 @@ namespace UnityEngine
 			levelOperation = op;
 		}
 
+		/// <summary>Loads a level at once, as the engine loads the first level when the program starts.</summary>
+		public static void LoadLevel(string name) { LoadLevelNow(name); }
+
 		private static void LoadLevelNow(string name)
 		{
 			foreach (GameObject g in objects.ToArray())
