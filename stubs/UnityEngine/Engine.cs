@@ -16,7 +16,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime = 0.02f;
 		public static int frameCount;
 		internal static float realtime;
-		internal static bool inFixed;
 		private static float frameDelta;
 
 		internal static void Reset()
@@ -25,7 +24,6 @@ namespace UnityEngine
 			timeScale = 1;
 			fixedDeltaTime = 0.02f;
 			frameCount = 0;
-			inFixed = false;
 		}
 
 		internal static void BeginFrame(float seconds)

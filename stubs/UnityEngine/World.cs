@@ -347,16 +347,18 @@ namespace UnityEngine
 					Call(b, "Start", null);
 				}
 
-			fixedTime += Time.deltaTime;
-			while (fixedTime >= Time.fixedDeltaTime && Time.deltaTime > 0) {
+			// Fixed steps catch up with the frame's (scaled) time; in them deltaTime is the fixed step.
+			float frameDelta = Time.deltaTime;
+			fixedTime += frameDelta;
+			while (fixedTime >= Time.fixedDeltaTime && frameDelta > 0) {
 				fixedTime -= Time.fixedDeltaTime;
-				Time.inFixed = true;
+				Time.deltaTime = Time.fixedDeltaTime;
 				foreach (MonoBehaviour b in Live(scene))
 					if (b.started)
 						Call(b, "FixedUpdate", null);
 				Physics.Simulate(scene, Time.fixedDeltaTime);
-				Time.inFixed = false;
 			}
+			Time.deltaTime = frameDelta;
 
 			foreach (MonoBehaviour b in Live(scene))
 				if (b.started)
