@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -377,9 +378,8 @@ namespace UnityEngine
 			AudioSource.Advance(scene);
 
 			GUI.BeginFrame();
-			List<MonoBehaviour> gui = Live(objects.ToArray());
-			gui.Sort((a, c) => GUI.DepthOf(c).CompareTo(GUI.DepthOf(a)));
-			foreach (MonoBehaviour b in gui)
+			// Deeper first, so that the lowest depth is drawn on top; equal depths keep their order.
+			foreach (MonoBehaviour b in Live(objects.ToArray()).OrderByDescending(GUI.DepthOf))
 				if (b.started && Has(b, "OnGUI")) {
 					GUI.BeginScript(b);
 					Call(b, "OnGUI", null);
