@@ -489,13 +489,11 @@ public class RandomGenerationCode : MonoBehaviour {
 						Instantiate(currentP,new Vector3((int)x,0,(int)y),transform.rotation);
 						Instantiate(darkRoom,new Vector3((int)x,0.2f,(int)y),transform.rotation);
 					}else{
-						if(checkR){
-							// When the column rule and f2b both hold, indices stop below
-							// startRan-1 (startRan 17 gives 0-15). The checkR-without-f2b case
-							// draws no new index here.
-							if(f2b)
-								pNum = UnityEngine.Random.Range(0,startRan-1);
-						}else if(f2b)
+						// When the column rule and f2b both hold, indices stop below
+						// startRan-1 (startRan 17 gives 0-15).
+						if(checkR && f2b)
+							pNum = UnityEngine.Random.Range(0,startRan-1);
+						else if(f2b)
 							pNum = UnityEngine.Random.Range(0,filler2.Length);
 						else
 							pNum = UnityEngine.Random.Range(0,filler.Length);
