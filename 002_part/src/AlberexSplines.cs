@@ -48,7 +48,7 @@ public class AlberexSplines : MonoBehaviour
 		// The distance includes y, which movement never changes. A node more than 2 units above or
 		// below the path is therefore never reached.
 		if (Vector3.Distance(transform.position, nodes[(int)current].position) < 2)
-			current += 1;
+			current = (current + 1) % nodes.Length;
 		// Measured after any advance, so dist refers to the new target.
 		dist = Vector3.Distance(transform.position, nodes[(int)current].position);
 	}
