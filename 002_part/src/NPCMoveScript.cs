@@ -77,14 +77,15 @@ public class NPCMoveScript : MonoBehaviour
 				speed = 0.02f;
 			}
 
-			Quaternion quaternion = Quaternion.LookRotation(waypoint[(int)current].position - transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * rotationSpeed);
 			// max must not exceed the last index of both waypoint and waitTime, since current
 			// indexes both.
 			if (current > max)
 			{
 				current = 0;
 			}
+
+			Quaternion quaternion = Quaternion.LookRotation(waypoint[(int)current].position - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * rotationSpeed);
 
 			if (wait)
 			{
