@@ -82,6 +82,7 @@ public class DialogueTests : GameTest
 		World.Frames(2);
 		Assert.False(ScaleScript.textON);
 		Assert.DoesNotContain(GUI.Drawn, d => d.text == "Hello there.\nNice day.");
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 	}
 
 	[Fact]
