@@ -175,17 +175,18 @@ public class MultiPlayerDungeonGen : MonoBehaviour
             // The cast truncates toward zero.
             int lengthx = (int)UnityEngine.Random.Range(1, length);
             int lengthy = (int)UnityEngine.Random.Range(1, width);
-            // Treasure and vendor indices are drawn from 1 up to length-1 or width-1 after
-            // truncation. This keeps them off column 0 and off the last column, which the edge and
-            // corner branches own. For length 5 the float lies in [1, 4] and truncates to 1..4.
-            TRX = (int)UnityEngine.Random.Range(1, length - 1);
-            TRY = (int)UnityEngine.Random.Range(1, width - 1);
+            // Treasure and vendor indices are drawn from 1 up to length-1 or width-1. This keeps
+            // them off column 0 and off the last column, which the edge and corner branches own.
+            // The int overload excludes its maximum: for length 5 this gives 1..4, and for length
+            // 3 it leaves the vendor loops below two columns to choose from.
+            TRX = UnityEngine.Random.Range(1, (int)length);
+            TRY = UnityEngine.Random.Range(1, (int)width);
             // The vendor room must differ from the treasure room on each axis separately, not just
             // as a pair. Both while loops re-roll until that holds.
-            VrX = (int)UnityEngine.Random.Range(1, length - 1);
-            while (VrX == TRX) VrX = (int)UnityEngine.Random.Range(1, length - 1);
-            VrY = (int)UnityEngine.Random.Range(1, width - 1);
-            while (VrY == TRY) VrY = (int)UnityEngine.Random.Range(1, width - 1);
+            VrX = UnityEngine.Random.Range(1, (int)length);
+            while (VrX == TRX) VrX = UnityEngine.Random.Range(1, (int)length);
+            VrY = UnityEngine.Random.Range(1, (int)width);
+            while (VrY == TRY) VrY = UnityEngine.Random.Range(1, (int)width);
             // Grid indices are converted to world units here so they can be compared directly with
             // the loop counters z and y, which step by partSize. With partSize 10, index 3 becomes
             // 30. This holds only while partSize is a whole number, because both sides are cast to
