@@ -197,6 +197,41 @@ public class MultiplayerTests : GameTest
 	}
 
 	[Fact]
+	public void GunShootingMPMPMPFiresAtThePlayersFireRateAsItsFileSays()
+	{
+		// The file reads Player.fireRate each frame, not MStats.fireRate.
+		Player.fireRate = 0.25f;
+		MStats.fireRate = 1;
+		World.Build(() => {
+			GameObject ply = Make("Player", typeof(InputPlayer));
+			ply.tag = "Player";
+			ply.GetComponent<InputPlayer>().setUp = new bool[4];
+			// The camera's CameraScript turns camOn on while the map is closed; InputPlayer shoots only then.
+			GameObject cam = Make("Main Camera", typeof(Camera), typeof(GUITexture), typeof(GUIText), typeof(CameraScript));
+			CameraScript view = cam.GetComponent<CameraScript>();
+			view.cam = cam.transform;
+			view.player = ply.transform;
+			view.camerat = cam.GetComponent<Camera>();
+			view.map = cam.GetComponent<GUITexture>();
+			view.dungT = cam.GetComponent<GUIText>();
+			GameObject emitter = Make("Muzzle");
+			emitter.tag = "emitter";
+			emitter.transform.rotation = Quaternion.Euler(0, 90, 0);
+			GunShootingMPMPMP gun = Make("Gun", typeof(GunShootingMPMPMP), typeof(AudioSource)).GetComponent<GunShootingMPMPMP>();
+			gun.TT = new GameObject[23];
+			gun.proj = Prefab("Shot", typeof(Rigidbody)).GetComponent<Rigidbody>();
+			gun.shoot = new AudioClip { name = "shoot" };
+		});
+		World.Run(0.5f);
+		World.Hold("Shoot", 60);
+		World.Frames(60);
+		Assert.Equal(4, Count("Shot"));
+		Assert.Equal(10f, GameObject.Find("Shot(Clone)").GetComponent<Rigidbody>().velocity.x, 3);
+		Assert.True(Player.ShootOn);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
+	}
+
+	[Fact]
 	public void TheHudShowsMStatsLevelAndHealth()
 	{
 		MStats.lvl = 2;
