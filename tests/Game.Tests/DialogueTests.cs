@@ -8,7 +8,7 @@ public class DialogueTests : GameTest
 	/// <summary>Player.Update's own prompt clock (Player.cs: eTimer += Time.deltaTime), without the rest of Player.</summary>
 	private class PromptClock : MonoBehaviour
 	{
-		public virtual void Update() { Player.eTimer += Time.deltaTime; }
+		public override void Update() { Player.eTimer += Time.deltaTime; }
 	}
 
 	private static readonly string[] Six = { "Hello there.", "Nice day.", "c", "d", "e", "f" };
@@ -82,6 +82,9 @@ public class DialogueTests : GameTest
 		World.Frames(2);
 		Assert.False(ScaleScript.textON);
 		Assert.DoesNotContain(GUI.Drawn, d => d.text == "Hello there.\nNice day.");
+		World.Hold("Move Up", 30);
+		World.Run(0.5f);
+		Assert.True(InputPlayer.in1);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 	}
 
@@ -96,7 +99,7 @@ public class DialogueTests : GameTest
 		});
 		// Past both waypoints (0.2 s wait, about 1 s walk each) and back towards the first.
 		World.Run(3.5f);
-		Assert.Empty(World.Log.Where(l => l.Contains("error")));
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 		Assert.Equal(0f, walker.current);
 
 		World.Run(0.5f);
