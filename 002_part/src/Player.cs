@@ -632,8 +632,8 @@ public class Player : MonoBehaviour
 		wtfCheck2 = hpp;
 		wtfCheck3 = ADHpa;
 
-		// With armour, each stat is the saved base, plus the armour bonus, plus the AD bonus. The
-		// assignments at the end of this block decide the final values.
+		// With armour, each stat is the saved base, plus the armour bonus, plus the AD bonus;
+		// the missing-health power-up adds to damage and fire rate by the armour's lost health.
 		if (armourON)
 		{
 
@@ -667,9 +667,7 @@ public class Player : MonoBehaviour
 			}
 
 
-			damage = tempAD + armDam + ADDam;
 			speed = tempSP + armSp + ADSp;
-			fireRate = tempAFR + armFr + ADFr;
 			maxHP = tempAHP + armHpA + ADHpa;
 			rangey = tempAR + armRan + ADRan;
 			ccAR = true;
