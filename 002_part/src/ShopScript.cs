@@ -43,7 +43,7 @@ public class ShopScript : MonoBehaviour
     /// climbs back past 10.
     /// </summary>
     [NonSerialized]
-    static public float ptimer = 10;
+    static public float ptimer = 11;
     /// <summary>
     /// checker is true from the first frame the power-up is used until the restore step at the end
     /// of Update has run.
@@ -401,8 +401,8 @@ public class ShopScript : MonoBehaviour
                 }
             }
         }
-        // While the shop is open, time is frozen and texTimer is held at 0. Escape closes the shop
-        // and also clears EscapeButton.esc.
+        // While the shop is open, time is frozen and texTimer is held at 0. Escape closes the shop,
+        // clears EscapeButton.esc and, as the other screens do, resets its timer so it does not pause.
         if (ShopScript.opent == true)
         {
             InputPlayer.texTimer = 0;
@@ -413,6 +413,7 @@ public class ShopScript : MonoBehaviour
             {
                 ShopScript.opent = false;
                 EscapeButton.esc = false;
+                EscapeButton.startTimer = 0;
             }
         }
         else
