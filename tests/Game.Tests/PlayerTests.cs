@@ -115,10 +115,12 @@ public class PlayerTests : GameTest
 		World.Run(2);
 		Assert.True(cam.position.z > 0);
 
+		Player.score = 250;
 		Hit(p, "bear");
 		World.Frames(1);
 		Assert.Equal(7f, Player.curHP);
 		Assert.Equal("7 / 10", GameObject.Find("hp text").GetComponent<GUIText>().text);
+		Assert.Equal("Score 250", GameObject.Find("score").GetComponent<GUIText>().text);
 		// For a third of a second after a hit, further hits do nothing.
 		Hit(p, "bear");
 		World.Run(0.4f);
