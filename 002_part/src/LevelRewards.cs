@@ -60,6 +60,7 @@ public class LevelRewards : MonoBehaviour
 			if ((rewtime > 2) && check[0])
 			{
 				namer = "not achieved";
+				check[0] = false;
 				check[1] = true;
 			}
 			if ((LoadingScript.dmgT == 0) && check[1])
