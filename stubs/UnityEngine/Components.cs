@@ -156,7 +156,9 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1;
+		private float vol = 1;
+		// As the engine: the volume stays within 0 and 1.
+		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }
 		public float pitch = 1;
 		public bool loop;
 		public bool mute;
