@@ -289,7 +289,7 @@ public class AIRanged : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (specialAnt && mobyDead)
+		if (specialAnt && mobyDead && !deadMove)
 		{
 			death();
 		}
