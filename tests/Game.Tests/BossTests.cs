@@ -209,4 +209,209 @@ public class BossTests : GameTest
 		Assert.Equal(1, Count("Coin(Clone)"));
 		Assert.Equal(20f, ant.transform.position.y);
 	}
+
+	private static AIBossFrank Frank()
+	{
+		string[] clips = { "Prone", "ProneIn", "ProneOut", "Spin1", "Spin2", "Spin3", "Spin4" };
+		GameObject go = Make("Frank", typeof(BoxCollider), typeof(Animation), typeof(AudioSource), typeof(AIBossFrank));
+		AIBossFrank frank = go.GetComponent<AIBossFrank>();
+		frank.anim = Anim(go, clips);
+		GameObject red = Child(go, "Red body", typeof(Animation));
+		frank.redAnim = Anim(red, clips);
+		frank.redBod = red.transform;
+		frank.norm = Child(go, "Body").transform;
+		frank.emita = new GameObject[] { Child(go, "Emitter 0"), Child(go, "Emitter 1") };
+		frank.shoot = new AudioClip();
+		Rigidbody shot = Prefab("Frank shot", typeof(Rigidbody)).GetComponent<Rigidbody>();
+		frank.bulletsPerLevel = new Rigidbody[] { shot, shot, shot };
+		frank.timeBouncingPerLevel = new int[] { 1, 1, 1 };
+		frank.moveSpeedPerLevel = new float[] { 0.1f, 0.1f, 0.1f };
+		frank.bulletRatePerLevel = new float[] { 0.5f, 0.4f, 0.3f };
+		frank.bulletTimePerLevel = new float[] { 2, 2, 2 };
+		frank.proneTimePerLevel = new float[] { 2, 2, 2 };
+		frank.spinSpeedPerLevel = new float[] { 1, 1.5f, 2 };
+		frank.modelScalePerLevel = new float[] { 1, 1.2f, 1.4f };
+		frank.modelYPerLevel = new float[] { 0.74f, 0.8f, 0.9f };
+		return frank;
+	}
+
+	[Fact]
+	public void FrankIsHurtByBulletsOnlyWhileProneAndLeavesTheKeyAfterExploding()
+	{
+		AIBossFrank frank = null;
+		GameObject bullet = null, key = null, ply = null;
+		GUITexture[] bar = null;
+		TreasureFountainScript fountain = null;
+		World.Build(() => {
+			ply = Player(new Vector3(0, 0, -30));
+			frank = Frank();
+			frank.transform.position = new Vector3(4, 0.74f, 5);
+			key = Make("Boss key", typeof(BossKeyKill));
+			key.GetComponent<BossKeyKill>().boss = true;
+			frank.bossKey = key;
+			BossFrankControl control = Make("Frank bar", typeof(BossFrankControl)).GetComponent<BossFrankControl>();
+			control.hpMax = 4500;
+			bar = Bar("Frank bar");
+			control.nameq = bar[0];
+			control.holder = bar[1];
+			control.health = bar[2];
+			control.bar = bar[3];
+			fountain = Fountain();
+			bullet = Tagged("Bullet", "bullet", false);
+		});
+		global::Player.damage = 100;
+		World.Frames(2);
+		Assert.False(key.activeSelf);
+		World.Contact(bullet, frank.gameObject);
+		World.Frames(1);
+		Assert.Equal(4400f, AIBossFrank.enemyHP);
+		Assert.Equal(4400f / 4500 * 314 - 314, bar[3].pixelInset.width, 3);
+		// Prone 2 s, up 1 s, then bouncing: bullets glance off.
+		World.Run(3);
+		Assert.Equal(FrankState.BOUNCING, frank.curState);
+		World.Contact(bullet, frank.gameObject);
+		World.Run(1.5f);
+		Assert.Equal(FrankState.SHOOTING, frank.curState);
+		World.Contact(bullet, frank.gameObject);
+		World.Run(0.5f);
+		Assert.Equal(4400f, AIBossFrank.enemyHP);
+		Assert.True(Count("Frank shot(Clone)") >= 2);
+		// Shooting 2 s, down 1 s, then prone again.
+		World.Run(2.5f);
+		Assert.Equal(FrankState.PRONE, frank.curState);
+		global::Player.damage = 5000;
+		World.Contact(bullet, frank.gameObject);
+		World.Run(0.35f);
+		Assert.Equal(FrankState.EXPLODING, frank.curState);
+		Vector3 fell = frank.transform.position;
+		Assert.Equal(1, PlayerPrefs.GetInt("actLoad"));
+		Assert.Equal(1, LoadingScript.killd);
+		Assert.Equal(1, Count("BossExplode(Clone)"));
+		Assert.Equal(0f, bar[3].pixelInset.width);
+		World.Run(3.4f);
+		Assert.False(key.activeSelf);
+		World.Run(0.2f);
+		Assert.True(key.activeSelf);
+		Assert.Contains("ACH_BOSS2", Steamworks.Achieved);
+		Assert.True(frank == null);
+		Assert.Equal(fell, fountain.transform.position);
+		Assert.Equal(1, LoadingScript.killd);
+		ply.transform.position = key.transform.position;
+		World.Frames(1);
+		Assert.True(global::Player.dungeonKey && global::Player.dungeonKey3);
+		Assert.True(NewFxScript.rgb);
+		World.Frames(1);
+		Assert.True(key == null);
+	}
+
+	[Fact]
+	public void BossSpawnerPutsTheFloorsBossOnItsSpot()
+	{
+		GameObject[] bosses = { Prefab("Moby"), Prefab("Frank"), Prefab("Hydra"), Prefab("Final"), Prefab("Extra") };
+		global::Player.dunglvl = 7;
+		World.Build(() => {
+			BossSpawner spawner = Make("Spawner", typeof(BossSpawner)).GetComponent<BossSpawner>();
+			spawner.transform.position = new Vector3(3, 5, 4);
+			spawner.boss = bosses;
+		});
+		World.Frames(1);
+		Assert.Equal(new Vector3(3, 0.74f, 4), GameObject.Find("Frank(Clone)").transform.position);
+		Assert.Equal(1, Count("Frank(Clone)") + Count("Moby(Clone)") + Count("Hydra(Clone)") + Count("Final(Clone)") + Count("Extra(Clone)"));
+	}
+
+	private static HydraHead Head(int i)
+	{
+		GameObject go = Make("Head " + i, typeof(BoxCollider), typeof(Animation), typeof(HydraHead));
+		HydraHead head = go.GetComponent<HydraHead>();
+		head.anim = Anim(go, "comeOut", "atk", "sink");
+		GameObject red = Child(go, "Red head", typeof(Animation));
+		head.redAnim = Anim(red, "comeOut", "atk", "sink");
+		head.redBod = red.transform;
+		head.norm = Child(go, "Head body").transform;
+		head.col = go.GetComponent<BoxCollider>();
+		head.emita = new GameObject[] { Child(go, "Spit 0"), Child(go, "Spit 1") };
+		head.switchTime = 2;
+		return head;
+	}
+
+	private static int Active(BossFight3Control boss)
+	{
+		return System.Array.FindAll(boss.headsActive, a => a).Length;
+	}
+
+	[Fact]
+	public void HydraLosesPlayerDamageAHeadHitRaisesHeadsByPhaseAndDiesIntoKeyAndFountain()
+	{
+		BossFight3Control boss = null;
+		GameObject bullet = null, key = null;
+		GUITexture[] bar = null;
+		TreasureFountainScript fountain = null;
+		World.Build(() => {
+			Player(new Vector3(0, 0, -30));
+			boss = Make("Hydra", typeof(BossFight3Control)).GetComponent<BossFight3Control>();
+			boss.transform.position = new Vector3(1, 0, 8);
+			boss.hydras = new HydraHead[5];
+			boss.heads = new GameObject[5];
+			for (int i = 0; i < 5; i++) {
+				boss.hydras[i] = Head(i);
+				boss.heads[i] = boss.hydras[i].gameObject;
+			}
+			boss.headsActive = new bool[5];
+			boss.selecter = new int[3];
+			boss.delayTime = 1;
+			key = Make("Boss key");
+			boss.bossKey = key;
+			boss.deathParticle = Prefab("Hydra death");
+			boss.sandPush = Make("Sand", typeof(BossSand)).transform;
+			bar = Bar("Hydra bar");
+			boss.nameq = bar[0];
+			boss.holder = bar[1];
+			boss.health = bar[2];
+			boss.bar = bar[3];
+			fountain = Fountain();
+			boss.treasureFountain = fountain;
+			bullet = Tagged("Bullet", "bullet", false);
+		});
+		global::Player.damage = 100;
+		World.Frames(1);
+		// Every head starts as hit, so the first frame costs one hit.
+		Assert.Equal(3400f, boss.curHP);
+		Assert.Equal(1, boss.phase);
+		Assert.Equal(1, Active(boss));
+		World.Contact(bullet, boss.hydras[0].gameObject);
+		World.Frames(1);
+		Assert.Equal(3300f, boss.curHP);
+		Assert.Equal(3400f / 3500 * 314 - 314, bar[3].pixelInset.width, 3);
+
+		global::Player.damage = 1200;
+		World.Contact(bullet, boss.hydras[1].gameObject);
+		World.Run(6);
+		Assert.Equal(2, boss.phase);
+		Assert.Equal(2, Active(boss));
+		World.Contact(bullet, boss.hydras[2].gameObject);
+		World.Run(6);
+		Assert.Equal(3, boss.phase);
+		Assert.Equal(3, Active(boss));
+		Assert.True(boss.headsActive[4] && boss.hydras[4].mainHead);
+		Assert.Equal(198f, boss.sandPush.position.y);
+		Assert.False(BossSand.bestSand);
+
+		World.Contact(bullet, boss.hydras[3].gameObject);
+		World.Frames(2);
+		Assert.True(boss.isExploding);
+		Assert.Equal(1, Count("BossExplode(Clone)"));
+		Assert.Equal(1, Count("Hydra death(Clone)"));
+		Assert.Equal(1, PlayerPrefs.GetInt("actLoad"));
+		Assert.True(boss.hydras[0].isDead);
+		Assert.Equal(0f, bar[3].pixelInset.width);
+		Assert.False(key.activeSelf);
+		World.Run(6.4f);
+		Assert.True(key.activeSelf);
+		Assert.Contains("ACH_BOSS3", Steamworks.Achieved);
+		Assert.Equal(new Vector3(1, 0, 8), fountain.transform.position);
+		Assert.True(boss == null);
+		Assert.Equal(0, Count("Head 4"));
+		World.Run(0.5f);
+		Assert.True(Count("Coin(Clone)") >= 1);
+	}
 }
