@@ -50,7 +50,7 @@ public class AIFinalBoss : MonoBehaviour {
 	
 	public float Stimer;
 	
-	public float multi;
+	public float multi = 1;
 	//***
 	
 	//***Player Distance
