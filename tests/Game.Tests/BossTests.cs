@@ -414,4 +414,98 @@ public class BossTests : GameTest
 		World.Run(0.5f);
 		Assert.True(Count("Coin(Clone)") >= 1);
 	}
+
+	private static AIFinalBoss FinalBoss()
+	{
+		GameObject go = Make("Final boss", typeof(Rigidbody), typeof(BoxCollider), typeof(AIFinalBoss),
+			typeof(SteeringAgentComponent), typeof(Interaction_Chase));
+		AIFinalBoss boss = go.GetComponent<AIFinalBoss>();
+		boss.steer = go.GetComponent<SteeringAgentComponent>();
+		boss.chase = go.GetComponent<Interaction_Chase>();
+		boss.p1Bod = Child(go, "Body 1").transform;
+		boss.p1RedBod = Child(go, "Red body 1").transform;
+		boss.p2Bod = Child(go, "Body 2").transform;
+		boss.p2RedBod = Child(go, "Red body 2").transform;
+		boss.p1Anim = Child(go, "Anim 1", typeof(Animation)).GetComponent<Animation>();
+		boss.p1RAnim = Child(go, "Red anim 1", typeof(Animation)).GetComponent<Animation>();
+		boss.p2Anim = Child(go, "Anim 2", typeof(Animation)).GetComponent<Animation>();
+		boss.p2RAnim = Child(go, "Red anim 2", typeof(Animation)).GetComponent<Animation>();
+		boss.PE = Child(go, "Burn", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+		boss.phaseChange = Child(go, "Phase change", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+		boss.pinchers = new Transform[] { Child(go, "Pincher 0").transform, Child(go, "Pincher 1").transform, Child(go, "Tail").transform };
+		boss.pinchExplosion = Prefab("Pinch");
+		boss.slamExplosion = Prefab("Slam");
+		boss.enemySpeed = 1;
+		return boss;
+	}
+
+	[Fact]
+	public void FinalBossTurnsAtSixThousandAndItsDeathOpensTheRewardDoor()
+	{
+		AIFinalBoss boss = null;
+		FinalBossDoorControl doors = null;
+		GameObject ply = null, bullet = null;
+		World.Build(() => {
+			ply = Player(new Vector3(0, 0, 1));
+			doors = Make("Boss doors", typeof(FinalBossDoorControl)).GetComponent<FinalBossDoorControl>();
+			doors.firstDoor = Make("First door");
+			doors.secondDoor = Make("Second door");
+			doors.secondDoor.transform.position = new Vector3(20, 0, 0);
+			doors.thirdDoor = Make("Third door").transform;
+			doors.trigger = Make("Exit trigger").transform;
+			doors.trigger.position = new Vector3(0, 0, 100);
+			doors.bossSpawn = Make("Boss spawn").transform;
+			doors.bossEgg = Prefab("Egg");
+			doors.particle1 = Make("Sparks 1", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+			doors.particle2 = Make("Sparks 2", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+			doors.particle3 = Make("Sparks 3", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+			doors.speed = 2;
+			doors.thresholds = 3;
+			boss = FinalBoss();
+			boss.transform.position = new Vector3(0, 0, 60);
+			Make("Manager").tag = "manager";
+			Fountain();
+			bullet = Tagged("Bullet", "bullet", false);
+		});
+		World.Frames(2);
+		Assert.Equal("Press 'E' to open.", global::Player.str);
+		World.Hold("Player Use", 1);
+		World.Run(2);
+		Assert.Equal(1, Count("Egg(Clone)"));
+		Assert.True(doors.firstDoor == null);
+
+		ply.transform.position = new Vector3(20, 0, 1);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.False(doors.open2);
+
+		global::Player.damage = 1000;
+		// Seeded so that the first bullet does not roll the 1 in 5 crit.
+		Random.InitState(0);
+		for (int i = 0; i < 3; i++)
+			World.Contact(bullet, boss.gameObject);
+		World.Frames(1);
+		Assert.Equal(7000f, AIFinalBoss.enemyHP);
+		Assert.False(boss.phase);
+		World.Contact(bullet, boss.gameObject);
+		World.Frames(1);
+		Assert.True(boss.phase);
+		Assert.Equal(-5f, boss.p1Bod.localPosition.y);
+		for (int i = 0; i < 6; i++)
+			World.Contact(bullet, boss.gameObject);
+		World.Frames(1);
+		Assert.True(FinalBossDoorControl.bossDead);
+		Assert.Contains("ACH_BOSS4", Steamworks.Achieved);
+		Assert.Equal(1, Count("BossExplode(Clone)"));
+		World.Frames(1);
+
+		Assert.Equal("Press 'E' to open and collect your reward!", global::Player.str);
+		World.Hold("Player Use", 1);
+		World.Run(2);
+		Assert.True(doors.secondDoor == null);
+		World.Run(4.5f);
+		Assert.True(boss == null);
+		Assert.Null(GameObject.FindWithTag("manager"));
+		Assert.True(Count("Coin(Clone)") >= 1);
+	}
 }
