@@ -137,6 +137,7 @@ public class BossTests : GameTest
 		World.Frames(2);
 		Assert.True(SafeDoorScript.ready);
 		Assert.Contains("ACH_MOBY", Steamworks.Achieved);
+		Assert.Equal(new Vector3(100, 100, 100), GameObject.Find("Vender(Clone)").transform.position);
 		Assert.Equal(0f, bar[1].pixelInset.width);
 		Assert.Null(Object.FindObjectOfType(typeof(AIRanged)));
 
@@ -507,5 +508,22 @@ public class BossTests : GameTest
 		Assert.True(boss == null);
 		Assert.Null(GameObject.FindWithTag("manager"));
 		Assert.True(Count("Coin(Clone)") >= 1);
+	}
+
+	[Fact]
+	public void BossSandPullsThePlayerTowardItOnlyWhileRaisedToTheFloor()
+	{
+		GameObject sand = null;
+		World.Build(() => {
+			Player(new Vector3(3, 0, -2));
+			sand = Make("Sand", typeof(BossSand));
+		});
+		World.Frames(1);
+		Assert.True(BossSand.bestSand);
+		Assert.Equal(-2f, global::Player.moveXsand);
+		Assert.Equal(2f, global::Player.moveZsand);
+		sand.transform.position = new Vector3(0, 198, 0);
+		World.Frames(1);
+		Assert.False(BossSand.bestSand);
 	}
 }
