@@ -1,0 +1,134 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 13: the shops, as a dungeon's vendor room and the town's shops hold them.</summary>
+public class ShopTests : GameTest
+{
+	private static GameObject MakePlayer(Vector3 at)
+	{
+		GameObject ply = Make("Player");
+		ply.tag = "Player";
+		ply.transform.position = at;
+		return ply;
+	}
+
+	private static GUITexture Tex(string name)
+	{
+		return Make(name, typeof(GUITexture)).GetComponent<GUITexture>();
+	}
+
+	// The dungeon's vendor as its prefab holds it: the price boards, the highlights, the key and treasure.
+	private static ShopScript Vendor(out GameObject key, out GameObject chest)
+	{
+		ShopScript shop = Make("Vendor", typeof(ShopScript)).GetComponent<ShopScript>();
+		shop.you = shop.transform;
+		shop.thing = Make("thing").transform;
+		shop.bthing = Make("bthing").transform;
+		shop.backBoard = Tex("board");
+		shop.boarder = Tex("boarder");
+		shop.back = Tex("back");
+		shop.hoverr = new GUITexture[] { Tex("h0"), Tex("h1"), Tex("h2") };
+		shop.hova = new bool[3];
+		shop.textr = new Texture[5];
+		for (int i = 0; i < 5; i++)
+			shop.textr[i] = new Texture2D(1, 1) { name = "prices" + i };
+		shop.cust = new GUIStyle();
+		key = Prefab("Key");
+		chest = Prefab("Chest");
+		shop.key = key;
+		shop.treasure = new GameObject[] { chest };
+		return shop;
+	}
+
+	[Fact]
+	public void VendorOpensOnUseStopsTimeAndSellsAHealForItsPrice()
+	{
+		GameObject key, chest;
+		World.Build(() => {
+			MakePlayer(new Vector3(0.5f, 0, 0));
+			Vendor(out key, out chest);
+		});
+		CameraScript.camOn = true;
+		Player.maxHP = 12;
+		Player.curHP = 3;
+		Player.coin = 40;
+		World.Frames(2);
+		Assert.Equal("Press 'E' to browse shop.", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(ShopScript.opent);
+		Assert.Equal(0f, Time.timeScale);
+		// The heal button, b2, at the middle of the screen less 200, 140.
+		World.Click(640 - 150, 360 - 120);
+		World.Frames(3);
+		Assert.Equal(12f, Player.curHP);
+		Assert.Equal(10f, Player.coin);
+		Assert.False(ShopScript.opent);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	// A 3D button: a box the mouse ray hits, with a highlight child.
+	private static Transform Button3D(string name, Vector3 at)
+	{
+		GameObject b = Make(name, typeof(BoxCollider));
+		b.transform.position = at;
+		Make(name + " glow", typeof(MeshRenderer)).transform.parent = b.transform;
+		return b.transform;
+	}
+
+	// The town's power-up shop: its board, its wares (21 entries) and its 3D buttons seen by an
+	// orthographic camera looking along z.
+	private static PowerUpShop PowerUpStall(float price)
+	{
+		GameObject cam = Make("Camera", typeof(Camera));
+		cam.tag = "MainCamera";
+		cam.GetComponent<Camera>().orthographic = true;
+		cam.transform.position = new Vector3(0, 0, -10);
+		PowerUpShop shop = Make("PowerUpShop", typeof(PowerUpShop)).GetComponent<PowerUpShop>();
+		shop.board = Make("board").transform;
+		shop.powerUp = Make("pup", typeof(MeshRenderer)).transform;
+		shop.costa = Make("cost", typeof(TextMesh)).GetComponent<TextMesh>();
+		shop.tex = new Texture[21];
+		shop.pupPrice = new float[21];
+		shop.conversion = new int[21];
+		for (int i = 0; i < 21; i++) {
+			shop.tex[i] = new Texture2D(1, 1) { name = "pup" + i };
+			shop.pupPrice[i] = price;
+			shop.conversion[i] = i + 1;
+		}
+		shop.lista = new int[21];
+		shop.mouseOver = new bool[4];
+		shop.buy = Button3D("buy", new Vector3(0, 0, 0));
+		shop.exit = Button3D("exit", new Vector3(0, 3, 0));
+		shop.arrows = new Transform[] { Button3D("left", new Vector3(-3, 0, 0)), Button3D("right", new Vector3(3, 0, 0)) };
+		return shop;
+	}
+
+	[Fact]
+	public void PowerUpShopSellsIntoTheFirstEmptyRingSlotAndThe500thCoinEarnsTheAchievement()
+	{
+		World.Build(() => {
+			MakePlayer(new Vector3(0.5f, 0, 0));
+			PowerUpStall(80);
+		});
+		Player.coin = 100;
+		PowerUpCarryRing.oneP = 7;
+		PlayerPrefs.SetInt("PSSpent", 450);
+		World.Frames(2);
+		Assert.Equal("Press 'E' to browse wares.", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(PowerUpShop.open);
+		// The mouse on the buy button at the middle of the screen.
+		World.MoveMouse(640, 360);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCarryRing.twoP);
+		Assert.Equal(250f, UICharacter.ammo2);
+		Assert.Equal(20f, Player.coin);
+		Assert.Equal(20f, PlayerPrefs.GetFloat("coin"));
+		Assert.Equal(530, PlayerPrefs.GetInt("PSSpent"));
+		Assert.Contains("ACH_TREATYOSELF", Steamworks.Achieved);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
+}
