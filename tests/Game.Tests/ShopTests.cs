@@ -131,4 +131,69 @@ public class ShopTests : GameTest
 		Assert.Contains("ACH_TREATYOSELF", Steamworks.Achieved);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
+
+	// The town's merchant: the orb panel and the inventory panel, parked under the shop until shown
+	// in front of the camera; five orbs in a row 0.2 apart, the first straight ahead of the camera.
+	private static UIArmourShop Merchant(out UIInventory inventory)
+	{
+		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
+		cam.tag = "MainCamera";
+		cam.GetComponent<Camera>().orthographic = true;
+		cam.transform.position = new Vector3(0, 0, -10);
+		GameObject stall = Make("Merchant Stall");
+		UIArmourShop shop = Make("Armour Shop UI", typeof(UIArmourShop)).GetComponent<UIArmourShop>();
+		shop.transform.parent = stall.transform;
+		shop.armourShopObjectInGame = stall;
+		shop.armourShopPanel = Make("Armour Shop Panel");
+		inventory = CharacterScreenTests.InventoryPanel(true);
+		shop.inventoryPanel = inventory.gameObject;
+		shop.orbSlots = new GameObject[5];
+		shop.orbTextMeshes = new TextMesh[5];
+		shop.orbTextures = new Texture[5];
+		shop.orbHighlights = new Texture[5];
+		for (int i = 0; i < 5; i++) {
+			shop.orbSlots[i] = CharacterScreenTests.Slot("HUD_Orb" + (i + 1), shop.armourShopPanel.transform, new Vector3(0.16f + i * 0.2f, 0, 0));
+			shop.orbTextMeshes[i] = Make("orb text" + i, typeof(TextMesh)).GetComponent<TextMesh>();
+			shop.orbTextures[i] = new Texture2D(1, 1) { name = "orb" + i };
+			shop.orbHighlights[i] = new Texture2D(1, 1) { name = "orb lit" + i };
+		}
+		shop.backButton = CharacterScreenTests.Slot("Back", shop.armourShopPanel.transform, new Vector3(0, 1, 0));
+		return shop;
+	}
+
+	[Fact]
+	public void MerchantSellsAnOrbForTenCoinAndBuysItBackForTwo()
+	{
+		UIInventory inventory = null;
+		World.Build(() => {
+			MakePlayer(new Vector3(1, 0, 0));
+			Merchant(out inventory);
+		});
+		Player.coin = 15;
+		World.Frames(2);
+		Assert.False(UIArmourShop.open);
+		Assert.Equal("Press 'E' to trade with the merchant.", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(UIArmourShop.open);
+		// The mouse on the first orb, straight ahead of the camera.
+		World.MoveMouse(640, 360);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCraftingTwo.tier1);
+		Assert.Equal(5f, PlayerPrefs.GetFloat("coin"));
+		Assert.Equal("1", inventory.orbCountTextMeshes[0].text);
+		// Not enough coin for a second.
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCraftingTwo.tier1);
+		World.Hold("Shield Spin", 1);
+		World.Frames(2);
+		Assert.Equal(0, PowerUpCraftingTwo.tier1);
+		Assert.Equal(7f, Player.coin);
+		World.Hold("Escape", 1);
+		World.Frames(2);
+		Assert.False(UIArmourShop.open);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }
