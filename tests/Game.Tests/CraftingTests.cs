@@ -130,4 +130,100 @@ public class CraftingTests : GameTest
 		Assert.True(PUPCraftingStore.open);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
+
+	// Puts the mouse over a point seen by a camera at z -10 looking along z, and clicks it.
+	private static void ClickFacing(GameObject target)
+	{
+		Vector3 p = target.transform.position;
+		World.MoveMouse(640 + p.x / (5f * 16 / 9) * 640, 360 - p.y / 5f * 360);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+	}
+
+	/// <summary>The armour bench as the town level holds it: the craft panel with five stock orbs,
+	/// five crafting slots, craft, back and arrow buttons; the armour display panel; the inventory.</summary>
+	private static UIArmourCrafting ArmourBench()
+	{
+		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
+		cam.tag = "MainCamera";
+		cam.GetComponent<Camera>().orthographic = true;
+		cam.transform.position = new Vector3(0, 0, -10);
+		GameObject bench = Make("Armour Bench");
+		UIArmourCrafting ui = Make("Armour Crafting UI", typeof(UIArmourCrafting)).GetComponent<UIArmourCrafting>();
+		ui.transform.parent = bench.transform;
+		ui.armourCraftObjectInGame = bench;
+		ui.armourCraftPanel = Make("Armour Craft Panel");
+		ui.armourDisplayPanel = Make("Armour Display Panel", typeof(MeshRenderer));
+		ui.inventoryPanel = CharacterScreenTests.InventoryPanel(false).gameObject;
+		Transform panel = ui.armourCraftPanel.transform;
+		ui.orbInventorySlots = new GameObject[5];
+		ui.orbCraftingSlots = new GameObject[5];
+		ui.orbCountTextMeshes = new TextMesh[5];
+		ui.armourBonusTexts = new TextMesh[5];
+		for (int i = 0; i < 5; i++) {
+			ui.orbInventorySlots[i] = CharacterScreenTests.Slot("ArmourOrb" + i, panel, new Vector3(-2 + i * 0.2f, 1, 0));
+			ui.orbCraftingSlots[i] = CharacterScreenTests.Slot("SelectedOrb" + i, panel, new Vector3(-2 + i * 0.2f, 2, 0));
+			ui.orbCountTextMeshes[i] = Make("orb count" + i, typeof(TextMesh)).GetComponent<TextMesh>();
+			ui.armourBonusTexts[i] = Make("bonus" + i, typeof(TextMesh)).GetComponent<TextMesh>();
+		}
+		ui.orbInventoryTextures = Art("orb", 5);
+		ui.orbInventoryHighlights = Art("orb lit", 5);
+		ui.orbCraftingTextures = Art("slot orb", 5);
+		ui.orbCraftingHighlights = Art("slot orb lit", 5);
+		ui.craftButton = CharacterScreenTests.Slot("Craft", panel, new Vector3(-2, 3, 0));
+		ui.backButton = CharacterScreenTests.Slot("Back", panel, new Vector3(-1, 3, 0));
+		ui.leftArrow = CharacterScreenTests.Slot("Left", panel, new Vector3(-2, -3, 0));
+		ui.rightArrow = CharacterScreenTests.Slot("Right", panel, new Vector3(-1, -3, 0));
+		ui.coinPriceObject = Make("Coin Price");
+		ui.coinPrice = Make("price", typeof(TextMesh)).GetComponent<TextMesh>();
+		ui.armourTierObj = Make("Tier", typeof(MeshRenderer));
+		ui.armourTierTextures = Art("tier", 5);
+		ui.armourTextures = Art("armour", 25);
+		ui.nullArmourTexture = new Texture2D(1, 1) { name = "no armour" };
+		ui.orbSlots = new int[5];
+		ui.armourPrices = new int[] { 50, 100, 150, 200, 250 };
+		ui.armourHPBonus = new int[] { 20, 40, 60, 80, 100 };
+		ui.boostValues = new int[5];
+		ui.boostDisplayStrings = new string[] { "HP", "Range", "Damage", "Speed", "Fire Rate" };
+		return ui;
+	}
+
+	[Fact]
+	public void ArmourBenchCraftsFiveOrbsIntoArmourForThePriceAndSaves()
+	{
+		UIArmourCrafting ui = null;
+		World.Build(() => {
+			Make("Player").tag = "Player";
+			ui = ArmourBench();
+		});
+		PowerUpCraftingTwo.tier1 = 4;
+		PowerUpCraftingTwo.tier5 = 2;
+		Player.coin = 60;
+		World.Frames(2);
+		Assert.Equal("Press 'E' to craft Armour", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(UIArmourCrafting.open);
+		for (int i = 0; i < 4; i++)
+			ClickFacing(ui.orbInventorySlots[0]);
+		Assert.False(ui.craftButton.activeSelf);
+		ClickFacing(ui.orbInventorySlots[4]);
+		Assert.Equal("50", ui.coinPrice.text);
+		Assert.Equal("+ 4 HP", ui.armourBonusTexts[0].text);
+		ClickFacing(ui.craftButton);
+		// Four red orbs and one blue at tier 1: red armour, 4 HP over the tier's 20, faster fire.
+		Assert.Equal(5, ArmourOnPlane.armSet);
+		Assert.Equal(1f, FlipArmour.tier);
+		Assert.Equal(24f, Player.armMHP);
+		Assert.Equal(24f, Player.armHP);
+		Assert.Equal(-0.01f, Player.armFr, 4);
+		Assert.Equal(10f, Player.coin);
+		Assert.Equal(0, PowerUpCraftingTwo.tier1);
+		Assert.Equal(1, PowerUpCraftingTwo.tier5);
+		Assert.Equal(5, PlayerPrefs.GetInt("armSet"));
+		Assert.Equal(24f, PlayerPrefs.GetFloat("armMHP"));
+		Assert.Equal(1, PlayerPrefs.GetInt("tier5"));
+		Assert.False(UIArmourCrafting.open);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }
