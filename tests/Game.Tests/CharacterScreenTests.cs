@@ -46,4 +46,130 @@ public class CharacterScreenTests : GameTest
 		inv.oneTimers = new int[5];
 		return inv;
 	}
+
+	/// <summary>Clicks what a camera at z -10 looking along z (orthographic, size 5) shows at the object.</summary>
+	internal static void ClickFacing(GameObject target)
+	{
+		Vector3 p = target.transform.position;
+		World.MoveMouse(640 + p.x / (5f * 16 / 9) * 640, 360 - p.y / 5f * 360);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+	}
+
+	internal static void FacingCamera()
+	{
+		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
+		cam.tag = "MainCamera";
+		cam.GetComponent<Camera>().orthographic = true;
+		cam.transform.position = new Vector3(0, 0, -10);
+	}
+
+	// The character screen as a playing level's HUD holds it: the stats panel with five stat buttons
+	// and a close button, the armour display, and its own inventory panel of 20 ring slots and
+	// five one-time slots.
+	private static UICharacter CharacterScreen()
+	{
+		FacingCamera();
+		GameObject hud = Make("HUD");
+		UICharacter ui = Make("Character UI", typeof(UICharacter)).GetComponent<UICharacter>();
+		ui.transform.parent = hud.transform;
+		ui.statsPanel = Make("Stats Panel");
+		ui.armourDisplayPanel = Make("Armour Display", typeof(MeshRenderer));
+		ui.inventoryPanel = Make("Character Inventory");
+		ui.statButtons = new GameObject[6];
+		for (int i = 0; i < 6; i++) {
+			ui.statButtons[i] = Make("StatButton" + i, typeof(MeshRenderer), typeof(BoxCollider));
+			ui.statButtons[i].transform.parent = ui.statsPanel.transform;
+			ui.statButtons[i].transform.localPosition = new Vector3(i * 0.3f - 1, 2, 0);
+			ui.statButtons[i].transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
+		}
+		ui.powerUpSlots = new GameObject[20];
+		for (int i = 0; i < 20; i++)
+			ui.powerUpSlots[i] = Slot("PowerUpOn" + i, ui.inventoryPanel.transform, new Vector3(-2 + i * 0.2f, -2, 0));
+		ui.oneTimeSlots = new GameObject[5];
+		for (int i = 0; i < 5; i++)
+			ui.oneTimeSlots[i] = Slot("OneTimeOn" + i, ui.inventoryPanel.transform, new Vector3(-2 + i * 0.2f, -3, 0));
+		ui.statValues = Texts("stat", 5);
+		ui.armourBonusTexts = Texts("bonus", 5);
+		ui.orbDisplay = Texts("orbs", 5);
+		ui.availPoints = Texts("points", 1)[0];
+		ui.characterLevel = Texts("level", 1)[0];
+		ui.armourTextures = Art("armour", 25);
+		ui.nullArmourTexture = new Texture2D(1, 1) { name = "no armour" };
+		ui.powerUpTextures = Art("pup", 39);
+		ui.grey = Art("grey pup", 39);
+		ui.craftedPowerUpTextures = Art("crafted", 20);
+		ui.greyTiered = Art("grey crafted", 20);
+		ui.OTUTex = Art("otu", 6);
+		ui.greyOTU = Art("grey otu", 6);
+		ui.powerUpToolTips = Art("tip", 39);
+		ui.OTUToolTips = Art("otu tip", 6);
+		ui.activeP = new bool[20];
+		ui.pupAmmmo = new float[23];
+		ui.perVar = new float[3];
+		ui.gunChock = new bool[3];
+		ui.tempList = new int[39];
+		ui.cList = new int[39];
+		return ui;
+	}
+
+	private static TextMesh[] Texts(string name, int count)
+	{
+		TextMesh[] t = new TextMesh[count];
+		for (int i = 0; i < count; i++)
+			t[i] = Make(name + i, typeof(TextMesh)).GetComponent<TextMesh>();
+		return t;
+	}
+
+	// What a new game saves: no gun slot equipped.
+	private static void NewGameSlots()
+	{
+		PlayerPrefs.SetFloat("active1", -1);
+		PlayerPrefs.SetFloat("active2", -1);
+		PlayerPrefs.SetFloat("active3", -1);
+	}
+
+	[Fact]
+	public void InventoryOpensTheScreenSpendsAPointEquipsRingSlotsAndSavesThemOnClose()
+	{
+		UICharacter ui = null;
+		NewGameSlots();
+		CameraScript.camOn = true;
+		Player.maxHP = 12;
+		Player.points = 2;
+		PowerUpCarryRing.oneP = 3;
+		UICharacter.ammo1 = 250;
+		PowerUpCarryRing.twoP = 5;
+		UICharacter.ammo2 = 100;
+		World.Build(() => { ui = CharacterScreen(); });
+		World.Frames(2);
+		Assert.False(ui.statsPanel.activeSelf);
+		World.Hold("Inventory", 1);
+		World.Frames(2);
+		Assert.True(Player.levelUp);
+		Assert.True(ui.statsPanel.activeSelf && ui.inventoryPanel.activeSelf);
+		Assert.Equal("2", ui.availPoints.text);
+		ClickFacing(ui.statButtons[0]);
+		Assert.Equal(13f, Player.maxHP);
+		Assert.Equal("13", ui.statValues[0].text);
+		Assert.Equal("1", ui.availPoints.text);
+		// The second ring slot goes into the first gun slot with its ammo, then the first into the second.
+		ClickFacing(ui.powerUpSlots[1]);
+		ClickFacing(ui.powerUpSlots[0]);
+		Assert.Equal(5, GunSystem.oneN);
+		Assert.Equal(100, PowerUpCarryRing.curAm1);
+		Assert.Equal(3, GunSystem.twoN);
+		// Unequipping the first moves the second to the left.
+		ClickFacing(ui.powerUpSlots[1]);
+		Assert.Equal(3, GunSystem.oneN);
+		World.Hold("Inventory", 1);
+		World.Frames(2);
+		Assert.False(Player.levelUp);
+		Assert.False(ui.statsPanel.activeSelf);
+		Assert.Equal(0f, PlayerPrefs.GetFloat("active1"));
+		Assert.Equal(-1f, PlayerPrefs.GetFloat("active2"));
+		Assert.Equal(3, PowerUpCarryRing.oneP);
+		Assert.Equal(5, PowerUpCarryRing.twoP);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }
