@@ -29,7 +29,6 @@ public class GunBook : MonoBehaviour
 		// PU is shared across instances. The prompt shows while PU is under 3, and setting it to
 		// 11 hides the prompt at once.
 		PU += Time.deltaTime;
-		gBook = false;
 		if (PU < 3)
 		{
 			on = true;

@@ -172,4 +172,38 @@ public class CharacterScreenTests : GameTest
 		Assert.Equal(5, PowerUpCarryRing.twoP);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
+
+	private static GUITexture Tex(string name)
+	{
+		return Make(name, typeof(GUITexture)).GetComponent<GUITexture>();
+	}
+
+	[Fact]
+	public void GunBookOpenedFromTheHudShowsItsPagesStopsTimeAndTurnsPages()
+	{
+		GunBook book = null;
+		CameraScript.camOn = true;
+		World.Build(() => {
+			book = Make("Gun Book", typeof(GunBook)).GetComponent<GunBook>();
+			book.gui = Tex("page");
+			book.gui1 = Tex("next arrow");
+			book.gui2 = Tex("back arrow");
+			book.butt = Tex("prompt");
+			book.buttsex = Tex("close");
+			book.pages = Art("page", 17);
+			book.nony = new Texture2D(1, 1) { name = "none" };
+		});
+		World.Frames(2);
+		Assert.Equal(book.nony, book.gui.texture);
+		// HUDScript's book button sets the flag.
+		GunBook.gBook = true;
+		World.Frames(2);
+		Assert.Equal(book.pages[0], book.gui.texture);
+		Assert.Equal(0f, Time.timeScale);
+		// The next-page arrow right of the page.
+		World.Click(640 + 232 + 64, 360 - 77 + 64);
+		World.Frames(2);
+		Assert.Equal(book.pages[1], book.gui.texture);
+		Assert.True(GunBook.gBook);
+	}
 }
