@@ -50,10 +50,15 @@ public class CharacterScreenTests : GameTest
 	/// <summary>Clicks what a camera at z -10 looking along z (orthographic, size 5) shows at the object.</summary>
 	internal static void ClickFacing(GameObject target)
 	{
-		Vector3 p = target.transform.position;
-		World.MoveMouse(640 + p.x / (5f * 16 / 9) * 640, 360 - p.y / 5f * 360);
+		Point(target);
 		World.Hold("Shoot", 1);
 		World.Frames(2);
+	}
+
+	internal static void Point(GameObject target)
+	{
+		Vector3 p = target.transform.position;
+		World.MoveMouse(640 + p.x / (5f * 16 / 9) * 640, 360 - p.y / 5f * 360);
 	}
 
 	internal static void FacingCamera()
@@ -205,5 +210,34 @@ public class CharacterScreenTests : GameTest
 		World.Frames(2);
 		Assert.Equal(book.pages[1], book.gui.texture);
 		Assert.True(GunBook.gBook);
+	}
+
+	[Fact]
+	public void AtTheMerchantShieldSpinSellsAFilledRingSlotForTenCoinAndSaves()
+	{
+		UIInventory inv = null;
+		NewGameSlots();
+		World.Build(() => {
+			FacingCamera();
+			inv = InventoryPanel(true);
+		});
+		PowerUpCarryRing.oneP = 3;
+		UICharacter.ammo1 = 250;
+		Player.coin = 5;
+		World.Frames(2);
+		Point(inv.powerUpSlots[0]);
+		World.Hold("Shield Spin", 1);
+		World.Frames(2);
+		Assert.Equal(0, PowerUpCarryRing.oneP);
+		Assert.Equal(15f, Player.coin);
+		Assert.Equal(15f, PlayerPrefs.GetFloat("coin"));
+		Assert.Equal(0f, PlayerPrefs.GetFloat("oneP"));
+		Assert.Equal(0f, PlayerPrefs.GetFloat("ammo1"));
+		// An empty slot sells nothing.
+		Point(inv.powerUpSlots[1]);
+		World.Hold("Shield Spin", 1);
+		World.Frames(2);
+		Assert.Equal(15f, Player.coin);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
 }

@@ -131,23 +131,11 @@ public class CraftingTests : GameTest
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
 
-	// Puts the mouse over a point seen by a camera at z -10 looking along z, and clicks it.
-	private static void ClickFacing(GameObject target)
-	{
-		Vector3 p = target.transform.position;
-		World.MoveMouse(640 + p.x / (5f * 16 / 9) * 640, 360 - p.y / 5f * 360);
-		World.Hold("Shoot", 1);
-		World.Frames(2);
-	}
-
 	/// <summary>The armour bench as the town level holds it: the craft panel with five stock orbs,
 	/// five crafting slots, craft, back and arrow buttons; the armour display panel; the inventory.</summary>
 	private static UIArmourCrafting ArmourBench()
 	{
-		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
-		cam.tag = "MainCamera";
-		cam.GetComponent<Camera>().orthographic = true;
-		cam.transform.position = new Vector3(0, 0, -10);
+		CharacterScreenTests.FacingCamera();
 		GameObject bench = Make("Armour Bench");
 		UIArmourCrafting ui = Make("Armour Crafting UI", typeof(UIArmourCrafting)).GetComponent<UIArmourCrafting>();
 		ui.transform.parent = bench.transform;
@@ -205,12 +193,12 @@ public class CraftingTests : GameTest
 		World.Frames(2);
 		Assert.True(UIArmourCrafting.open);
 		for (int i = 0; i < 4; i++)
-			ClickFacing(ui.orbInventorySlots[0]);
+			CharacterScreenTests.ClickFacing(ui.orbInventorySlots[0]);
 		Assert.False(ui.craftButton.activeSelf);
-		ClickFacing(ui.orbInventorySlots[4]);
+		CharacterScreenTests.ClickFacing(ui.orbInventorySlots[4]);
 		Assert.Equal("50", ui.coinPrice.text);
 		Assert.Equal("+ 4 HP", ui.armourBonusTexts[0].text);
-		ClickFacing(ui.craftButton);
+		CharacterScreenTests.ClickFacing(ui.craftButton);
 		// Four red orbs and one blue at tier 1: red armour, 4 HP over the tier's 20, faster fire.
 		Assert.Equal(5, ArmourOnPlane.armSet);
 		Assert.Equal(1f, FlipArmour.tier);

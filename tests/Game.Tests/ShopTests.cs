@@ -136,10 +136,7 @@ public class ShopTests : GameTest
 	// in front of the camera; five orbs in a row 0.2 apart, the first straight ahead of the camera.
 	private static UIArmourShop Merchant(out UIInventory inventory)
 	{
-		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
-		cam.tag = "MainCamera";
-		cam.GetComponent<Camera>().orthographic = true;
-		cam.transform.position = new Vector3(0, 0, -10);
+		CharacterScreenTests.FacingCamera();
 		GameObject stall = Make("Merchant Stall");
 		UIArmourShop shop = Make("Armour Shop UI", typeof(UIArmourShop)).GetComponent<UIArmourShop>();
 		shop.transform.parent = stall.transform;
