@@ -67,6 +67,36 @@ public class ShopTests : GameTest
 		Assert.Equal(1f, Time.timeScale);
 	}
 
+	[Fact]
+	public void VendorKeyAndTreasureAppearBesideItTooLittleCoinBuysNothingAndEscapeCloses()
+	{
+		GameObject key = null, chest = null;
+		World.Build(() => {
+			MakePlayer(new Vector3(10.5f, 0, 0));
+			Vendor(out key, out chest).transform.position = new Vector3(10, 0, 0);
+		});
+		CameraScript.camOn = true;
+		Player.coin = 59;
+		World.Frames(2);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		World.Click(640 - 150, 360 - 50);
+		World.Frames(2);
+		Assert.Equal(29f, Player.coin);
+		Assert.Equal(new Vector3(12, 1, 0), GameObject.Find("Key(Clone)").transform.position);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		World.Click(640 - 150, 360 + 20);
+		World.Frames(2);
+		Assert.Equal(29f, Player.coin);
+		Assert.Null(GameObject.Find("Chest(Clone)"));
+		Assert.True(ShopScript.opent);
+		World.Hold("Escape", 1);
+		World.Frames(2);
+		Assert.False(ShopScript.opent);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
 	// A 3D button: a box the mouse ray hits, with a highlight child.
 	private static Transform Button3D(string name, Vector3 at)
 	{
