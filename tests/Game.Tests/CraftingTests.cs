@@ -33,8 +33,8 @@ public class CraftingTests : GameTest
 	{
 		GameObject p = Make(name, typeof(MeshRenderer), typeof(BoxCollider));
 		p.transform.parent = board;
-		p.transform.localPosition = new Vector3(x, 0, z);
-		p.transform.localScale = new Vector3(0.25f, 0.25f, 0.25f);
+		p.transform.localPosition = new Vector3(x, 0, z) / board.localScale.x;
+		p.transform.localScale = Vector3.one * (0.25f / board.localScale.x);
 		Make(name + " glow", typeof(MeshRenderer)).transform.parent = p.transform;
 		return p.transform;
 	}
@@ -212,6 +212,90 @@ public class CraftingTests : GameTest
 		Assert.Equal(24f, PlayerPrefs.GetFloat("armMHP"));
 		Assert.Equal(1, PlayerPrefs.GetInt("tier5"));
 		Assert.False(UIArmourCrafting.open);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
+
+	/// <summary>The armour forge's board as the town level holds it: 24 stock orbs, five build
+	/// slots, the craft, exit and tier arrows, the armour preview and its stat lines.</summary>
+	private static ArmourCraftingFinal ArmourForge()
+	{
+		ArmourCraftingFinal forge = Make("Armour Forge", typeof(ArmourCraftingFinal)).GetComponent<ArmourCraftingFinal>();
+		// Its parts are at scale 1 (hovering sets 1.1) on a board at a quarter size.
+		Transform board = Make("Forge Board").transform;
+		board.localScale = Vector3.one * 0.25f;
+		forge.board = board;
+		forge.inventory = new GameObject[24];
+		for (int i = 0; i < 24; i++)
+			forge.inventory[i] = Part("stock orb" + i, board, -3.3f + i * 0.3f, 2).gameObject;
+		forge.rightClick = new GameObject[5];
+		for (int i = 0; i < 5; i++)
+			forge.rightClick[i] = Part("build orb" + i, board, -1 + i * 0.5f, 3).gameObject;
+		forge.buildOrbs = forge.rightClick;
+		forge.craft = Part("craft", board, 0, -1);
+		forge.exit = Part("exit", board, 2, -3);
+		forge.leftArrow = Part("left", board, -2, -3);
+		forge.rightArrow = Part("right", board, -1, -3);
+		forge.armourTex = Part("armour", board, -3, -1);
+		forge.armourTier = Part("tier", board, -3, -2);
+		forge.costGUIA = Part("cost holder", board, 1, -1).gameObject;
+		forge.costGUI = Make("cost", typeof(TextMesh)).GetComponent<TextMesh>();
+		forge.stats = new TextMesh[5];
+		for (int i = 0; i < 5; i++)
+			forge.stats[i] = Make("stat" + i, typeof(TextMesh)).GetComponent<TextMesh>();
+		forge.orbs = Art("orb", 6);
+		forge.userOrb = Art("picked orb", 6);
+		forge.armourEffs = Art("armour look", 30);
+		forge.tierTex = Art("tier", 5);
+		forge.transTex = Art("trans", 4);
+		forge.on = new bool[24];
+		forge.orbType = new int[24];
+		forge.build = new int[5];
+		forge.rightClock = new int[5];
+		forge.ti = new int[6];
+		forge.localP = new float[] { -0.2f, -0.4f, -0.6f, -0.8f };
+		forge.mouseOvaC = new bool[26];
+		forge.cost = new int[] { 30, 60, 90, 120, 150 };
+		forge.howMuch = new int[] { 10, 20, 30, 40, 50 };
+		return forge;
+	}
+
+	[Fact]
+	public void ArmourForgeCraftsTheMajorityColourFromFiveStockOrbs()
+	{
+		ArmourCraftingFinal forge = null;
+		World.Build(() => {
+			Make("Player").tag = "Player";
+			TopDownCamera();
+			forge = ArmourForge();
+		});
+		CameraScript.camOn = true;
+		PowerUpCraftingTwo.tier2 = 3;
+		PowerUpCraftingTwo.tier5 = 2;
+		Player.coin = 100;
+		World.Frames(2);
+		Assert.Equal("Press 'E' to craft Armour", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(ArmourCraftingFinal.open);
+		for (int i = 0; i < 5; i++) {
+			Point(forge.inventory[i].transform);
+			World.Hold("Shoot", 1);
+			World.Frames(2);
+		}
+		Assert.Equal("30", forge.costGUI.text);
+		Assert.Equal("+ 3 Speed", forge.stats[3].text);
+		Point(forge.craft);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		// Three speed orbs and two armour orbs at the first tier.
+		Assert.Equal(2, ArmourOnPlane.armSet);
+		Assert.Equal(1f, FlipArmour.tier);
+		Assert.Equal(0.15f, Player.armSp, 4);
+		Assert.Equal(12f, Player.armMHP);
+		Assert.Equal(70f, Player.coin);
+		Assert.Equal(0, PowerUpCraftingTwo.tier2);
+		Assert.Equal(0, PlayerPrefs.GetInt("tier5"));
+		Assert.Equal(2, PlayerPrefs.GetInt("armSet"));
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
 }
