@@ -115,6 +115,11 @@ public class CharacterScreenTests : GameTest
 		ui.gunChock = new bool[3];
 		ui.tempList = new int[39];
 		ui.cList = new int[39];
+		GameObject ring = Make("Gun Ring HUD", typeof(PowerUpCarryRing));
+		ring.GetComponent<PowerUpCarryRing>().curGUI = new GUIText[] {
+			Make("ammo one", typeof(GUIText)).GetComponent<GUIText>(),
+			Make("ammo two", typeof(GUIText)).GetComponent<GUIText>(),
+			Make("ammo three", typeof(GUIText)).GetComponent<GUIText>() };
 		return ui;
 	}
 
@@ -163,6 +168,7 @@ public class CharacterScreenTests : GameTest
 		ClickFacing(ui.powerUpSlots[0]);
 		Assert.Equal(5, GunSystem.oneN);
 		Assert.Equal(100, PowerUpCarryRing.curAm1);
+		Assert.Equal("100", GameObject.Find("ammo one").GetComponent<GUIText>().text);
 		Assert.Equal(3, GunSystem.twoN);
 		// Unequipping the first moves the second to the left.
 		ClickFacing(ui.powerUpSlots[1]);
@@ -239,5 +245,57 @@ public class CharacterScreenTests : GameTest
 		World.Frames(2);
 		Assert.Equal(15f, Player.coin);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
+
+	[Fact]
+	public void AStatAtItsCapKeepsThePointAndWithNoPointsNothingIsSpent()
+	{
+		UICharacter ui = null;
+		NewGameSlots();
+		CameraScript.camOn = true;
+		Player.maxHP = 50;
+		Player.damage = 3;
+		Player.points = 1;
+		World.Build(() => { ui = CharacterScreen(); });
+		Player.levelUp = true;
+		World.Frames(2);
+		ClickFacing(ui.statButtons[0]);
+		Assert.Equal(50f, Player.maxHP);
+		Assert.Equal(1f, Player.points);
+		ClickFacing(ui.statButtons[2]);
+		Assert.Equal(4f, Player.damage);
+		Assert.Equal("4", ui.statValues[2].text);
+		ClickFacing(ui.statButtons[2]);
+		Assert.Equal(4f, Player.damage);
+		Assert.Equal(0f, Player.points);
+		// The sixth button closes the screen.
+		ClickFacing(ui.statButtons[5]);
+		Assert.False(Player.levelUp);
+	}
+
+	[Fact]
+	public void CameraRigFollowsThePlayerAndShakesAfterAHitUnlessAScreenIsOpen()
+	{
+		CScript2 rig = null;
+		GameObject ply = null;
+		CameraScript.camOn = true;
+		World.Build(() => {
+			ply = Make("Player");
+			ply.tag = "Player";
+			ply.transform.position = new Vector3(3, 0, 4);
+			rig = Make("Camera Rig", typeof(CScript2)).GetComponent<CScript2>();
+			rig.cam = rig.transform;
+			rig.transform.position = new Vector3(0, 10, 0);
+		});
+		World.Frames(1);
+		Assert.Equal(new Vector3(3, 10, 4), rig.transform.position);
+		// Player's hit flash sets the shake.
+		CScript2.shaker = true;
+		World.Frames(1);
+		Vector3 p = rig.transform.position;
+		Assert.True(p != new Vector3(3, 10, 4) && Mathf.Abs(p.x - 3) <= 0.1f && Mathf.Abs(p.z - 4) <= 0.1f);
+		Player.levelUp = true;
+		World.Frames(6);
+		Assert.Equal(new Vector3(3, 10, 4), rig.transform.position);
 	}
 }
