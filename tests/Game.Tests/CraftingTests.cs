@@ -298,4 +298,126 @@ public class CraftingTests : GameTest
 		Assert.Equal(2, PlayerPrefs.GetInt("armSet"));
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
+
+	private static TextMesh Label(string name)
+	{
+		return Make(name, typeof(TextMesh), typeof(MeshRenderer)).GetComponent<TextMesh>();
+	}
+
+	private static string[] Words(string name, int count)
+	{
+		string[] w = new string[count];
+		for (int i = 0; i < count; i++)
+			w[i] = name + i;
+		return w;
+	}
+
+	/// <summary>The token armoury's board as the town level holds it: 25 armour buttons (tier row
+	/// times five plus type), craft, exit and invest, the preview and its texts.</summary>
+	private static PowerUpCraftingTwo TokenArmoury()
+	{
+		PowerUpCraftingTwo shop = Make("Token Armoury", typeof(PowerUpCraftingTwo)).GetComponent<PowerUpCraftingTwo>();
+		Transform board = Make("Armoury Board").transform;
+		board.localScale = Vector3.one * 0.25f;
+		shop.board = board;
+		shop.armourAct = new GameObject[25];
+		for (int i = 0; i < 25; i++)
+			shop.armourAct[i] = Part("armour button" + i, board, -3 + (i % 5) * 0.4f, 2 - (i / 5) * 0.4f).gameObject;
+		shop.craft = Part("craft", board, 0, -1);
+		shop.exit = Part("exit", board, 2, -3);
+		shop.invest = Part("invest", board, 2, -1);
+		shop.curArma = Part("preview", board, -3, -2);
+		shop.shope = Part("shop level", board, -2, -3);
+		shop.selectState = Make("marker").transform;
+		shop.Armour = new GameObject[5];
+		for (int i = 0; i < 5; i++)
+			shop.Armour[i] = Make("armour" + i, typeof(MeshRenderer));
+		shop.armPic = Art("armour a", 5);
+		shop.armPic2 = Art("armour b", 5);
+		shop.armPic3 = Art("armour c", 5);
+		shop.armPic4 = Art("armour d", 5);
+		shop.armPic5 = Art("armour e", 5);
+		shop.locked = Art("locked", 4);
+		shop.notLocked = Art("open", 20);
+		shop.shopLevel = Art("level", 5);
+		shop.miniArms = Art("mini", 26);
+		shop.nums = new TextMesh[10];
+		for (int i = 0; i < 10; i++)
+			shop.nums[i] = Label("num" + i);
+		shop.legEff = Label("legend");
+		shop.effecta = Label("effect");
+		shop.statEff = Label("stat");
+		shop.wallTxt = Label("wall");
+		shop.armCosM = Label("tokens");
+		shop.invesCosM = Label("invest cost");
+		shop.col = new Color[] { Color.white, Color.green, Color.blue, Color.red, Color.black };
+		shop.lolA = Words("caption", 11);
+		shop.tierS = Words("tier", 5);
+		shop.typeS = new string[] { "Power", "Haste", "Protection", "Reach", "Rapid" };
+		shop.effect = Words("effect", 5);
+		shop.reqOrb = new float[6];
+		shop.invesCos = new float[] { 100, 200, 300, 400 };
+		shop.old = new int[6];
+		shop.sTier = new int[5];
+		shop.tester = new float[5];
+		return shop;
+	}
+
+	[Fact]
+	public void TokenArmouryInvestsThenCraftsArmourFromTokensWhichTheWornArmourShows()
+	{
+		PowerUpCraftingTwo shop = null;
+		FlipArmour worn = null;
+		World.Build(() => {
+			GameObject ply = Make("Player");
+			ply.tag = "Player";
+			worn = Make("Worn Armour", typeof(FlipArmour)).GetComponent<FlipArmour>();
+			worn.armourTex = Art("worn", 6);
+			worn.arma = new Material();
+			worn.armSet = new GameObject[13];
+			for (int i = 0; i < 13; i++)
+				worn.armSet[i] = Make("piece" + i);
+			TopDownCamera();
+			shop = TokenArmoury();
+		});
+		PowerUpCraftingTwo.tier2 = 9;
+		Player.coin = 150;
+		Player.maxHP = 12;
+		Player.curHP = 4;
+		World.Frames(2);
+		Assert.Equal(34f, worn.armSet[2].transform.position.y);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(PowerUpCraftingTwo.open);
+		Point(shop.invest);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1f, PowerUpCraftingTwo.state);
+		Assert.Equal(50f, PlayerPrefs.GetFloat("coin"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("ACrStr"));
+		Assert.False(PowerUpCraftingTwo.open);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		// The second tier row's Haste button costs 8 tokens; with 9 held at shop level 1 it crafts tier 2.
+		Point(shop.armourAct[6].transform);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal("8", shop.armCosM.text);
+		Point(shop.craft);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCraftingTwo.tier2);
+		Assert.Equal(1, PlayerPrefs.GetInt("tier2"));
+		Assert.Equal(2, ArmourOnPlane.armSet);
+		Assert.Equal(2f, FlipArmour.tier);
+		Assert.Equal(15f, Player.armMHP);
+		Assert.Equal(12f, Player.curHP);
+		Assert.Equal(2, PlayerPrefs.GetInt("armSet"));
+		World.Frames(1);
+		// The worn armour shows the tier-2 pair at the player's height, in the set's texture.
+		Assert.Equal(0.35f, worn.armSet[4].transform.position.y, 3);
+		Assert.Equal(34f, worn.armSet[2].transform.position.y);
+		Assert.Equal(worn.armourTex[2], worn.arma.mainTexture);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }
