@@ -13,7 +13,7 @@ public class CraftingTests : GameTest
 	}
 
 	// The top-down camera: orthographic, 20 above the origin, looking down.
-	private static void TopDownCamera()
+	internal static void TopDownCamera()
 	{
 		GameObject cam = Make("Camera", typeof(Camera), typeof(BloomAndLensFlares));
 		cam.tag = "MainCamera";
@@ -23,13 +23,13 @@ public class CraftingTests : GameTest
 	}
 
 	// Puts the mouse over a point seen by the top-down camera.
-	private static void Point(Transform t)
+	internal static void Point(Transform t)
 	{
 		World.MoveMouse(640 + t.position.x / (5f * 16 / 9) * 640, 360 - t.position.z / 5f * 360);
 	}
 
 	// A board part the mouse ray can hit, with its highlight as child 0.
-	private static Transform Part(string name, Transform board, float x, float z)
+	internal static Transform Part(string name, Transform board, float x, float z)
 	{
 		GameObject p = Make(name, typeof(MeshRenderer), typeof(BoxCollider));
 		p.transform.parent = board;

@@ -223,4 +223,46 @@ public class ShopTests : GameTest
 		Assert.False(UIArmourShop.open);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
+
+	[Fact]
+	public void ArmourStallStocksByItsLevelAndInvestingRaisesTheLevel()
+	{
+		ArmourShopBuy stall = null;
+		World.Build(() => {
+			MakePlayer(Vector3.zero);
+			CraftingTests.TopDownCamera();
+			stall = Make("Armour Stall", typeof(ArmourShopBuy)).GetComponent<ArmourShopBuy>();
+			Transform board = Make("Stall Board").transform;
+			stall.board = board;
+			stall.buy = CraftingTests.Part("buy", board, 0, -1);
+			stall.invest = CraftingTests.Part("invest", board, 2, -1);
+			stall.exit = CraftingTests.Part("exit", board, 2, -3);
+			stall.wind = CraftingTests.Part("info", board, -2, -3);
+			Transform shelf = Make("Shelf").transform;
+			stall.products = new GameObject[10];
+			for (int i = 0; i < 10; i++)
+				stall.products[i] = CraftingTests.Part("product" + i, shelf, -3 + i * 0.4f, 2).gameObject;
+			stall.info = new Texture[10];
+			stall.cost = new float[10];
+			stall.investCost = new float[] { 50, 60, 70, 80 };
+		});
+		Player.dollars = 100;
+		World.Frames(2);
+		Assert.Equal(53f, stall.products[0].transform.position.y);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		// Level 1 stocks four items just above the board.
+		Assert.Equal(7.1f, stall.products[3].transform.position.y, 3);
+		Assert.Equal(53f, stall.products[4].transform.position.y);
+		CraftingTests.Point(stall.invest);
+		World.Hold("Shoot", 3);
+		World.Frames(4);
+		Assert.Equal(2, ArmourShopBuy.shopState);
+		Assert.Equal(40, Player.dollars);
+		Assert.False(stall.open);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(7.1f, stall.products[5].transform.position.y, 3);
+		Assert.Equal(53f, stall.products[6].transform.position.y);
+	}
 }
