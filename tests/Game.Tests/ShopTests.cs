@@ -265,4 +265,58 @@ public class ShopTests : GameTest
 		Assert.Equal(7.1f, stall.products[5].transform.position.y, 3);
 		Assert.Equal(53f, stall.products[6].transform.position.y);
 	}
+
+	[Fact]
+	public void OrbStallSellsATierOrbForTenCoinAndBuysItBackForTwo()
+	{
+		ActualArmourShop stall = null;
+		World.Build(() => {
+			MakePlayer(Vector3.zero);
+			CraftingTests.TopDownCamera();
+			stall = Make("Orb Stall", typeof(ActualArmourShop)).GetComponent<ActualArmourShop>();
+			// The level sets its reach.
+			stall.close = 2;
+			Transform board = Make("Orb Board").transform;
+			stall.board = board;
+			stall.exit = CraftingTests.Part("exit", board, 2, -3);
+			stall.sign = CraftingTests.Part("sign", board, -2, -3);
+			stall.orbs = new GameObject[5];
+			stall.whatWhat = new TextMesh[10];
+			for (int i = 0; i < 5; i++)
+				stall.orbs[i] = CraftingTests.Part("orb" + i, board, -2 + i * 0.5f, 1).gameObject;
+			for (int i = 0; i < 10; i++)
+				stall.whatWhat[i] = Make("count" + i, typeof(TextMesh)).GetComponent<TextMesh>();
+			stall.totPri = Make("total", typeof(TextMesh)).GetComponent<TextMesh>();
+			stall.invPri = Make("invest price", typeof(TextMesh)).GetComponent<TextMesh>();
+			stall.tempObs = new float[5];
+			stall.invCos = new float[] { 100, 200, 300, 400, 500 };
+			stall.on = new Texture[5];
+			stall.off = new Texture[5];
+			stall.shoplvl = new Texture[5];
+		});
+		CameraScript.camOn = true;
+		Player.coin = 15;
+		World.Frames(2);
+		Assert.Equal("Press 'E' to buy Armour Orbs", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.True(ActualArmourShop.open);
+		CraftingTests.Point(stall.orbs[2].transform);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCraftingTwo.tier3);
+		Assert.Equal(5f, Player.coin);
+		Assert.Equal("1", stall.whatWhat[7].text);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCraftingTwo.tier3);
+		World.Hold("Shield Spin", 1);
+		World.Frames(2);
+		Assert.Equal(0, PowerUpCraftingTwo.tier3);
+		Assert.Equal(7f, Player.coin);
+		World.Hold("Escape", 1);
+		World.Frames(2);
+		Assert.False(ActualArmourShop.open);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }
