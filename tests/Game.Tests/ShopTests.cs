@@ -68,7 +68,7 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
-	public void VendorKeyAndTreasureAppearBesideItTooLittleCoinBuysNothingAndEscapeCloses()
+	public void VendorKeyAppearsBesideItTooLittleCoinBuysNoTreasureAndEscapeCloses()
 	{
 		GameObject key = null, chest = null;
 		World.Build(() => {
