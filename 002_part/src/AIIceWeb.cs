@@ -117,6 +117,7 @@ public class AIIceWeb : UnityEngine.MonoBehaviour
     public AIIceWeb()
     {
         this.agroDistance = 4f;
+        this.multi = 1f;
         this.burning = 3f;
         this.bulletSpeed = 10f;
         this.sB = true;

@@ -364,8 +364,8 @@ public class AIPinch : MonoBehaviour {
 				}
 				
 				
-				// Random.Range(0, 5) is 0 to 4, so only one bullet in five does damage here, the
-				// crit roll using multi 2, 3 or 4 by how many cr flags are set.
+				// Random.Range(0, 5) is 0 to 4, so one bullet in five rolls a crit, using multi 2, 3
+				// or 4 by how many cr flags are set.
 				int rand = Random.Range(0, 5);
 				if (rand == 4) {
 					
@@ -383,7 +383,7 @@ public class AIPinch : MonoBehaviour {
 						else {
 							multi = 1;
 						}
-						
+				}
 						
 						if (Player.ls1 || Player.ls2 || Player.ls3) {
 							enemyHP -= Player.damage * multi;				
@@ -395,7 +395,6 @@ public class AIPinch : MonoBehaviour {
 						
 				
 				
-				}
 					
 				}
 				

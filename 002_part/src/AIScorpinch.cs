@@ -583,8 +583,8 @@ if(level1sub)
 				}
 			if(hit.gameObject.tag == "Player"){
 				Player.knockers = 4;
-				Player.bounceX-= bounceAgentX;
-				Player.bounceY-= bounceAgentY;
+				Player.bounceX = bounceAgentX;
+				Player.bounceY = bounceAgentY;
 			}	
 			if(hit.gameObject.tag == "EnemySlow"){
 				flashTimer=0;

@@ -187,6 +187,7 @@ public class AIWraith : MonoBehaviour
 
 		// flashTimer is reset to 0 on hits; while under 0.1 the red body is shown at height
 		// correct and the normal body is parked at 24.
+		flashTimer += Time.deltaTime;
 		if (this.flashTimer >= 0.1f) {
 			this.redBod.localPosition = new Vector3(0, (float)24, 0);
 			this.norm.localPosition = new Vector3(0, correct, 0);

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -38,29 +39,64 @@ public class SteeringEnemyTests : GameTest
 		return treasure;
 	}
 
-	// An AICharge as a dungeon room holds it, its fields set as the inspector would.
-	private static AICharge MakeCharger(Vector3 at)
+
+	// An enemy as a room holds it: its body, balance and steering beside it, and every reference the
+	// inspector would fill: a child for each part, blank art, the treasure table.
+	internal static T Rig<T>(string name, Vector3 at) where T : MonoBehaviour
 	{
-		GameObject go = Make("Charger", typeof(BoxCollider), typeof(Rigidbody), typeof(Animation), typeof(AIBalancing),
+		GameObject go = Make(name, typeof(BoxCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(AIBalancing),
 			typeof(SteeringAgentComponent), typeof(Interaction_Chase), typeof(PathAgentComponent), typeof(NavigationAgentComponent));
 		go.tag = "enemy";
 		go.transform.position = at;
 		Balance(go);
-		AICharge ai = go.AddComponent<AICharge>();
-		ai.you = go.transform;
-		ai.steer = go.GetComponent<SteeringAgentComponent>();
-		ai.chase = go.GetComponent<Interaction_Chase>();
-		ai.pather = go.GetComponent<PathAgentComponent>();
-		ai.naver = go.GetComponent<NavigationAgentComponent>();
-		ai.anim = go.GetComponent<Animation>();
-		ai.PE = Child(go, "Fire", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
-		ai.PE2 = Child(go, "Charge", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
-		ai.particleSlow = Child(go, "Slow", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
-		Child(go, "Slimer", typeof(MeshRenderer));
-		ai.materials = new Material[] { new Material(), new Material() };
-		ai.damageIP = new float[] { 1, 1, 1 };
+		T ai = go.AddComponent<T>();
+		for (Type t = typeof(T); t != typeof(MonoBehaviour); t = t.BaseType)
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				if (f.GetValue(ai) == null)
+					f.SetValue(ai, Part(go, f.Name, f.FieldType));
+		return ai;
+	}
+
+	private static object Part(GameObject go, string name, Type t)
+	{
+		if (t == typeof(Transform))
+			return Child(go, name).transform;
+		if (t == typeof(GameObject))
+			return Child(go, name);
+		if (t == typeof(Rigidbody))
+			return Prefab(name, typeof(Rigidbody), typeof(BoxCollider)).rigidbody;
+		if (t == typeof(SteeringAgentComponent) || t == typeof(Interaction_Chase) || t == typeof(PathAgentComponent) || t == typeof(NavigationAgentComponent) || t == typeof(Animation) && name == "anim")
+			return go.GetComponent(t);
+		if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly)
+			return Child(go, name, t).GetComponent(t);
+		if (t == typeof(NewTreasureScript))
+			return Treasure(go);
+		if (t == typeof(Material))
+			return new Material();
+		if (t == typeof(AudioClip))
+			return new AudioClip();
+		if (t == typeof(Texture) || t == typeof(Texture2D))
+			return new Texture2D();
+		if (t.IsArray && t.GetElementType() == typeof(float))
+			return new float[] { 1, 1, 1 };
+		if (t.IsArray && t.GetElementType() != typeof(string) && !t.GetElementType().IsValueType) {
+			Array a = Array.CreateInstance(t.GetElementType(), 3);
+			for (int i = 0; i < 3; i++)
+				a.SetValue(Part(go, name + i, t.GetElementType()), i);
+			return a;
+		}
+		if (t.IsArray)
+			return Array.CreateInstance(t.GetElementType(), 3);
+		return null;
+	}
+
+	// An AICharge as a dungeon room holds it, its fields set as the inspector would.
+	private static AICharge MakeCharger(Vector3 at)
+	{
+		AICharge ai = Rig<AICharge>("Charger", at);
+		ai.you = ai.transform;
+		Child(ai.gameObject, "Slimer", typeof(MeshRenderer));
 		ai.temp = Prefab("Death Puff");
-		ai.treasureScript = Treasure(go);
 		ai.monNum = 4;
 		return ai;
 	}
@@ -112,5 +148,65 @@ public class SteeringEnemyTests : GameTest
 		Assert.NotNull(GameObject.Find("Death Puff(Clone)"));
 		Assert.NotNull(GameObject.Find("Coin(Clone)"));
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
+
+	[Fact]
+	public void EveryBulletHitsForPlayerDamageNotOnlyTheCrits()
+	{
+		Player.damage = 1;
+		SafeDoorScript.ready = true;
+		AIPinch pinch = null;
+		AIIceWeb web = null;
+		World.Build(() => {
+			MakePlayer();
+			pinch = Rig<AIPinch>("Pinch", new Vector3(3, 0, 0));
+			web = Rig<AIIceWeb>("Ice Web", new Vector3(0, 0, 20));
+		});
+		World.Frames(2);
+		float pinchHP = pinch.enemyHP, webHP = web.enemyHP;
+		for (int i = 0; i < 5; i++) {
+			World.Contact(pinch.gameObject, Bullet(pinch.transform.position));
+			World.Contact(web.gameObject, Bullet(web.transform.position));
+		}
+		Assert.Equal(pinchHP - 5, pinch.enemyHP, 3);
+		Assert.Equal(webHP - 5, web.enemyHP, 3);
+	}
+
+	[Fact]
+	public void AWraithShowsItsRedBodyOnlyJustAfterAHit()
+	{
+		SafeDoorScript.ready = true;
+		AIWraith wraith = null;
+		World.Build(() => {
+			MakePlayer();
+			wraith = Rig<AIWraith>("Wraith", new Vector3(20, 0, 0));
+			wraith.you = wraith.transform;
+			wraith.correct = 1;
+		});
+		World.Frames(2);
+		World.Contact(wraith.gameObject, Bullet(wraith.transform.position));
+		World.Frames(1);
+		Assert.Equal(1f, wraith.redBod.localPosition.y);
+		World.Run(0.3f);
+		Assert.Equal(24f, wraith.redBod.localPosition.y);
+		Assert.Equal(1f, wraith.norm.localPosition.y);
+	}
+
+	[Fact]
+	public void AScorpinchKnocksThePlayerAwayFromItOnEachContact()
+	{
+		SafeDoorScript.ready = true;
+		GameObject player = null;
+		AIScorpinch scorp = null;
+		World.Build(() => {
+			player = MakePlayer();
+			scorp = Rig<AIScorpinch>("Scorpinch", new Vector3(-2, 0, 0));
+			scorp.you = scorp.transform;
+		});
+		World.Frames(2);
+		World.Contact(scorp.gameObject, player);
+		World.Contact(scorp.gameObject, player);
+		// The player 2 to its right: 0.065 * 2 * 4 toward +x.
+		Assert.Equal(0.52f, Player.bounceX, 2);
 	}
 }
