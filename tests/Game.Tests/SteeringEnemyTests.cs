@@ -170,6 +170,7 @@ public class SteeringEnemyTests : GameTest
 		}
 		Assert.Equal(pinchHP - 5, pinch.enemyHP, 3);
 		Assert.Equal(webHP - 5, web.enemyHP, 3);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 
 	[Fact]
@@ -190,6 +191,7 @@ public class SteeringEnemyTests : GameTest
 		World.Run(0.3f);
 		Assert.Equal(24f, wraith.redBod.localPosition.y);
 		Assert.Equal(1f, wraith.norm.localPosition.y);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 
 	[Fact]
@@ -208,5 +210,6 @@ public class SteeringEnemyTests : GameTest
 		World.Contact(scorp.gameObject, player);
 		// The player 2 to its right: 0.065 * 2 * 4 toward +x.
 		Assert.Equal(0.52f, Player.bounceX, 2);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 }
