@@ -46,7 +46,7 @@ public class ChargeAI : MonoBehaviour
     public bool slow33 = false;
     public float ES;
     public float Stimer;
-    public float multi;
+    public float multi = 1;
     public float burning = 3;
     public ParticleSystem PE;
     
@@ -83,6 +83,7 @@ public class ChargeAI : MonoBehaviour
 	}
 	else
 	{
+	ply = GameObject.FindWithTag("Player");
 	you.LookAt(ply.transform);
 	if(rtimer <= .1f)
 	{

@@ -77,7 +77,7 @@ public class MushroomScript : MonoBehaviour
                         // the same amount.
                         if (Player.ret1 || Player.ret2 || Player.ret3)
                         {
-                            if (Player.hg1 || Player.hg2 || Player.hg2)
+                            if (Player.hg1 || Player.hg2 || Player.hg3)
                             {
                                 if (Player.arrrm)
                                 {
@@ -108,7 +108,7 @@ public class MushroomScript : MonoBehaviour
                                 Player.pos = true;
                             }
                         }
-                        else if (Player.hg1 || Player.hg2 || Player.hg2)
+                        else if (Player.hg1 || Player.hg2 || Player.hg3)
                         {
                             if (Player.arrrm)
                             {
@@ -254,7 +254,7 @@ public class MushroomScript : MonoBehaviour
                     {
                         if (Player.ret1 || Player.ret2 || Player.ret3)
                         {
-                            if (Player.hg1 || Player.hg2 || Player.hg2)
+                            if (Player.hg1 || Player.hg2 || Player.hg3)
                             {
                                 if (Player.arrrm)
                                 {
@@ -285,7 +285,7 @@ public class MushroomScript : MonoBehaviour
                                 Player.pos = false;
                             }
                         }
-                        else if (Player.hg1 || Player.hg2 || Player.hg2)
+                        else if (Player.hg1 || Player.hg2 || Player.hg3)
                         {
                             if (Player.arrrm)
                             {

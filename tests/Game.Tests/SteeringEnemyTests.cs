@@ -44,8 +44,10 @@ public class SteeringEnemyTests : GameTest
 	// inspector would fill: a child for each part, blank art, the treasure table.
 	internal static T Rig<T>(string name, Vector3 at) where T : MonoBehaviour
 	{
-		GameObject go = Make(name, typeof(BoxCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(AIBalancing),
-			typeof(SteeringAgentComponent), typeof(Interaction_Chase), typeof(PathAgentComponent), typeof(NavigationAgentComponent));
+		GameObject go = Make(name, typeof(BoxCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(AIBalancing));
+		if (typeof(T).GetField("steer") != null)
+			foreach (Type t in new Type[] { typeof(SteeringAgentComponent), typeof(Interaction_Chase), typeof(PathAgentComponent), typeof(NavigationAgentComponent) })
+				go.AddComponent(t);
 		go.tag = "enemy";
 		go.transform.position = at;
 		Balance(go);

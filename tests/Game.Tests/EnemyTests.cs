@@ -1,0 +1,119 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 10: the enemies that move by their own code, and the mushrooms.</summary>
+public class EnemyTests : GameTest
+{
+	private static GameObject MakePlayer()
+	{
+		GameObject player = Make("Player", typeof(BoxCollider));
+		player.tag = "Player";
+		return player;
+	}
+
+	private static GameObject Bullet(Vector3 at)
+	{
+		GameObject bullet = Make("Bullet", typeof(BoxCollider));
+		bullet.tag = "bullet";
+		bullet.transform.position = at;
+		return bullet;
+	}
+
+	private static MushroomScript MakeMushroom(GameObject player, bool good, int multi)
+	{
+		MushroomScript mushroom = null;
+		World.Build(() => mushroom = Make("Mushroom", typeof(MushroomScript)).GetComponent<MushroomScript>());
+		mushroom.you = mushroom.gameObject;
+		mushroom.transform.position = player.transform.position + new Vector3(0.5f, 0, 0);
+		World.Frames(1);
+		// Start rolled good or bad and the multiplier; the test names its roll.
+		mushroom.wrong = good ? 0 : 1;
+		mushroom.multi = multi;
+		return mushroom;
+	}
+
+	[Fact]
+	public void AChargeAIChasesByAxisOnceTheRoomIsOpenAndDiesToBullets()
+	{
+		Player.damage = 5;
+		Player.dunglvl = 1;
+		ChargeAI ai = null;
+		World.Build(() => {
+			MakePlayer();
+			ai = SteeringEnemyTests.Rig<ChargeAI>("Charge AI", new Vector3(6, 0, 3));
+			ai.ply = null;
+			ai.you = ai.transform;
+			ai.trans = Make("Body", typeof(MeshRenderer));
+			ai.trans.transform.parent = ai.transform;
+			ai.enemyHP = 10;
+			ai.expReward = 12;
+		});
+		World.Run(1);
+		Assert.Equal(new Vector3(6, 0, 3), ai.transform.position);
+
+		SafeDoorScript.ready = true;
+		World.Run(0.1f);
+		// Both axes close at speed 1 before the wind-up.
+		Assert.True(ai.transform.position.x < 6 && ai.transform.position.z < 3);
+		Vector3 windUp = ai.transform.position;
+		World.Run(0.5f);
+		Assert.Equal(windUp, ai.transform.position);
+		World.Run(4);
+		// After the wind-up it walks on until within its slowdown range of 2.4.
+		Assert.InRange(Vector3.Distance(ai.transform.position, Vector3.zero), 2.2f, 2.4f);
+
+		World.Contact(ai.gameObject, Bullet(ai.transform.position));
+		World.Contact(ai.gameObject, Bullet(ai.transform.position));
+		Assert.Equal(0f, ai.enemyHP);
+		float exp = Player.exp;
+		World.Run(0.5f);
+		Assert.True(ai == null);
+		Assert.Equal(exp + 12, Player.exp, 3);
+		Assert.Equal(12 * 101f, Player.score, 1);
+		Assert.Equal(1, LoadingScript.killd);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
+
+	[Fact]
+	public void EatingABlueMushroomRaisesDamageByItsRollOrLowersItByOne()
+	{
+		Player.damage = 3;
+		GameObject player = null;
+		World.Build(() => player = MakePlayer());
+		MushroomScript good = MakeMushroom(player, true, 2);
+		good.blue = true;
+		Assert.Equal("Press 'E' to eat mushroom.", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(5f, Player.damage);
+		Assert.Equal("+2 Damage", Player.str2);
+		Assert.True(good == null);
+
+		MushroomScript bad = MakeMushroom(player, false, 3);
+		bad.blue = true;
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(4f, Player.damage);
+		Assert.Equal(1, LoadingScript.negMush);
+		Assert.Equal(2, LoadingScript.posMush);
+	}
+
+	[Fact]
+	public void ARedMushroomGoesToTheHealthUpgradeWhenTheThirdIsHeld()
+	{
+		Player.hg3 = true;
+		float maxHP = Player.maxHP, hii = Player.hii;
+		GameObject player = null;
+		World.Build(() => player = MakePlayer());
+		MakeMushroom(player, true, 2).red = true;
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(hii + 2, Player.hii);
+		Assert.Equal(maxHP, Player.maxHP);
+		MakeMushroom(player, false, 1).red = true;
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(hii + 1, Player.hii);
+		Assert.Equal(maxHP, Player.maxHP);
+	}
+}
