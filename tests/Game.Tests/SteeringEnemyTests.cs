@@ -63,8 +63,11 @@ public class SteeringEnemyTests : GameTest
 	{
 		if (t == typeof(Transform))
 			return Child(go, name).transform;
-		if (t == typeof(GameObject))
-			return Child(go, name);
+		if (t == typeof(GameObject)) {
+			GameObject part = Child(go, name, typeof(MeshRenderer));
+			part.renderer.sharedMaterials = new Material[] { new Material(), new Material(), new Material() };
+			return part;
+		}
 		if (t == typeof(Rigidbody))
 			return Prefab(name, typeof(Rigidbody), typeof(BoxCollider)).rigidbody;
 		if (t == typeof(SteeringAgentComponent) || t == typeof(Interaction_Chase) || t == typeof(PathAgentComponent) || t == typeof(NavigationAgentComponent) || t == typeof(Animation) && name == "anim")
@@ -212,6 +215,43 @@ public class SteeringEnemyTests : GameTest
 		World.Contact(scorp.gameObject, player);
 		// The player 2 to its right: 0.065 * 2 * 4 toward +x.
 		Assert.Equal(0.52f, Player.bounceX, 2);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
+
+	[Fact]
+	public void TheBatBombsNearThePlayerAndTheIceWebDropsFiresAndClimbsBack()
+	{
+		SafeDoorScript.ready = true;
+		AIBat bat = null;
+		AIIceWeb web = null;
+		World.Build(() => {
+			MakePlayer();
+			bat = Rig<AIBat>("Bat", new Vector3(2, 0, 0));
+			bat.bombSquad = new GameObject[] { Prefab("Bomb"), Prefab("Bomb"), Prefab("Bomb") };
+			web = Rig<AIIceWeb>("Ice Web", new Vector3(0, 0, -2));
+			web.fireRateIP = new float[] { 0.2f, 0.2f, 0.2f };
+			web.pctTimeBetweenDrops = new float[] { 100, 100, 100 };
+			web.anim.clips = web.redAnim.clips = new AnimationClip[] { new AnimationClip { name = "drop" }, new AnimationClip { name = "atk" } };
+		});
+		World.Run(2);
+		// The bat lands 2 to 3 units off the player on each axis and drops its bomb there.
+		GameObject bomb = GameObject.Find("Bomb(Clone)");
+		Assert.NotNull(bomb);
+		Assert.InRange(Mathf.Abs(bomb.transform.position.x), 2f, 3f);
+		Assert.InRange(Mathf.Abs(bomb.transform.position.z), 2f, 3f);
+		// The web waits its 3 s on the ceiling, drops to the ground and fires.
+		Assert.Equal(10f, web.transform.position.y, 3);
+		World.Run(2.5f);
+		Assert.Equal(0.74f, web.transform.position.y, 3);
+		World.Run(1.5f);
+		int shots = 0;
+		foreach (Rigidbody r in UnityEngine.Object.FindObjectsOfType(typeof(Rigidbody)))
+			if (r.name == "bulletIP0(Clone)" && r.velocity.magnitude > 9)
+				shots++;
+		Assert.InRange(shots, 3, 5);
+		World.Run(3);
+		Assert.Equal(10f, web.transform.position.y, 3);
+		Assert.Equal(SpiderState.ceiling, web.state);
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 }
