@@ -116,4 +116,78 @@ public class EnemyTests : GameTest
 		Assert.Equal(hii + 1, Player.hii);
 		Assert.Equal(maxHP, Player.maxHP);
 	}
+
+	[Fact]
+	public void TheFinalBossEggCracksOnThreeLaunchesIntoTheSpikesAndHatchesTheBoss()
+	{
+		FBEggScript egg = null;
+		GameObject spikes = null;
+		World.Build(() => {
+			MakePlayer().transform.position = new Vector3(0, 0, -6);
+			spikes = Make("Spikes", typeof(BoxCollider));
+			spikes.tag = "IceEggKill";
+			egg = Make("Egg", typeof(Rigidbody), typeof(BoxCollider), typeof(FBEggScript)).GetComponent<FBEggScript>();
+			egg.rigidbody.drag = 1;
+			egg.egg = Make("Egg Mesh", typeof(MeshRenderer)).transform;
+			egg.egg.parent = egg.transform;
+			egg.eggTextures = new Texture[] { new Texture2D(), new Texture2D(), new Texture2D() };
+			egg.eggNrmTextures = new Texture[] { new Texture2D(), new Texture2D(), new Texture2D() };
+			egg.rollAroundTimeRange = new Vector2(1, 2);
+			egg.trail = Make("Trail", typeof(TrailRenderer)).GetComponent<TrailRenderer>();
+			egg.PE = Make("Shards", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+			egg.finalBoss = Prefab("Final Boss");
+		});
+		int cracks = 0;
+		for (int frame = 0; frame < 60 * 60 && egg != null; frame++) {
+			// The spikes count only while the egg flies from its launch.
+			World.Contact(egg.gameObject, spikes);
+			if (frame > 0 && egg.middleTimer == 0)
+				cracks++;
+			World.Frames(1);
+		}
+		Assert.Equal(3, cracks);
+		Assert.True(egg == null);
+		Assert.True(FBEggScript.phaseChange);
+		Assert.NotNull(GameObject.Find("Final Boss(Clone)"));
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
+
+	[Fact]
+	public void TheSentryFiresInBurstsAndTheSkullShooterOnlyOnceTheRoomIsOpen()
+	{
+		SentryScript sentry = null;
+		SkullShooterScript skull = null;
+		World.Build(() => {
+			MakePlayer();
+			sentry = Make("Sentry", typeof(SentryScript)).GetComponent<SentryScript>();
+			sentry.proj = Prefab("Dart", typeof(Rigidbody)).rigidbody;
+			sentry.atkSpeed = 0.5f;
+			sentry.speed = 8;
+			skull = Make("Skull", typeof(SkullShooterScript)).GetComponent<SkullShooterScript>();
+			skull.transform.position = new Vector3(4, 0, 0);
+			skull.bulletIP = new Rigidbody[] { Prefab("Skull Shot", typeof(Rigidbody)).rigidbody };
+			skull.fireRateIP = new float[] { 0.5f };
+		});
+		World.Run(1.9f);
+		Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(Rigidbody)));
+		World.Run(2.2f);
+		// 2 s of quiet, then a shot every half second for 2 s.
+		int burst = Shots("Dart(Clone)");
+		Assert.InRange(burst, 4, 5);
+		Assert.Equal(0, Shots("Skull Shot(Clone)"));
+		World.Run(1.8f);
+		Assert.Equal(burst, Shots("Dart(Clone)"));
+		SafeDoorScript.ready = true;
+		World.Run(2);
+		Assert.InRange(Shots("Skull Shot(Clone)"), 3, 4);
+	}
+
+	private static int Shots(string name)
+	{
+		int n = 0;
+		foreach (Rigidbody r in UnityEngine.Object.FindObjectsOfType(typeof(Rigidbody)))
+			if (r.name == name && r.velocity.magnitude == 8)
+				n++;
+		return n;
+	}
 }

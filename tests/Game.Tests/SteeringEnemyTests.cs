@@ -42,7 +42,7 @@ public class SteeringEnemyTests : GameTest
 
 	// An enemy as a room holds it: its body, balance and steering beside it, and every reference the
 	// inspector would fill: a child for each part, blank art, the treasure table.
-	internal static T Rig<T>(string name, Vector3 at) where T : MonoBehaviour
+	public static T Rig<T>(string name, Vector3 at) where T : MonoBehaviour
 	{
 		GameObject go = Make(name, typeof(BoxCollider), typeof(Rigidbody), typeof(Animation), typeof(AudioSource), typeof(AIBalancing));
 		if (typeof(T).GetField("steer") != null)
