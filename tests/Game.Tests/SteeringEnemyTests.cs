@@ -254,4 +254,32 @@ public class SteeringEnemyTests : GameTest
 		Assert.Equal(SpiderState.ceiling, web.state);
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
+
+	[Fact]
+	public void AChomperFollowsChargesAndBitesThroughTheSteering()
+	{
+		AIChomper dog = null;
+		World.Build(() => {
+			MakePlayer();
+			dog = Rig<AIChomper>("Chomper", new Vector3(4.5f, 0, 0));
+			Child(dog.gameObject, "EnemyChomper", typeof(MeshRenderer));
+			dog.minTimeBetweenCharges = 1;
+		});
+		World.Run(0.5f);
+		Assert.Equal(DogState.following, dog.state);
+		Assert.InRange(dog.transform.position.x, 3.9f, 4.1f);
+		World.Run(0.8f);
+		// After its time between charges, within 3.5, it runs at 1.5 times its speed in the charging colour.
+		Assert.Equal(DogState.charging, dog.state);
+		Assert.Equal(1.5f, dog.steer.m_maxSpeed);
+		Assert.Same(dog.materials[(int)DogMaterial.CHARGING], dog.transform.Find("EnemyChomper").renderer.sharedMaterial);
+		World.Run(0.6f);
+		Assert.Equal(DogState.biting, dog.state);
+		Vector3 bite = dog.transform.position;
+		World.Run(1);
+		Assert.Equal(bite, dog.transform.position);
+		World.Run(3.1f);
+		Assert.Equal(DogState.following, dog.state);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
 }
