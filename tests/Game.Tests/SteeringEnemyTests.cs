@@ -282,4 +282,35 @@ public class SteeringEnemyTests : GameTest
 		Assert.Equal(DogState.following, dog.state);
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
+
+	[Fact]
+	public void APenguinSlidesAtThePlayerAndIsDizzyAfterTheBump()
+	{
+		SafeDoorScript.ready = true;
+		GameObject player = null;
+		AIPenguin penguin = null;
+		World.Build(() => {
+			player = MakePlayer();
+			penguin = Rig<AIPenguin>("Penguin", new Vector3(4, 0, 0));
+			penguin.you = penguin.transform;
+			penguin.slideSpeed = 1;
+		});
+		World.Run(2.4f);
+		Assert.Equal(4f, penguin.transform.position.x, 3);
+		World.Run(0.5f);
+		// After 2.5 s within agro it slides at where the player stood.
+		Assert.True(penguin.attacking);
+		Assert.InRange(penguin.transform.position.x, 2f, 3.8f);
+		Assert.Equal(0f, penguin.transform.position.z, 3);
+		World.Contact(penguin.gameObject, player);
+		Assert.True(penguin.isDizzy);
+		Assert.True(penguin.dizzyObj.activeSelf);
+		Assert.True(Player.bounceX < 0);
+		Vector3 bumped = penguin.transform.position;
+		World.Run(2.9f);
+		Assert.Equal(bumped, penguin.transform.position);
+		World.Run(0.2f);
+		Assert.False(penguin.isDizzy);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
 }
