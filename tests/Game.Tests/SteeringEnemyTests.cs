@@ -313,4 +313,40 @@ public class SteeringEnemyTests : GameTest
 		Assert.False(penguin.isDizzy);
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
+
+	[Fact]
+	public void TheUpgradesCritSlowAndBurnAnEnemy()
+	{
+		Player.damage = 1;
+		Player.cr1 = Player.slow1 = Player.fa1 = true;
+		SafeDoorScript.ready = true;
+		AICharge ai = null;
+		World.Build(() => {
+			MakePlayer();
+			ai = MakeCharger(new Vector3(8, 0, 0));
+			ai.GetComponent<AIBalancing>().baseLevelHP = 1000;
+		});
+		World.Frames(1);
+		int crits = 0;
+		for (int i = 0; i < 20; i++) {
+			float hp = ai.enemyHP;
+			Player.critTimer = 1;
+			World.Contact(ai.gameObject, Bullet(ai.transform.position));
+			// One crit upgrade doubles the hit on a roll of one in five.
+			bool crit = Player.critTimer == 0;
+			crits += crit ? 1 : 0;
+			Assert.Equal(crit ? 2f : 1f, hp - ai.enemyHP, 3);
+		}
+		Assert.InRange(crits, 1, 10);
+		World.Frames(1);
+		// One slow upgrade: two thirds of its speed for 0.3 s.
+		Assert.Equal(1 / 1.5f, ai.enemySpeed, 3);
+		float burnt = ai.enemyHP;
+		World.Run(1);
+		Assert.Equal(1f, ai.enemySpeed, 3);
+		// One fire upgrade burns Player.damage a second for 3 s.
+		Assert.InRange(burnt - ai.enemyHP, 0.95f, 1.05f);
+		World.Run(2.5f);
+		Assert.InRange(burnt - ai.enemyHP, 2.9f, 3.05f);
+	}
 }
