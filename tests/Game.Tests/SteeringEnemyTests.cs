@@ -349,4 +349,36 @@ public class SteeringEnemyTests : GameTest
 		World.Run(2.5f);
 		Assert.InRange(burnt - ai.enemyHP, 2.9f, 3.05f);
 	}
+
+	[Fact]
+	public void ASkullFiresPairedVolleysOnAlternateAxes()
+	{
+		SafeDoorScript.ready = true;
+		AISkulls skull = null;
+		World.Build(() => {
+			MakePlayer();
+			skull = Rig<AISkulls>("Skull", new Vector3(3, 0, 0));
+			skull.bulletSpeed = 6;
+		});
+		World.Run(1.05f);
+		Vector3[] first = Volley();
+		Assert.Equal(2, first.Length);
+		World.Run(1);
+		Vector3[] both = Volley();
+		Assert.Equal(4, both.Length);
+		// One pair along z, the next along x, each pair flying apart at the bullet speed.
+		Assert.Equal(12f, Vector3.Distance(both[0], both[1]), 3);
+		Assert.Equal(12f, Vector3.Distance(both[2], both[3]), 3);
+		Assert.Equal(0f, Vector3.Dot(both[0], both[2]), 3);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
+	}
+
+	private static Vector3[] Volley()
+	{
+		System.Collections.Generic.List<Vector3> shots = new System.Collections.Generic.List<Vector3>();
+		foreach (Rigidbody r in UnityEngine.Object.FindObjectsOfType(typeof(Rigidbody)))
+			if (r.name == "bulletIP0(Clone)")
+				shots.Add(r.velocity);
+		return shots.ToArray();
+	}
 }
