@@ -1,0 +1,154 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 22: the achievements that the game's scripts set at their moments, as Steam records them.</summary>
+public class AchievementTests : GameTest
+{
+	private static GameObject PlacePlayer()
+	{
+		GameObject player = Make("Player");
+		player.tag = "Player";
+		return player;
+	}
+
+	private static ChestAI Chest()
+	{
+		GameObject loot = Prefab("Coin", typeof(MeshRenderer));
+		GameObject opened = Prefab("Open chest", typeof(MeshRenderer));
+		ChestAI chest = Make("Chest", typeof(ChestAI), typeof(MeshRenderer)).GetComponent<ChestAI>();
+		chest.you = chest.transform;
+		chest.treasure = new GameObject[] { loot };
+		chest.closs = opened;
+		chest.trans = chest.gameObject;
+		chest.chestNotFuck = Make("Chest lid");
+		return chest;
+	}
+
+	private static void Use()
+	{
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+	}
+
+	[Fact]
+	public void TheFifteenthKeyAndTheTenthChestUnlockTheirAchievements()
+	{
+		Player.key = 14;
+		PlayerPrefs.SetInt("Ach_TotalOpenedChests", 9);
+		World.Build(() => {
+			PlacePlayer();
+			Chest();
+			KeyKillScript key = Make("Key", typeof(KeyKillScript)).GetComponent<KeyKillScript>();
+			key.thingy = Make("Key glow");
+		});
+		World.Frames(2);
+		Assert.Equal(new[] { "ACH_KEYMASTER" }, Steamworks.Achieved);
+		Assert.Equal(15f, Player.key);
+		Use();
+		Assert.Equal(new[] { "ACH_KEYMASTER", "ACH_TREASURETROVE" }, Steamworks.Achieved);
+		Assert.Equal(10, PlayerPrefs.GetInt("Ach_TotalOpenedChests"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Ach_MaxKeys"));
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
+	[Fact]
+	public void TheChestCountUnlocksTheHundredthAndThenStops()
+	{
+		Player.key = 2;
+		PlayerPrefs.SetInt("Ach_TotalOpenedChests", 99);
+		World.Build(() => {
+			PlacePlayer();
+			Chest();
+		});
+		World.Frames(1);
+		Use();
+		Assert.Equal(new[] { "ACH_TREASURETRUMP" }, Steamworks.Achieved);
+		World.Build(() => Chest());
+		World.Frames(1);
+		Use();
+		Assert.Equal(100, PlayerPrefs.GetInt("Ach_TotalOpenedChests"));
+		Assert.Equal(0f, Player.key);
+	}
+
+	[Fact]
+	public void TheSamplerUnlocksOnThePickupThatCompletesTheSet()
+	{
+		foreach (int n in new[] { 0, 1, 2, 4, 5, 6, 7, 8, 9, 10, 14, 15, 17, 18 })
+			PlayerPrefs.SetInt("PU" + n, 1);
+		World.Build(() => {
+			PlacePlayer();
+			SuperPowerUpScript pup = Make("Power-up", typeof(SuperPowerUpScript)).GetComponent<SuperPowerUpScript>();
+			pup.numAr = new int[20];
+			pup.GunBookNumber = 3;
+		});
+		World.Frames(1);
+		Use();
+		Assert.Equal(new[] { "ACH_THESAMPLER" }, Steamworks.Achieved);
+		Assert.Equal(1, PlayerPrefs.GetInt("sample"));
+	}
+
+	[Fact]
+	public void OneOfManyNeedsTheFourOneTimeUsesInTheGunBook()
+	{
+		PlayerPrefs.SetInt("PU11", 1);
+		PlayerPrefs.SetInt("PU12", 1);
+		PlayerPrefs.SetInt("PU13", 1);
+		World.Build(() => {
+			PlacePlayer();
+			Make("Lightning", typeof(l));
+		});
+		World.Frames(1);
+		Use();
+		Assert.Empty(Steamworks.Achieved);
+		World.Build(() => {
+			SuperPowerUpScript page = Make("Power-up", typeof(SuperPowerUpScript)).GetComponent<SuperPowerUpScript>();
+			page.numAr = new int[20];
+			page.GunBookNumber = 16;
+		});
+		World.Frames(1);
+		Use();
+		Assert.Equal(1, PlayerPrefs.GetInt("PU16"));
+		World.Build(() => Make("Time stop", typeof(TimeStop)));
+		World.Frames(1);
+		Use();
+		Assert.Equal(new[] { "ACH_ONEOFMANY" }, Steamworks.Achieved);
+		Assert.Equal(1, PlayerPrefs.GetInt("oneTime"));
+	}
+
+	[Fact]
+	public void TheFirstUseOfTheRgbDoorCompletesTheTutorial()
+	{
+		Player.dungeonKey = Player.dungeonKey2 = Player.dungeonKey3 = true;
+		CameraScript.camOn = true;
+		PlayerPrefs.SetInt("Ach_CompletedTutorial", 0);
+		World.Build(() => {
+			PlacePlayer();
+			doorCode door = Make("RGB door", typeof(doorCode), typeof(Animation)).GetComponent<doorCode>();
+			door.you = door.transform;
+			door.gui = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
+			door.opa = door.GetComponent<Animation>();
+			door.boxes = new Transform[3];
+			for (int i = 0; i < 3; i++)
+				door.boxes[i] = Make("Key box " + i, typeof(MeshRenderer)).transform;
+			door.on = new[] { new Material(), new Material(), new Material() };
+			door.off = new[] { new Material(), new Material(), new Material() };
+		});
+		World.Frames(1);
+		Assert.Equal("Press 'E' to use RGB Key.", Player.str);
+		Use();
+		Assert.Equal(new[] { "ACH_SINCE1903" }, Steamworks.Achieved);
+		Assert.Equal(1, PlayerPrefs.GetInt("Ach_CompletedTutorial"));
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
+	[Fact]
+	public void ABossArrivalSetsItsAchievementOnStart()
+	{
+		World.Build(() => {
+			Make("Arrival", typeof(Ach_BossArrival)).GetComponent<Ach_BossArrival>().achievementName = "ACH_ARRIVAL";
+		});
+		Assert.Empty(Steamworks.Achieved);
+		World.Frames(1);
+		Assert.Equal(new[] { "ACH_ARRIVAL" }, Steamworks.Achieved);
+	}
+}
