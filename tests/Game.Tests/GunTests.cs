@@ -1,0 +1,94 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 7: guns and shots: GunSystem sets the effects of the equipped weapons, GunShooting fires them.</summary>
+public class GunTests : GameTest
+{
+	private static GunSystem Guns()
+	{
+		GunSystem guns = Make("Gun HUD", typeof(GunSystem)).GetComponent<GunSystem>();
+		guns.oneg = Make("Slot 1", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.twog = Make("Slot 2", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.threeg = Make("Slot 3", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.finalGUI = Make("Slot panel", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.optg1 = Make("One-time 3", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.optg2 = Make("One-time 2", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.optg3 = Make("One-time 1", typeof(GUITexture)).GetComponent<GUITexture>();
+		guns.texter = Textures("gun", 39);
+		guns.texter2 = Textures("one-time", 5);
+		guns.texArr = Textures("crafted", 5);
+		guns.num2 = new int[19]; guns.num3 = new int[19]; guns.num4 = new int[19]; guns.num5 = new int[19];
+		guns.num6 = new int[19]; guns.num7 = new int[19]; guns.num8 = new int[19]; guns.num9 = new int[19];
+		guns.num10 = new int[19]; guns.num11 = new int[19]; guns.num12 = new int[19]; guns.num13 = new int[19];
+		guns.num14 = new int[19]; guns.num15 = new int[19]; guns.num16 = new int[19]; guns.num17 = new int[19];
+		guns.num18 = new int[19]; guns.num19 = new int[19]; guns.num20 = new int[19];
+		return guns;
+	}
+
+	private static Texture[] Textures(string name, int count)
+	{
+		Texture[] t = new Texture[count];
+		for (int i = 0; i < count; i++)
+			t[i] = new Texture2D { name = name + " " + i };
+		return t;
+	}
+
+	// The player with its input script and the gun at its side, aimed along +X, with a prefab for every shot kind.
+	private static GunShooting Gun()
+	{
+		GameObject player = Make("Player", typeof(InputPlayer));
+		player.tag = "Player";
+		player.GetComponent<InputPlayer>().setUp = new bool[4];
+		GunShooting gun = Make("Gun", typeof(GunShooting)).GetComponent<GunShooting>();
+		gun.transform.parent = player.transform;
+		gun.transform.rotation = Quaternion.Euler(0, 90, 0);
+		gun.TT = new GameObject[23];
+		gun.proj = Shot("Shot");
+		gun.big = Shot("Big shot");
+		gun.biga = Shot("Bigger shot");
+		gun.bigara = Shot("Biggest shot");
+		gun.split = Shot("Split shot");
+		gun.split2 = Shot("Split shot 2");
+		gun.split3 = Shot("Split shot 3");
+		gun.splitB = Shot("Big split shot");
+		gun.split2B = Shot("Big split shot 2");
+		gun.splitBB = Shot("Bigger split shot");
+		return gun;
+	}
+
+	private static Rigidbody Shot(string name)
+	{
+		return Prefab(name, typeof(Rigidbody)).GetComponent<Rigidbody>();
+	}
+
+	private static Rigidbody[] Shots(string name)
+	{
+		return ((Rigidbody[])Object.FindObjectsOfType(typeof(Rigidbody))).Where(r => r.name == name + "(Clone)").ToArray();
+	}
+
+	[Fact]
+	public void HoldingShootWithTheBigGunFiresBigShotsAlongTheGunAtTheFireRate()
+	{
+		CameraScript.camOn = true;
+		GunSystem.oneN = 2;
+		Player.fireRate = 0.25f;
+		World.Build(() => {
+			Guns();
+			Gun();
+		});
+		World.Frames(1);
+		Assert.True(Player.biger);
+		World.Hold("Shoot", 60);
+		World.Frames(60);
+		Rigidbody[] shots = Shots("Big shot");
+		Assert.InRange(shots.Length, 3, 4);
+		Assert.Empty(Shots("Shot"));
+		Assert.Equal(10f, shots[0].velocity.x, 3);
+		Assert.Equal(0f, shots[0].velocity.z, 3);
+		Assert.True(shots[0].transform.position.x > 0);
+		World.Frames(30);
+		Assert.Equal(shots.Length, Shots("Big shot").Length);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+}
