@@ -4417,8 +4417,8 @@ Player.bak2 = true;
 }
 else
 {
-// Crafted set for twoN 18, read from num2. Entries equal to exactly 1 turn effects on, and on this
-// slot np2 reads index 13. For example, theArr14 = 1 with all others 0 turns on np2 only.
+// Crafted set for twoN 18, read from num2. Entries equal to exactly 1 turn effects on, each at its
+// single-effect value minus one, as in slot one.
 if (twoN == 18)
 {
 if (num2[0] == 1)
@@ -4520,7 +4520,7 @@ else
 Player.fa2 = false;
 }
 
-if (num2[13] == 1)
+if (num2[14] == 1)
 {
 Player.np2 = true;
 }
@@ -4669,7 +4669,7 @@ else
 Player.fa2 = false;
 }
 
-if (num3[13] == 1)
+if (num3[14] == 1)
 {
 Player.np2 = true;
 }
@@ -4818,7 +4818,7 @@ else
 Player.fa2 = false;
 }
 
-if (num4[13] == 1)
+if (num4[14] == 1)
 {
 Player.np2 = true;
 }
@@ -4967,7 +4967,7 @@ else
 Player.fa2 = false;
 }
 
-if (num5[13] == 1)
+if (num5[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5116,7 +5116,7 @@ else
 Player.fa2 = false;
 }
 
-if (num6[13] == 1)
+if (num6[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5265,7 +5265,7 @@ else
 Player.fa2 = false;
 }
 
-if (num7[13] == 1)
+if (num7[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5414,7 +5414,7 @@ else
 Player.fa2 = false;
 }
 
-if (num8[13] == 1)
+if (num8[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5563,7 +5563,7 @@ else
 Player.fa2 = false;
 }
 
-if (num9[13] == 1)
+if (num9[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5712,7 +5712,7 @@ else
 Player.fa2 = false;
 }
 
-if (num10[13] == 1)
+if (num10[14] == 1)
 {
 Player.np2 = true;
 }
@@ -5861,7 +5861,7 @@ else
 Player.fa2 = false;
 }
 
-if (num11[13] == 1)
+if (num11[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6010,7 +6010,7 @@ else
 Player.fa2 = false;
 }
 
-if (num12[13] == 1)
+if (num12[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6159,7 +6159,7 @@ else
 Player.fa2 = false;
 }
 
-if (num13[13] == 1)
+if (num13[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6308,7 +6308,7 @@ else
 Player.fa2 = false;
 }
 
-if (num14[13] == 1)
+if (num14[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6457,7 +6457,7 @@ else
 Player.fa2 = false;
 }
 
-if (num15[13] == 1)
+if (num15[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6606,7 +6606,7 @@ else
 Player.fa2 = false;
 }
 
-if (num16[13] == 1)
+if (num16[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6755,7 +6755,7 @@ else
 Player.fa2 = false;
 }
 
-if (num17[13] == 1)
+if (num17[14] == 1)
 {
 Player.np2 = true;
 }
@@ -6904,7 +6904,7 @@ else
 Player.fa2 = false;
 }
 
-if (num18[13] == 1)
+if (num18[14] == 1)
 {
 Player.np2 = true;
 }
@@ -7053,7 +7053,7 @@ else
 Player.fa2 = false;
 }
 
-if (num19[13] == 1)
+if (num19[14] == 1)
 {
 Player.np2 = true;
 }
@@ -7202,7 +7202,7 @@ else
 Player.fa2 = false;
 }
 
-if (num20[13] == 1)
+if (num20[14] == 1)
 {
 Player.np2 = true;
 }
@@ -7715,7 +7715,7 @@ Player.bak3 = true;
 else
 {
 // Crafted set for threeN 18, read from num2. Entries equal to exactly 1 turn effects on, and on
-// this slot np3 reads index 13, ast3 index 17 and mir3 index 18.
+// this slot np3 reads index 14, ast3 index 17 and mir3 index 18.
 if (threeN == 18)
 {
 if (num2[0] == 1)
@@ -7817,7 +7817,7 @@ else
 Player.fa3 = false;
 }
 
-if (num2[13] == 1)
+if (num2[14] == 1)
 {
 Player.np3 = true;
 }
@@ -7966,7 +7966,7 @@ else
 Player.fa3 = false;
 }
 
-if (num3[13] == 1)
+if (num3[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8115,7 +8115,7 @@ else
 Player.fa3 = false;
 }
 
-if (num4[13] == 1)
+if (num4[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8264,7 +8264,7 @@ else
 Player.fa3 = false;
 }
 
-if (num5[13] == 1)
+if (num5[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8413,7 +8413,7 @@ else
 Player.fa3 = false;
 }
 
-if (num6[13] == 1)
+if (num6[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8562,7 +8562,7 @@ else
 Player.fa3 = false;
 }
 
-if (num7[13] == 1)
+if (num7[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8711,7 +8711,7 @@ else
 Player.fa3 = false;
 }
 
-if (num8[13] == 1)
+if (num8[14] == 1)
 {
 Player.np3 = true;
 }
@@ -8860,7 +8860,7 @@ else
 Player.fa3 = false;
 }
 
-if (num9[13] == 1)
+if (num9[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9009,7 +9009,7 @@ else
 Player.fa3 = false;
 }
 
-if (num10[13] == 1)
+if (num10[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9158,7 +9158,7 @@ else
 Player.fa3 = false;
 }
 
-if (num11[13] == 1)
+if (num11[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9307,7 +9307,7 @@ else
 Player.fa3 = false;
 }
 
-if (num12[13] == 1)
+if (num12[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9456,7 +9456,7 @@ else
 Player.fa3 = false;
 }
 
-if (num13[13] == 1)
+if (num13[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9605,7 +9605,7 @@ else
 Player.fa3 = false;
 }
 
-if (num14[13] == 1)
+if (num14[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9754,7 +9754,7 @@ else
 Player.fa3 = false;
 }
 
-if (num15[13] == 1)
+if (num15[14] == 1)
 {
 Player.np3 = true;
 }
@@ -9903,7 +9903,7 @@ else
 Player.fa3 = false;
 }
 
-if (num16[13] == 1)
+if (num16[14] == 1)
 {
 Player.np3 = true;
 }
@@ -10052,7 +10052,7 @@ else
 Player.fa3 = false;
 }
 
-if (num17[13] == 1)
+if (num17[14] == 1)
 {
 Player.np3 = true;
 }
@@ -10201,7 +10201,7 @@ else
 Player.fa3 = false;
 }
 
-if (num18[13] == 1)
+if (num18[14] == 1)
 {
 Player.np3 = true;
 }
@@ -10350,7 +10350,7 @@ else
 Player.fa3 = false;
 }
 
-if (num19[13] == 1)
+if (num19[14] == 1)
 {
 Player.np3 = true;
 }
@@ -10499,7 +10499,7 @@ else
 Player.fa3 = false;
 }
 
-if (num20[13] == 1)
+if (num20[14] == 1)
 {
 Player.np3 = true;
 }

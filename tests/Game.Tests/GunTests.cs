@@ -91,4 +91,21 @@ public class GunTests : GameTest
 		Assert.Equal(shots.Length, Shots("Big shot").Length);
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
+
+	[Fact]
+	public void ACraftedWeaponTurnsOnItsComponentsInEverySlot()
+	{
+		// Crafted set 1 holds the spread gun (1) and the piercing shot (15); set 2 the same.
+		PUPCraftingStore.theArr1 = PUPCraftingStore.theArr15 = 1;
+		PUPCraftingStore.P2theArr1 = PUPCraftingStore.P2theArr15 = 1;
+		GunSystem.oneN = 18;
+		GunSystem.twoN = 19;
+		GunSystem.threeN = 18;
+		World.Build(() => Guns());
+		World.Frames(1);
+		Assert.True(Player.spready && Player.np1);
+		Assert.True(Player.spreadyl2 && Player.np2);
+		Assert.True(Player.spreadyl3 && Player.np3);
+		Assert.False(Player.biger || Player.split);
+	}
 }
