@@ -108,4 +108,39 @@ public class GunTests : GameTest
 		Assert.True(Player.spreadyl3 && Player.np3);
 		Assert.False(Player.biger || Player.split);
 	}
+
+	[Fact]
+	public void AOneTimeExplosionFiresVolleysFromEveryEmitterForFiveSecondsThenUsesUpItsSlot()
+	{
+		CameraScript.camOn = true;
+		Player.fireRate = 0.5f;
+		UICharacter.OTU2 = 3;
+		UICharacter.activeOTU = 2;
+		GunShooting gun = null;
+		World.Build(() => {
+			Guns();
+			gun = Gun();
+			for (int i = 0; i < 7; i++) {
+				GameObject emitter = Make("Emitter " + i);
+				emitter.tag = "T" + i;
+				emitter.transform.rotation = Quaternion.Euler(0, 45 * i, 0);
+			}
+		});
+		World.Frames(1);
+		Assert.True(Player.epl1);
+		World.Hold("Use One Time Use", 1);
+		World.Run(1.1f);
+		Rigidbody[] shots = Shots("Shot");
+		Assert.Equal(16, shots.Length);
+		Assert.Equal(10f, shots.Max(r => r.velocity.z), 3);
+		World.Run(4.1f);
+		Assert.Equal(0f, UICharacter.OTU2);
+		Assert.Equal(0f, UICharacter.activeOTU);
+		Assert.False(Player.epl1);
+		int fired = Shots("Shot").Length;
+		Assert.InRange(fired, 72, 88);
+		World.Hold("Use One Time Use", 1);
+		World.Run(1);
+		Assert.Equal(fired, Shots("Shot").Length);
+	}
 }
