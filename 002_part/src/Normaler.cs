@@ -36,9 +36,9 @@ public class Normaler : MonoBehaviour
                 // lastT is truncated to an index and must lie within powercubes.
                 au = powercubes[(int)lastT];
                 UnityEngine.Object.Instantiate(au,transform.position,Quaternion.identity);
-                // The spread, size and split flags are cleared, and gType is set to 0 by name
-                // before the pickup removes itself.
-                RuntimeServices.SetProperty(typeof(Player),"gType",0);
+                // The spread, size and split flags are cleared, and the gun in slot one is set to
+                // 0 by name before the pickup removes itself.
+                RuntimeServices.SetProperty(typeof(GunSystem),"oneN",0);
                 UnityEngine.Object.Destroy(gameObject);
             }
         }

@@ -143,4 +143,25 @@ public class GunTests : GameTest
 		World.Run(1);
 		Assert.Equal(fired, Shots("Shot").Length);
 	}
+
+	[Fact]
+	public void TheSwapPickupPutsTheNormalGunBackAndDropsTheLastCube()
+	{
+		GunSystem.oneN = 2;
+		World.Build(() => {
+			Guns();
+			GameObject player = Make("Player");
+			player.tag = "Player";
+			Make("Swap", typeof(Normaler)).GetComponent<Normaler>().powercubes = new[] { Prefab("Cube", typeof(MeshRenderer)) };
+		});
+		World.Frames(1);
+		Assert.Equal("Press 'E' to swap weapons.", Player.str);
+		World.Hold("Player Use", 1);
+		World.Frames(2);
+		Assert.Equal(0f, GunSystem.oneN);
+		Assert.False(Player.biger);
+		Assert.NotNull(GameObject.Find("Cube(Clone)"));
+		Assert.Null(GameObject.Find("Swap"));
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
 }
