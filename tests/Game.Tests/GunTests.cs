@@ -164,4 +164,49 @@ public class GunTests : GameTest
 		Assert.Null(GameObject.Find("Swap"));
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
+
+	[Fact]
+	public void ASplitShotSplitsIntoTwoAfterASixthOfASecond()
+	{
+		CameraScript.camOn = true;
+		Player.rangey = 2;
+		Rigidbody half = Shot("Half shot");
+		GameObject prefab = Prefab("Split shot", typeof(Rigidbody), typeof(SplitShotAmmo));
+		prefab.GetComponent<SplitShotAmmo>().reg = half;
+		GameObject shot = (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+		World.Run(0.15f);
+		Assert.Empty(Shots("Half shot"));
+		World.Run(0.05f);
+		Rigidbody[] halves = Shots("Half shot");
+		Assert.Equal(2, halves.Length);
+		Assert.Equal(0f, halves[0].velocity.x + halves[1].velocity.x, 3);
+		Assert.Equal(10f, halves[0].velocity.z + halves[1].velocity.z, 3);
+		Assert.True(shot == null);
+	}
+
+	[Fact]
+	public void AChainBoltHomesOnTheNearestEnemyAndChainsOnTheHit()
+	{
+		GameObject near = null, far = null;
+		World.Build(() => {
+			near = Make("Bat", typeof(BoxCollider));
+			near.tag = "enemy";
+			near.transform.position = new Vector3(2, 0, 1);
+			far = Make("Bear", typeof(BoxCollider));
+			far.tag = "bear";
+			far.transform.position = new Vector3(-6, 0, -6);
+		});
+		GameObject prefab = Prefab("Chain bolt", typeof(Rigidbody), typeof(SphereCollider), typeof(ChainLightAmmo));
+		prefab.GetComponent<ChainLightAmmo>().CLevel = 1;
+		prefab.GetComponent<ChainLightAmmo>().C1 = Shot("Second bolt");
+		GameObject bolt = (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+		World.Run(0.1f);
+		Assert.True(bolt.transform.position.x > 0 && bolt.transform.position.z > 0);
+		World.Contact(bolt, near);
+		World.Frames(1);
+		Rigidbody[] chained = Shots("Second bolt");
+		Assert.Single(chained);
+		Assert.Equal(near.transform.position, chained[0].transform.position);
+		Assert.True(bolt == null);
+	}
 }
