@@ -209,4 +209,81 @@ public class GunTests : GameTest
 		Assert.Equal(near.transform.position, chained[0].transform.position);
 		Assert.True(bolt == null);
 	}
+
+	[Fact]
+	public void TheUpgradesHeldPickTheShotKind()
+	{
+		CameraScript.camOn = true;
+		Player.fireRate = 0.2f;
+		GunSystem.oneN = 3;
+		GunSystem.twoN = 3;
+		World.Build(() => {
+			Guns();
+			Gun();
+		});
+		World.Hold("Shoot", 20);
+		World.Run(0.4f);
+		Assert.Single(Shots("Split shot 2"));
+		GunSystem.threeN = 2;
+		World.Hold("Shoot", 10);
+		World.Run(0.4f);
+		Assert.Single(Shots("Big split shot 2"));
+		GunSystem.oneN = GunSystem.twoN = 2;
+		World.Hold("Shoot", 10);
+		World.Run(0.4f);
+		Assert.Single(Shots("Biggest shot"));
+		Assert.Empty(Shots("Shot"));
+	}
+
+	[Fact]
+	public void TheSpreadLevelOpensTheSideGuns()
+	{
+		CameraScript.camOn = true;
+		Player.fireRate = 0.2f;
+		GunSystem.oneN = 1;
+		GunShooting left = null, right = null;
+		World.Build(() => {
+			Guns();
+			GunShooting main = Gun();
+			left = SideGun("Left gun", main, 0);
+			right = SideGun("Right gun", main, 1);
+		});
+		World.Hold("Shoot", 20);
+		World.Run(0.3f);
+		Assert.True(left.onnn);
+		Assert.False(right.onnn);
+		Assert.Equal(2, Shots("Shot").Length);
+		GunSystem.twoN = 1;
+		World.Frames(1);
+		Assert.True(right.onnn);
+	}
+
+	private static GunShooting SideGun(string name, GunShooting main, float yes)
+	{
+		GunShooting gun = (GunShooting)Object.Instantiate(main);
+		gun.name = name;
+		gun.transform.parent = main.transform.parent;
+		gun.gameObject.AddComponent<DealingWithTheSpread>().yes = yes;
+		return gun;
+	}
+
+	[Fact]
+	public void TheSpinMarkersShowHowManyShieldSpinsAreHeld()
+	{
+		GunSystem.oneN = 6;
+		GunSystem.twoN = 6;
+		SpinScript spin = null;
+		World.Build(() => {
+			Guns();
+			spin = Make("Spin markers", typeof(SpinScript)).GetComponent<SpinScript>();
+			spin.level = new[] { Make("Level 1"), Make("Level 2"), Make("Level 3") };
+		});
+		World.Frames(2);
+		Assert.True(spin.level[0].activeSelf && spin.level[1].activeSelf);
+		Assert.False(spin.level[2].activeSelf);
+		Assert.Equal(-10f, spin.level[2].transform.localPosition.y);
+		GunSystem.oneN = GunSystem.twoN = 0;
+		World.Frames(2);
+		Assert.False(spin.level[0].activeSelf);
+	}
 }
