@@ -286,4 +286,47 @@ public class GunTests : GameTest
 		World.Frames(2);
 		Assert.False(spin.level[0].activeSelf);
 	}
+
+	[Fact]
+	public void TheMirrorShotOpensTheRearGun()
+	{
+		CameraScript.camOn = true;
+		Player.fireRate = 0.2f;
+		GunShooting rear = null;
+		World.Build(() => {
+			Guns();
+			GunShooting main = Gun();
+			rear = (GunShooting)Object.Instantiate(main);
+			rear.name = "Rear gun";
+			rear.transform.rotation = Quaternion.Euler(0, -90, 0);
+			rear.gameObject.AddComponent<MirrorShot>().level = 4;
+		});
+		World.Frames(1);
+		Assert.False(rear.enabled);
+		GunSystem.oneN = 38;
+		World.Hold("Shoot", 20);
+		World.Run(0.3f);
+		Assert.True(Player.mir1 && rear.enabled);
+		Rigidbody[] shots = Shots("Shot");
+		Assert.Equal(2, shots.Length);
+		Assert.Equal(0f, shots[0].velocity.x + shots[1].velocity.x, 3);
+	}
+
+	[Fact]
+	public void TheGunAimsAtTheMouse()
+	{
+		CameraScript.camOn = true;
+		GameObject player = null;
+		World.Build(() => {
+			player = Make("Player", typeof(GunTargetScript));
+			player.tag = "Player";
+			Make("Target").tag = "target";
+		});
+		World.MoveMouse(Screen.width - 10, Screen.height / 2f);
+		World.Frames(2);
+		Assert.Equal(1f, player.transform.forward.x, 3);
+		World.MoveMouse(Screen.width / 2f, 10);
+		World.Frames(2);
+		Assert.Equal(1f, player.transform.forward.z, 3);
+	}
 }
