@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -150,5 +152,61 @@ public class AchievementTests : GameTest
 		Assert.Empty(Steamworks.Achieved);
 		World.Frames(1);
 		Assert.Equal(new[] { "ACH_ARRIVAL" }, Steamworks.Achieved);
+	}
+
+	[Fact]
+	public void TheHundredthDeathBecomesYou()
+	{
+		PlayerPrefs.SetInt("Ach_TotalDeaths", 99);
+		World.Build(() => {
+			GameObject player = PlacePlayer();
+			player.AddComponent<MeshRenderer>();
+			player.AddComponent<CharacterController>();
+			Inspector(player.AddComponent<Player>());
+			Make("Main Camera", typeof(Camera), typeof(MotionBlur)).tag = "MainCamera";
+		});
+		World.Frames(1);
+		Player.curHP = 0;
+		World.Run(1.2f);
+		Assert.Equal(100, PlayerPrefs.GetInt("Ach_TotalDeaths"));
+		Assert.Equal(new[] { "ACH_DEATHBECOMESYOU" }, Steamworks.Achieved);
+		Assert.Equal("DeathUI", World.LoadedLevel);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
+	// Fills the script's empty object fields as the inspector would: placeholder objects and art,
+	// ten of each for arrays.
+	private static void Inspector(MonoBehaviour script)
+	{
+		foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			Type t = f.FieldType;
+			if (f.GetValue(script) != null)
+				continue;
+			if (!t.IsArray) {
+				f.SetValue(script, Placeholder(t, f.Name));
+				continue;
+			}
+			Array a = Array.CreateInstance(t.GetElementType(), 10);
+			for (int i = 0; i < 10; i++)
+				a.SetValue(Placeholder(t.GetElementType(), f.Name + i), i);
+			f.SetValue(script, a);
+		}
+	}
+
+	private static object Placeholder(Type t, string name)
+	{
+		if (t == typeof(GameObject))
+			return Make(name, typeof(MeshRenderer));
+		if (t == typeof(Transform))
+			return Make(name, typeof(MeshRenderer)).transform;
+		if (typeof(Component).IsAssignableFrom(t))
+			return Make(name, t).GetComponent(t);
+		if (t == typeof(Texture))
+			return new Texture2D { name = name };
+		if (t == typeof(Material))
+			return new Material();
+		if (t == typeof(AudioClip))
+			return new AudioClip();
+		return t.IsValueType ? Activator.CreateInstance(t) : null;
 	}
 }
