@@ -174,6 +174,34 @@ public class AchievementTests : GameTest
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
 
+	[Fact]
+	public void TheFirstBossUnlocksItsAchievementWhenItsExplosionEnds()
+	{
+		SafeDoorScript.ready = true;
+		Player.damage = 1;
+		AIRanged boss = null;
+		GameObject shot = null;
+		World.Build(() => {
+			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
+			boss = Make("Boss", typeof(BoxCollider), typeof(AIRanged)).GetComponent<AIRanged>();
+			boss.boss = true;
+			boss.enemyHP = 2;
+			Inspector(boss);
+			shot = Make("Shot", typeof(SphereCollider));
+			shot.tag = "nitro";
+		});
+		World.Frames(2);
+		World.Contact(shot, boss.gameObject);
+		World.Run(1);
+		Assert.True(boss.isExploding);
+		Assert.Empty(Steamworks.Achieved);
+		World.Run(6);
+		Assert.Equal(new[] { "ACH_BOSS1" }, Steamworks.Achieved);
+		Assert.True(boss == null);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
 	// Fills the script's empty object fields as the inspector would: placeholder objects and art,
 	// ten of each for arrays.
 	private static void Inspector(MonoBehaviour script)
