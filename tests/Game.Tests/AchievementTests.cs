@@ -202,6 +202,32 @@ public class AchievementTests : GameTest
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
 
+	[Fact]
+	public void FrankUnlocksTheSecondBossWhenHisExplosionEnds()
+	{
+		Player.damage = 1;
+		AIBossFrank frank = null;
+		GameObject shot = null;
+		World.Build(() => {
+			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
+			frank = Make("Frank", typeof(BoxCollider), typeof(AudioSource), typeof(Animation), typeof(AIBossFrank)).GetComponent<AIBossFrank>();
+			Inspector(frank);
+			shot = Make("Shot", typeof(SphereCollider));
+			shot.tag = "nitro";
+		});
+		World.Frames(2);
+		AIBossFrank.enemyHP = 2;
+		World.Contact(shot, frank.gameObject);
+		World.Run(1);
+		Assert.Equal(FrankState.EXPLODING, frank.curState);
+		Assert.Empty(Steamworks.Achieved);
+		World.Run(frank.explodeTime);
+		Assert.Equal(new[] { "ACH_BOSS2" }, Steamworks.Achieved);
+		Assert.True(frank.bossKey.activeSelf);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
 	// Fills the script's empty object fields as the inspector would: placeholder objects and art,
 	// ten of each for arrays.
 	private static void Inspector(MonoBehaviour script)
