@@ -228,6 +228,29 @@ public class AchievementTests : GameTest
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
 
+	[Fact]
+	public void TheHydraUnlocksTheThirdBossWhenItsExplosionEnds()
+	{
+		BossFight3Control hydra = null;
+		World.Build(() => {
+			PlacePlayer();
+			hydra = Make("Hydra", typeof(BossFight3Control)).GetComponent<BossFight3Control>();
+			Inspector(hydra);
+			Inspector((NewTreasureScript)hydra.treasureFountain.gameObject.AddComponent(typeof(NewTreasureScript)));
+			foreach (HydraHead head in hydra.hydras)
+				head.anim.clips = head.redAnim.clips = new[] { new AnimationClip { name = "sink" } };
+		});
+		World.Frames(2);
+		hydra.curHP = 0;
+		World.Frames(1);
+		Assert.Equal("", string.Join("\n", World.Log));
+		Assert.True(hydra.isExploding);
+		World.Run(hydra.explodeTime);
+		Assert.Equal(new[] { "ACH_BOSS3" }, Steamworks.Achieved);
+		Assert.True(hydra.bossKey.activeSelf);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
 	// Fills the script's empty object fields as the inspector would: placeholder objects and art,
 	// ten of each for arrays.
 	private static void Inspector(MonoBehaviour script)
@@ -253,8 +276,12 @@ public class AchievementTests : GameTest
 			return Make(name, typeof(MeshRenderer));
 		if (t == typeof(Transform))
 			return Make(name, typeof(MeshRenderer)).transform;
-		if (typeof(Component).IsAssignableFrom(t))
-			return Make(name, t).GetComponent(t);
+		if (typeof(Component).IsAssignableFrom(t)) {
+			Component c = Make(name, t).GetComponent(t);
+			if (t.Assembly == typeof(Player).Assembly)
+				Inspector((MonoBehaviour)c);
+			return c;
+		}
 		if (t == typeof(Texture))
 			return new Texture2D { name = name };
 		if (t == typeof(Material))
