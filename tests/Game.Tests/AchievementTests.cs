@@ -251,6 +251,27 @@ public class AchievementTests : GameTest
 		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
 	}
 
+	[Fact]
+	public void TheFinalBossUnlocksTheLastBossAndWhosTheBoss()
+	{
+		AIFinalBoss boss = null;
+		World.Build(() => {
+			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
+			boss = Make("Final boss", typeof(BoxCollider), typeof(Rigidbody), typeof(AudioSource), typeof(AIFinalBoss)).GetComponent<AIFinalBoss>();
+			Inspector(boss);
+		});
+		World.Frames(2);
+		AIFinalBoss.enemyHP = 0;
+		World.Frames(1);
+		Assert.True(boss.isExploding);
+		Assert.True(FinalBossDoorControl.bossDead);
+		Assert.Equal(new[] { "ACH_BOSS4", "ACH_WHOSTHEBOSS" }, Steamworks.Achieved);
+		World.Run(boss.explodeTime);
+		Assert.True(boss.veryDead);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
 	// Fills the script's empty object fields as the inspector would: placeholder objects and art,
 	// ten of each for arrays.
 	private static void Inspector(MonoBehaviour script)
