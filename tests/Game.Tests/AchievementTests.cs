@@ -175,6 +175,58 @@ public class AchievementTests : GameTest
 	}
 
 	[Fact]
+	public void SpendingFiveHundredCoinInThePowerUpShopTreatsYourself()
+	{
+		PlayerPrefs.SetInt("PSSpent", 450);
+		Player.coin = 200;
+		World.Build(() => {
+			PlacePlayer();
+			GameObject camera = Make("Main Camera", typeof(Camera));
+			camera.tag = "MainCamera";
+			camera.transform.position = new Vector3(0, 20, 0);
+			camera.transform.rotation = Quaternion.Euler(90, 0, 0);
+			PowerUpShop shop = Make("Power-up shop", typeof(PowerUpShop)).GetComponent<PowerUpShop>();
+			shop.transform.position = new Vector3(0, 0, 1);
+			shop.board = Make("Board").transform;
+			shop.buy = Button("Buy", shop.board, Vector3.zero);
+			shop.exit = Button("Exit", shop.board, new Vector3(3, 0, 0));
+			shop.arrows = new[] { Button("Left", shop.board, new Vector3(-3, 0, 0)), Button("Right", shop.board, new Vector3(0, 0, 3)) };
+			shop.powerUp = Make("Power-up", typeof(MeshRenderer)).transform;
+			shop.costa = Make("Cost", typeof(TextMesh)).GetComponent<TextMesh>();
+			shop.tex = new Texture[21];
+			shop.pupPrice = new float[21];
+			shop.conversion = new int[21];
+			for (int i = 0; i < 21; i++) {
+				shop.tex[i] = new Texture2D { name = "power-up " + i };
+				shop.pupPrice[i] = 80;
+				shop.conversion[i] = i + 1;
+			}
+			shop.lista = new int[21];
+			shop.mouseOver = new bool[4];
+		});
+		World.MoveMouse(Screen.width / 2f, Screen.height / 2f);
+		World.Frames(1);
+		Use();
+		Assert.True(PowerUpShop.open);
+		World.Hold("Shoot", 1);
+		World.Frames(2);
+		Assert.Equal(1, PowerUpCarryRing.oneP);
+		Assert.Equal(120f, Player.coin);
+		Assert.Equal(530, PlayerPrefs.GetInt("PSSpent"));
+		Assert.Equal(new[] { "ACH_TREATYOSELF" }, Steamworks.Achieved);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
+	private static Transform Button(string name, Transform board, Vector3 at)
+	{
+		Transform button = Make(name, typeof(BoxCollider)).transform;
+		button.parent = board;
+		button.localPosition = at;
+		Make(name + " glow", typeof(MeshRenderer)).transform.parent = button;
+		return button;
+	}
+
+	[Fact]
 	public void TheFirstBossUnlocksItsAchievementWhenItsExplosionEnds()
 	{
 		SafeDoorScript.ready = true;
