@@ -144,6 +144,27 @@ public class AchievementTests : GameTest
 	}
 
 	[Fact]
+	public void TheGraveDiveOfTheStoryGainsPixelPowers()
+	{
+		CameraScript.camOn = true;
+		World.Build(() => {
+			PlacePlayer();
+			SceneChangerPro grave = Make("Grave", typeof(SceneChangerPro)).GetComponent<SceneChangerPro>();
+			grave.blackFade = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
+			grave.lvl = "Tutorial";
+			grave.saying = "Press 'E' to jump in.";
+			grave.storySS = true;
+		});
+		World.Run(1.3f);
+		Use();
+		Assert.Equal(new[] { "ACH_GAINPIXELPOWERS" }, Steamworks.Achieved);
+		Assert.True(NewFxScript.graveDive);
+		World.Run(1.1f);
+		Assert.Equal("Tutorial", World.LoadedLevel);
+		Assert.Empty(World.Log.FindAll(s => s.StartsWith("error:")));
+	}
+
+	[Fact]
 	public void ABossArrivalSetsItsAchievementOnStart()
 	{
 		World.Build(() => {
