@@ -268,23 +268,34 @@ public class GunTests : GameTest
 	}
 
 	[Fact]
-	public void TheSpinMarkersShowHowManyShieldSpinsAreHeld()
+	public void TheSpinMarkersShowTheShieldSpinsAndTheSplitsHeld()
 	{
 		GunSystem.oneN = 6;
 		GunSystem.twoN = 6;
 		SpinScript spin = null;
+		SpinScriptThir splits = null;
 		World.Build(() => {
 			Guns();
 			spin = Make("Spin markers", typeof(SpinScript)).GetComponent<SpinScript>();
 			spin.level = new[] { Make("Level 1"), Make("Level 2"), Make("Level 3") };
+			splits = Make("Split markers", typeof(SpinScriptThir)).GetComponent<SpinScriptThir>();
+			splits.splits = new[] { Make("No split"), Make("Split 1"), Make("Split 2"), Make("Split 3") };
 		});
 		World.Frames(2);
 		Assert.True(spin.level[0].activeSelf && spin.level[1].activeSelf);
 		Assert.False(spin.level[2].activeSelf);
 		Assert.Equal(-10f, spin.level[2].transform.localPosition.y);
-		GunSystem.oneN = GunSystem.twoN = 0;
+		Assert.Equal(0f, splits.splits[0].transform.localPosition.y);
+		GunSystem.twoN = 3;
+		GunSystem.threeN = 3;
+		World.Frames(2);
+		Assert.False(spin.level[1].activeSelf);
+		Assert.Equal(0f, splits.splits[2].transform.localPosition.y);
+		Assert.Equal(-10f, splits.splits[0].transform.localPosition.y);
+		GunSystem.oneN = 0;
 		World.Frames(2);
 		Assert.False(spin.level[0].activeSelf);
+		Assert.Equal(-10f, splits.splits[2].transform.localPosition.y);
 	}
 
 	[Fact]
