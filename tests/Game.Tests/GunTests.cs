@@ -299,6 +299,30 @@ public class GunTests : GameTest
 	}
 
 	[Fact]
+	public void HoldingShieldSpinSpinsTheShieldFastAndDrainsItsAmmo()
+	{
+		CameraScript.camOn = true;
+		GunSystem.oneN = 6;
+		UICharacter.shield1 = true;
+		PowerUpCarryRing.curAm1 = 250;
+		World.Build(() => {
+			Guns();
+			Gun();
+		});
+		World.Frames(1);
+		World.Hold("Shield Spin", 60);
+		World.Run(1);
+		Assert.Equal(750f, SpinScript.speedspin);
+		Assert.True(PowerUpCarryRing.fastSpin);
+		Assert.InRange(PowerUpCarryRing.curAm1, 248, 249);
+		World.Run(0.1f);
+		int left = PowerUpCarryRing.curAm1;
+		Assert.Equal(150f, SpinScript.speedspin);
+		World.Run(1);
+		Assert.Equal(left, PowerUpCarryRing.curAm1);
+	}
+
+	[Fact]
 	public void TheMirrorShotOpensTheRearGun()
 	{
 		CameraScript.camOn = true;
