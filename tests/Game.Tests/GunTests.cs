@@ -73,12 +73,14 @@ public class GunTests : GameTest
 		CameraScript.camOn = true;
 		GunSystem.oneN = 2;
 		Player.fireRate = 0.25f;
+		GunSystem guns = null;
 		World.Build(() => {
-			Guns();
+			guns = Guns();
 			Gun();
 		});
 		World.Frames(1);
 		Assert.True(Player.biger);
+		Assert.Same(guns.texter[2], guns.oneg.texture);
 		World.Hold("Shoot", 60);
 		World.Frames(60);
 		Rigidbody[] shots = Shots("Big shot");
