@@ -29,23 +29,17 @@ namespace UnityEngine
 		public void Pause() { startedAt = -1; }
 	}
 
-	public class Shader : Object
-	{
-	}
-
 	public class Material : Object
 	{
 		private readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
 		private readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
 		private readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
 		private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-		public Shader shader;
 
 		public Material() { }
 		public Material(Material source)
 		{
 			name = source.name;
-			shader = source.shader;
 			foreach (KeyValuePair<string, Texture> p in source.textures) textures[p.Key] = p.Value;
 			foreach (KeyValuePair<string, Vector2> p in source.offsets) offsets[p.Key] = p.Value;
 			foreach (KeyValuePair<string, Vector2> p in source.scales) scales[p.Key] = p.Value;
@@ -67,8 +61,6 @@ namespace UnityEngine
 
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
 		public Texture GetTexture(string propertyName)
 		{
@@ -161,7 +153,6 @@ namespace UnityEngine
 		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }
 		public float pitch = 1;
 		public bool loop;
-		public bool mute;
 		public float time;
 		private bool playing;
 		// The one-shot clips still sounding, with the time each has left.
@@ -298,7 +289,6 @@ namespace UnityEngine
 			s.time = 0;
 			return true;
 		}
-		public void CrossFade(string name) { Play(name); }
 		public void Stop()
 		{
 			foreach (AnimationState s in states.Values) {
@@ -336,15 +326,7 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public bool enableEmission = true;
-		public float emissionRate = 10;
-		public Color startColor = Color.white;
-		public float startSize = 1;
-		public float startSpeed = 5;
-		public bool loop = true;
-		public bool playOnAwake = true;
 		private bool playing;
-		public int emitted;
 
 		public bool isPlaying { get { return playing; } }
 		public void Play() { playing = true; }
@@ -353,14 +335,11 @@ namespace UnityEngine
 		public void Stop(bool withChildren) { playing = false; }
 		public void Pause() { playing = false; }
 		public void Pause(bool withChildren) { playing = false; }
-		public void Emit(int count) { emitted += count; }
 	}
 
 	public class ParticleEmitter : Component
 	{
 		public bool emit = true;
-		public float minEmission = 50;
-		public float maxEmission = 50;
 	}
 
 	public class GUIElement : Behaviour
@@ -387,7 +366,6 @@ namespace UnityEngine
 	{
 		public string text = "";
 		public Color color = Color.white;
-		public float characterSize = 1;
 		public int fontSize;
 	}
 

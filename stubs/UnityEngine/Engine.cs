@@ -14,7 +14,6 @@ namespace UnityEngine
 		public static float time;
 		public static float timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
-		public static int frameCount;
 		internal static float realtime;
 		private static float frameDelta;
 
@@ -23,12 +22,10 @@ namespace UnityEngine
 			deltaTime = time = realtime = frameDelta = 0;
 			timeScale = 1;
 			fixedDeltaTime = 0.02f;
-			frameCount = 0;
 		}
 
 		internal static void BeginFrame(float seconds)
 		{
-			frameCount++;
 			realtime += seconds;
 			frameDelta = seconds * timeScale;
 			deltaTime = frameDelta;
@@ -84,10 +81,6 @@ namespace UnityEngine
 	{
 		// While false, the level is loaded up to its activation and waits.
 		public bool allowSceneActivation = true;
-		internal bool done;
-
-		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1 : 0.9f; } }
 	}
 
 	public static class Application
@@ -102,7 +95,6 @@ namespace UnityEngine
 			return op;
 		}
 		public static int loadedLevel { get { return World.BuildLevels.IndexOf(World.LoadedLevel); } }
-		public static string loadedLevelName { get { return World.LoadedLevel; } }
 		public static void Quit()
 		{
 			PlayerPrefs.Flush();
@@ -130,7 +122,6 @@ namespace UnityEngine
 			Resolution r = new Resolution();
 			r.width = w;
 			r.height = h;
-			r.refreshRate = 60;
 			return r;
 		}
 
@@ -147,13 +138,11 @@ namespace UnityEngine
 	public static class QualitySettings
 	{
 		public static string[] names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
-		public static int antiAliasing;
 		private static int level;
 
 		internal static void Reset()
 		{
 			level = names.Length - 1;
-			antiAliasing = 0;
 		}
 
 		public static int GetQualityLevel() { return level; }
@@ -244,14 +233,7 @@ namespace UnityEngine
 			object v;
 			return Values().TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
 		}
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue)
-		{
-			object v;
-			return Values().TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-		}
 		public static bool HasKey(string key) { return Values().ContainsKey(key); }
-		public static void DeleteAll() { Values().Clear(); dirty = true; }
 
 		/// <summary>Forgets what was read, so the next call reads the file again.</summary>
 		public static void Reload()
@@ -282,7 +264,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { World.Log.Add(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-		public static void LogWarning(object message) { Log(message); }
 		public static void LogError(object message)
 		{
 			Log("error: " + message);
@@ -308,11 +289,8 @@ namespace UnityEngine
 		public float fieldOfView = 60;
 		public bool orthographic;
 		public float orthographicSize = 5;
-		public Color backgroundColor = Color.black;
 		// The part of the screen it draws to, from 0 to 1.
 		public Rect rect = new Rect(0, 0, 1, 1);
-
-		internal static void Reset() { }
 
 		// The enabled camera tagged "MainCamera".
 		public static Camera main

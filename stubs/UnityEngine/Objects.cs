@@ -30,7 +30,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Destroy(obj, 0); }
 		public static void Destroy(Object obj, float t) { World.Destroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { World.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target) { World.KeepOnLoad(target); }
 
 		public static Object Instantiate(Object original) { return World.Clone(original, null, null); }
@@ -58,7 +57,6 @@ namespace UnityEngine
 		internal bool keep;
 		internal int order;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -103,10 +101,7 @@ namespace UnityEngine
 		public Light light { get { return GetComponent<Light>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
-		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public NetworkView networkView { get { return GetComponent<NetworkView>(); } }
 
 		public Component AddComponent(Type type)
@@ -194,10 +189,7 @@ namespace UnityEngine
 		public Light light { get { return gameObjectRef.light; } }
 		public Animation animation { get { return gameObjectRef.animation; } }
 		public Camera camera { get { return gameObjectRef.camera; } }
-		public ParticleSystem particleSystem { get { return gameObjectRef.particleSystem; } }
-		public ParticleEmitter particleEmitter { get { return gameObjectRef.particleEmitter; } }
 		public GUIText guiText { get { return gameObjectRef.guiText; } }
-		public GUITexture guiTexture { get { return gameObjectRef.guiTexture; } }
 		public NetworkView networkView { get { return gameObjectRef.networkView; } }
 
 		public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
@@ -265,17 +257,14 @@ namespace UnityEngine
 			object r = World.Invoke(this, methodName, null);
 			return r is IEnumerator ? World.StartCoroutine(this, (IEnumerator)r) : null;
 		}
-		public void StopAllCoroutines() { World.StopCoroutines(this); }
 		public void Invoke(string methodName, float time) { World.AddInvoke(this, methodName, time); }
-		public void CancelInvoke() { World.CancelInvokes(this, null); }
-		public void CancelInvoke(string methodName) { World.CancelInvokes(this, methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public enum Space { World, Self }
 
-	public sealed class Transform : Component, IEnumerable
+	public sealed class Transform : Component
 	{
 		internal Vector3 localPos;
 		internal Quaternion localRot = Quaternion.identity;
@@ -284,9 +273,7 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
-		public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
 		public Vector3 localScale { get { return localScl; } set { localScl = value; } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
 
 		public Vector3 position
 		{
@@ -326,7 +313,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return parentRef == null ? this : parentRef.root; } }
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 
 		public Transform Find(string name)
@@ -347,8 +333,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
@@ -358,13 +342,6 @@ namespace UnityEngine
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 TransformDirection(float x, float y, float z) { return rotation * new Vector3(x, y, z); }
-
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position = position + (relativeTo == Space.Self ? TransformDirection(translation) : translation);
-		}
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 
 		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
 		public void Rotate(Vector3 eulerAngles, Space relativeTo)

@@ -21,7 +21,6 @@ namespace UnityEngine
 		public float mass = 1;
 		public float drag;
 		public bool isKinematic;
-		public bool useGravity = true;
 		public RigidbodyConstraints constraints;
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
@@ -80,8 +79,6 @@ namespace UnityEngine
 
 	public class CharacterController : Collider
 	{
-		public bool isGrounded = true;
-
 		public CollisionFlags Move(Vector3 motion)
 		{
 			transform.position = transform.position + motion;
@@ -101,7 +98,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public ContactPoint[] contacts;
-		public Vector3 relativeVelocity;
 
 		internal Collision(GameObject self, GameObject other)
 		{
@@ -113,8 +109,6 @@ namespace UnityEngine
 			cp.normal = n;
 			cp.point = (self.transform.position + other.transform.position) * 0.5f;
 			contacts = new ContactPoint[] { cp };
-			Rigidbody a = self.GetComponent<Rigidbody>(), b = other.GetComponent<Rigidbody>();
-			relativeVelocity = (a == null ? Vector3.zero : a.velocity) - (b == null ? Vector3.zero : b.velocity);
 		}
 
 		public Transform transform { get { return gameObject.transform; } }
@@ -135,8 +129,6 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		internal static void Reset() { }
-
 		internal static void Simulate(GameObject[] scene, float dt)
 		{
 			foreach (GameObject g in scene) {

@@ -28,7 +28,6 @@ namespace UnityEngine
 		public static readonly List<string> BuildLevels = new List<string>();
 		public static string LoadedLevel = "";
 		public static bool QuitRequested;
-		public static int FrameCount;
 		public static float FrameStep = 1f / 60f;
 
 		/// <summary>Forgets every object and all engine state, as a fresh start of the program.</summary>
@@ -50,16 +49,13 @@ namespace UnityEngine
 			levelOperation = null;
 			LoadedLevel = "";
 			QuitRequested = false;
-			FrameCount = 0;
 			FrameStep = 1f / 60f;
 			Time.Reset();
 			Input.Reset();
 			GUI.Reset();
 			Screen.Reset();
 			QualitySettings.Reset();
-			Physics.Reset();
 			Random.InitState(0);
-			Camera.Reset();
 			Network.Reset();
 		}
 
@@ -315,11 +311,6 @@ namespace UnityEngine
 			invokes.Add(new KeyValuePair<float, InvokeCall>(Time.time + time, call));
 		}
 
-		internal static void CancelInvokes(MonoBehaviour b, string method)
-		{
-			invokes.RemoveAll(i => i.Value.owner == b && (method == null || i.Value.method == method));
-		}
-
 		private static void RunInvokes()
 		{
 			foreach (KeyValuePair<float, InvokeCall> i in invokes.ToArray()) {
@@ -337,7 +328,6 @@ namespace UnityEngine
 		public static void Step(float seconds)
 		{
 			FlushAwake();
-			FrameCount++;
 			Time.BeginFrame(seconds);
 			Input.BeginFrame();
 			GameObject[] scene = objects.ToArray();
@@ -396,8 +386,6 @@ namespace UnityEngine
 				string level = levelToLoad;
 				levelToLoad = null;
 				LoadLevelNow(level);
-				if (levelOperation != null)
-					levelOperation.done = true;
 				levelOperation = null;
 			}
 		}
@@ -570,7 +558,6 @@ namespace UnityEngine
 			GameObject copy = new GameObject(source.name);
 			map[source] = copy;
 			copy.tag = source.tag;
-			copy.layer = source.layer;
 			copy.activeSelfFlag = source.activeSelfFlag;
 			Transform t = copy.transform;
 			map[source.transform] = t;
