@@ -6,13 +6,6 @@ using Xunit;
 /// <summary>Job 22: the achievements that the game's scripts set at their moments, as Steam records them.</summary>
 public class AchievementTests : GameTest
 {
-	private static GameObject PlacePlayer()
-	{
-		GameObject player = Make("Player");
-		player.tag = "Player";
-		return player;
-	}
-
 	private static ChestAI Chest()
 	{
 		GameObject loot = Prefab("Coin", typeof(MeshRenderer));
@@ -38,7 +31,7 @@ public class AchievementTests : GameTest
 		Player.key = 14;
 		PlayerPrefs.SetInt("Ach_TotalOpenedChests", 9);
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			Chest();
 			KeyKillScript key = Make("Key", typeof(KeyKillScript)).GetComponent<KeyKillScript>();
 			key.thingy = Make("Key glow");
@@ -59,7 +52,7 @@ public class AchievementTests : GameTest
 		Player.key = 2;
 		PlayerPrefs.SetInt("Ach_TotalOpenedChests", 99);
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			Chest();
 		});
 		World.Frames(1);
@@ -78,7 +71,7 @@ public class AchievementTests : GameTest
 		foreach (int n in new[] { 0, 1, 2, 4, 5, 6, 7, 8, 9, 10, 14, 15, 17, 18 })
 			PlayerPrefs.SetInt("PU" + n, 1);
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			SuperPowerUpScript pup = Make("Power-up", typeof(SuperPowerUpScript)).GetComponent<SuperPowerUpScript>();
 			pup.numAr = new int[20];
 			pup.GunBookNumber = 3;
@@ -96,7 +89,7 @@ public class AchievementTests : GameTest
 		PlayerPrefs.SetInt("PU12", 1);
 		PlayerPrefs.SetInt("PU13", 1);
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			Make("Lightning", typeof(l));
 		});
 		World.Frames(1);
@@ -124,7 +117,7 @@ public class AchievementTests : GameTest
 		CameraScript.camOn = true;
 		PlayerPrefs.SetInt("Ach_CompletedTutorial", 0);
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			doorCode door = Make("RGB door", typeof(doorCode), typeof(Animation)).GetComponent<doorCode>();
 			door.you = door.transform;
 			door.gui = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
@@ -148,7 +141,7 @@ public class AchievementTests : GameTest
 	{
 		CameraScript.camOn = true;
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			SceneChangerPro grave = Make("Grave", typeof(SceneChangerPro)).GetComponent<SceneChangerPro>();
 			grave.blackFade = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
 			grave.lvl = "Tutorial";
@@ -180,7 +173,7 @@ public class AchievementTests : GameTest
 	{
 		PlayerPrefs.SetInt("Ach_TotalDeaths", 99);
 		World.Build(() => {
-			GameObject player = PlacePlayer();
+			GameObject player = PlayerAt(Vector3.zero);
 			player.AddComponent<MeshRenderer>();
 			player.AddComponent<CharacterController>();
 			Inspector(player.AddComponent<Player>());
@@ -201,7 +194,7 @@ public class AchievementTests : GameTest
 		PlayerPrefs.SetInt("PSSpent", 450);
 		Player.coin = 200;
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			GameObject camera = Make("Main Camera", typeof(Camera));
 			camera.tag = "MainCamera";
 			camera.transform.position = new Vector3(0, 20, 0);
@@ -255,7 +248,7 @@ public class AchievementTests : GameTest
 		AIRanged boss = null;
 		GameObject shot = null;
 		World.Build(() => {
-			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			PlayerAt(Vector3.zero).transform.position = new Vector3(0, 0, -8);
 			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
 			boss = Make("Boss", typeof(BoxCollider), typeof(AIRanged)).GetComponent<AIRanged>();
 			boss.boss = true;
@@ -282,7 +275,7 @@ public class AchievementTests : GameTest
 		AIBossFrank frank = null;
 		GameObject shot = null;
 		World.Build(() => {
-			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			PlayerAt(Vector3.zero).transform.position = new Vector3(0, 0, -8);
 			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
 			frank = Make("Frank", typeof(BoxCollider), typeof(AudioSource), typeof(Animation), typeof(AIBossFrank)).GetComponent<AIBossFrank>();
 			Inspector(frank);
@@ -306,7 +299,7 @@ public class AchievementTests : GameTest
 	{
 		BossFight3Control hydra = null;
 		World.Build(() => {
-			PlacePlayer();
+			PlayerAt(Vector3.zero);
 			hydra = Make("Hydra", typeof(BossFight3Control)).GetComponent<BossFight3Control>();
 			Inspector(hydra);
 			Inspector((NewTreasureScript)hydra.treasureFountain.gameObject.AddComponent(typeof(NewTreasureScript)));
@@ -329,7 +322,7 @@ public class AchievementTests : GameTest
 	{
 		AIFinalBoss boss = null;
 		World.Build(() => {
-			PlacePlayer().transform.position = new Vector3(0, 0, -8);
+			PlayerAt(Vector3.zero).transform.position = new Vector3(0, 0, -8);
 			Inspector(Make("Fountain", typeof(TreasureFountainScript), typeof(NewTreasureScript)).GetComponent<NewTreasureScript>());
 			boss = Make("Final boss", typeof(BoxCollider), typeof(Rigidbody), typeof(AudioSource), typeof(AIFinalBoss)).GetComponent<AIFinalBoss>();
 			Inspector(boss);

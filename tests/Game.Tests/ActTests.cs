@@ -5,14 +5,6 @@ using Xunit;
 /// <summary>Job 20: the acts of the story, in the town that holds the act doors.</summary>
 public class ActTests : GameTest
 {
-	private static GameObject MakePlayer(Vector3 at)
-	{
-		GameObject ply = Make("Player");
-		ply.tag = "Player";
-		ply.transform.position = at;
-		return ply;
-	}
-
 	// The town's camera: its CameraScript turns camOn on while the map is closed.
 	private static void MakeTownCamera()
 	{
@@ -60,7 +52,7 @@ public class ActTests : GameTest
 		GameObject ply = null;
 		GameObject[] doors = null;
 		World.Build(() => {
-			ply = MakePlayer(new Vector3(0, 0.65f, 0));
+			ply = PlayerAt(new Vector3(0, 0.65f, 0));
 			MakeTownCamera();
 			doors = MakeActDoors();
 			Make("Acts", typeof(ActComplete)).GetComponent<ActComplete>().ActD = doors;
@@ -92,7 +84,7 @@ public class ActTests : GameTest
 		Player.dunglvl = 11;
 		GameObject[] doors = null;
 		World.Build(() => {
-			MakePlayer(new Vector3(0, 0.65f, 0));
+			PlayerAt(new Vector3(0, 0.65f, 0));
 			MakeTownCamera();
 			doors = MakeActDoors();
 			Make("Acts", typeof(ActComplete)).GetComponent<ActComplete>().ActD = doors;

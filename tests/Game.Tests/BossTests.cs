@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 11: the bosses, each in its room as the level holds it.</summary>
 public class BossTests : GameTest
 {
-	private static GameObject Player(Vector3 at)
-	{
-		GameObject ply = Make("Player", typeof(BoxCollider));
-		ply.tag = "Player";
-		ply.transform.position = at;
-		return ply;
-	}
-
 	private static GameObject Child(GameObject parent, string name, params System.Type[] components)
 	{
 		GameObject go = Make(name, components);
@@ -52,15 +44,6 @@ public class BossTests : GameTest
 		for (int i = 0; i < 4; i++)
 			bar[i] = Make(name + " " + i, typeof(GUITexture)).GetComponent<GUITexture>();
 		return bar;
-	}
-
-	private static int Count(string name)
-	{
-		int n = 0;
-		foreach (Object t in Object.FindObjectsOfType(typeof(Transform)))
-			if (t.name == name)
-				n++;
-		return n;
 	}
 
 	// An AIRanged enemy with every part its script reaches for.
@@ -113,7 +96,7 @@ public class BossTests : GameTest
 		GUITexture[] bar = null;
 		TreasureFountainScript fountain = null;
 		World.Build(() => {
-			Player(new Vector3(0, 0, -30));
+			PlayerAt(new Vector3(0, 0, -30), typeof(BoxCollider));
 			GameObject control = Make("Fight", typeof(MobyRichardFightControl));
 			control.transform.position = new Vector3(2, 0.74f, 3);
 			control.GetComponent<MobyRichardFightControl>().moby = MobyPrefab().gameObject;
@@ -197,7 +180,7 @@ public class BossTests : GameTest
 	{
 		AIRanged ant = null;
 		World.Build(() => {
-			Player(new Vector3(0, 0, -30));
+			PlayerAt(new Vector3(0, 0, -30), typeof(BoxCollider));
 			ant = Ranged("Ant");
 			ant.specialAnt = true;
 			ant.expReward = 5;
@@ -244,7 +227,7 @@ public class BossTests : GameTest
 		GUITexture[] bar = null;
 		TreasureFountainScript fountain = null;
 		World.Build(() => {
-			ply = Player(new Vector3(0, 0, -30));
+			ply = PlayerAt(new Vector3(0, 0, -30), typeof(BoxCollider));
 			frank = Frank();
 			frank.transform.position = new Vector3(4, 0.74f, 5);
 			key = Make("Boss key", typeof(BossKeyKill));
@@ -348,7 +331,7 @@ public class BossTests : GameTest
 		GUITexture[] bar = null;
 		TreasureFountainScript fountain = null;
 		World.Build(() => {
-			Player(new Vector3(0, 0, -30));
+			PlayerAt(new Vector3(0, 0, -30), typeof(BoxCollider));
 			boss = Make("Hydra", typeof(BossFight3Control)).GetComponent<BossFight3Control>();
 			boss.transform.position = new Vector3(1, 0, 8);
 			boss.hydras = new HydraHead[5];
@@ -447,7 +430,7 @@ public class BossTests : GameTest
 		FinalBossDoorControl doors = null;
 		GameObject ply = null, bullet = null;
 		World.Build(() => {
-			ply = Player(new Vector3(0, 0, 1));
+			ply = PlayerAt(new Vector3(0, 0, 1), typeof(BoxCollider));
 			doors = Make("Boss doors", typeof(FinalBossDoorControl)).GetComponent<FinalBossDoorControl>();
 			doors.firstDoor = Make("First door");
 			doors.secondDoor = Make("Second door");
@@ -515,7 +498,7 @@ public class BossTests : GameTest
 	{
 		GameObject sand = null;
 		World.Build(() => {
-			Player(new Vector3(3, 0, -2));
+			PlayerAt(new Vector3(3, 0, -2), typeof(BoxCollider));
 			sand = Make("Sand", typeof(BossSand));
 		});
 		World.Frames(1);

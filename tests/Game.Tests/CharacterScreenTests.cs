@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 15: the character, inventory and gun book screens.</summary>
 public class CharacterScreenTests : GameTest
 {
-	private static Texture[] Art(string name, int count)
-	{
-		Texture[] t = new Texture[count];
-		for (int i = 0; i < count; i++)
-			t[i] = new Texture2D(1, 1) { name = name + i };
-		return t;
-	}
-
 	// A slot the mouse ray can hit, with its highlight as child 0.
 	internal static GameObject Slot(string name, Transform parent, Vector3 local)
 	{
@@ -280,9 +272,7 @@ public class CharacterScreenTests : GameTest
 		GameObject ply = null;
 		CameraScript.camOn = true;
 		World.Build(() => {
-			ply = Make("Player");
-			ply.tag = "Player";
-			ply.transform.position = new Vector3(3, 0, 4);
+			ply = PlayerAt(new Vector3(3, 0, 4));
 			rig = Make("Camera Rig", typeof(CScript2)).GetComponent<CScript2>();
 			rig.cam = rig.transform;
 			rig.transform.position = new Vector3(0, 10, 0);

@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 14: crafting, at the anvil's crafting board and the armour bench.</summary>
 public class CraftingTests : GameTest
 {
-	private static Texture[] Art(string name, int count)
-	{
-		Texture[] t = new Texture[count];
-		for (int i = 0; i < count; i++)
-			t[i] = new Texture2D(1, 1) { name = name + i };
-		return t;
-	}
-
 	// The top-down camera: orthographic, 20 above the origin, looking down.
 	internal static void TopDownCamera()
 	{
@@ -92,7 +84,7 @@ public class CraftingTests : GameTest
 	{
 		PUPCraftingStore store = null;
 		World.Build(() => {
-			Make("Player").tag = "Player";
+			PlayerAt(Vector3.zero);
 			TopDownCamera();
 			store = Anvil(Prices());
 		});
@@ -181,7 +173,7 @@ public class CraftingTests : GameTest
 	{
 		UIArmourCrafting ui = null;
 		World.Build(() => {
-			Make("Player").tag = "Player";
+			PlayerAt(Vector3.zero);
 			ui = ArmourBench();
 		});
 		PowerUpCraftingTwo.tier1 = 4;
@@ -264,7 +256,7 @@ public class CraftingTests : GameTest
 	{
 		ArmourCraftingFinal forge = null;
 		World.Build(() => {
-			Make("Player").tag = "Player";
+			PlayerAt(Vector3.zero);
 			TopDownCamera();
 			forge = ArmourForge();
 		});
@@ -369,8 +361,7 @@ public class CraftingTests : GameTest
 		PowerUpCraftingTwo shop = null;
 		FlipArmour worn = null;
 		World.Build(() => {
-			GameObject ply = Make("Player");
-			ply.tag = "Player";
+			GameObject ply = PlayerAt(Vector3.zero);
 			worn = Make("Worn Armour", typeof(FlipArmour)).GetComponent<FlipArmour>();
 			worn.armourTex = Art("worn", 6);
 			worn.arma = new Material();

@@ -15,9 +15,7 @@ public class DialogueTests : GameTest
 
 	private static InputPlayer MakePlayer(Vector3 at)
 	{
-		GameObject ply = Make("Player", typeof(InputPlayer), typeof(PromptClock));
-		ply.tag = "Player";
-		ply.transform.position = at;
+		GameObject ply = PlayerAt(at, typeof(InputPlayer), typeof(PromptClock));
 		InputPlayer input = ply.GetComponent<InputPlayer>();
 		input.setUp = new bool[4];
 		return input;

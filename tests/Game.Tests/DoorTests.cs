@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 18: doors and puzzle rooms, as a dungeon room holds them.</summary>
 public class DoorTests : GameTest
 {
-	private static GameObject Player(Vector3 at)
-	{
-		GameObject ply = Make("Player", typeof(BoxCollider));
-		ply.tag = "Player";
-		ply.transform.position = at;
-		return ply;
-	}
-
 	private static ParticleSystem Particles(string name)
 	{
 		return Make(name, typeof(ParticleSystem)).GetComponent<ParticleSystem>();
@@ -23,7 +15,7 @@ public class DoorTests : GameTest
 		NewDoorOpenScript door = null;
 		GameObject doors = null, lift = null, bar = null;
 		World.Build(() => {
-			Player(new Vector3(0.5f, 0, 0));
+			PlayerAt(new Vector3(0.5f, 0, 0), typeof(BoxCollider));
 			doors = Make("Doors");
 			lift = Make("Lift");
 			bar = Make("Bar");
@@ -60,7 +52,7 @@ public class DoorTests : GameTest
 	{
 		NewDoorOpenScript door = null;
 		World.Build(() => {
-			Player(new Vector3(3, 0, 0));
+			PlayerAt(new Vector3(3, 0, 0), typeof(BoxCollider));
 			door = Make("Door switch", typeof(NewDoorOpenScript)).GetComponent<NewDoorOpenScript>();
 			door.doors = Make("Doors").transform;
 			door.part1 = Particles("Sparks 1");
@@ -80,7 +72,7 @@ public class DoorTests : GameTest
 		GameObject spark = Prefab("Switch on");
 		GameObject doorOn = Prefab("Door on");
 		World.Build(() => {
-			ply = Player(new Vector3(20, 0, 0));
+			ply = PlayerAt(new Vector3(20, 0, 0), typeof(BoxCollider));
 			BeamSwitchRoom room = Make("Switch room", typeof(BeamSwitchRoom)).GetComponent<BeamSwitchRoom>();
 			room.swtch = Make("Switch").transform;
 			room.lights1 = Make("Light 1", typeof(Light)).GetComponent<Light>();
@@ -161,7 +153,7 @@ public class DoorTests : GameTest
 		TimeStopDoorSystem door = null;
 		GameObject other = null;
 		World.Build(() => {
-			Player(Vector3.zero);
+			PlayerAt(Vector3.zero, typeof(BoxCollider));
 			door = Make("Chest door", typeof(TimeStopDoorSystem)).GetComponent<TimeStopDoorSystem>();
 			door.doors = Make("Doors").transform;
 			door.part1 = Particles("Sparks");
@@ -202,7 +194,7 @@ public class DoorTests : GameTest
 		GameObject ply = null;
 		GameObject[] enemies = { Prefab("Bat"), Prefab("Snake") };
 		World.Build(() => {
-			ply = Player(new Vector3(10, 0, 0));
+			ply = PlayerAt(new Vector3(10, 0, 0), typeof(BoxCollider));
 			room = Make("Trap room", typeof(ZeldaRoomScript)).GetComponent<ZeldaRoomScript>();
 			room.doors = Make("Doors").transform;
 			room.part0 = Particles("p0");
@@ -244,7 +236,7 @@ public class DoorTests : GameTest
 		MovableTrigger belt = null;
 		GameObject ply = null, crate = null;
 		World.Build(() => {
-			ply = Player(Vector3.zero);
+			ply = PlayerAt(Vector3.zero, typeof(BoxCollider));
 			crate = Make("Crate", typeof(BoxCollider));
 			belt = Make("Belt", typeof(BoxCollider), typeof(MovableTrigger)).GetComponent<MovableTrigger>();
 			belt.GetComponent<BoxCollider>().isTrigger = true;
@@ -266,7 +258,7 @@ public class DoorTests : GameTest
 	{
 		GameObject door = null;
 		World.Build(() => {
-			Player(new Vector3(1, 0, 0));
+			PlayerAt(new Vector3(1, 0, 0), typeof(BoxCollider));
 			Make("Lights", typeof(LightGlobal));
 			door = Make("Light door", typeof(LightDoorScript));
 		});

@@ -4,13 +4,6 @@ using Xunit;
 /// <summary>Job 10: the enemies that move by their own code, and the mushrooms.</summary>
 public class EnemyTests : GameTest
 {
-	private static GameObject MakePlayer()
-	{
-		GameObject player = Make("Player", typeof(BoxCollider));
-		player.tag = "Player";
-		return player;
-	}
-
 	private static GameObject Bullet(Vector3 at)
 	{
 		GameObject bullet = Make("Bullet", typeof(BoxCollider));
@@ -39,7 +32,7 @@ public class EnemyTests : GameTest
 		Player.dunglvl = 1;
 		ChargeAI ai = null;
 		World.Build(() => {
-			MakePlayer();
+			PlayerAt(Vector3.zero, typeof(BoxCollider));
 			ai = SteeringEnemyTests.Rig<ChargeAI>("Charge AI", new Vector3(6, 0, 3));
 			ai.ply = null;
 			ai.you = ai.transform;
@@ -79,7 +72,7 @@ public class EnemyTests : GameTest
 	{
 		Player.damage = 3;
 		GameObject player = null;
-		World.Build(() => player = MakePlayer());
+		World.Build(() => player = PlayerAt(Vector3.zero, typeof(BoxCollider)));
 		MushroomScript good = MakeMushroom(player, true, 2);
 		good.blue = true;
 		Assert.Equal("Press 'E' to eat mushroom.", Player.str);
@@ -104,7 +97,7 @@ public class EnemyTests : GameTest
 		Player.hg3 = true;
 		float maxHP = Player.maxHP, hii = Player.hii;
 		GameObject player = null;
-		World.Build(() => player = MakePlayer());
+		World.Build(() => player = PlayerAt(Vector3.zero, typeof(BoxCollider)));
 		MakeMushroom(player, true, 2).red = true;
 		World.Hold("Player Use", 1);
 		World.Frames(2);
@@ -123,7 +116,7 @@ public class EnemyTests : GameTest
 		FBEggScript egg = null;
 		GameObject spikes = null;
 		World.Build(() => {
-			MakePlayer().transform.position = new Vector3(0, 0, -6);
+			PlayerAt(Vector3.zero, typeof(BoxCollider)).transform.position = new Vector3(0, 0, -6);
 			spikes = Make("Spikes", typeof(BoxCollider));
 			spikes.tag = "IceEggKill";
 			egg = Make("Egg", typeof(Rigidbody), typeof(BoxCollider), typeof(FBEggScript)).GetComponent<FBEggScript>();
@@ -158,7 +151,7 @@ public class EnemyTests : GameTest
 		SentryScript sentry = null;
 		SkullShooterScript skull = null;
 		World.Build(() => {
-			MakePlayer();
+			PlayerAt(Vector3.zero, typeof(BoxCollider));
 			sentry = Make("Sentry", typeof(SentryScript)).GetComponent<SentryScript>();
 			sentry.proj = Prefab("Dart", typeof(Rigidbody)).rigidbody;
 			sentry.atkSpeed = 0.5f;

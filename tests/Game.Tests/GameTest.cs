@@ -61,6 +61,34 @@ public abstract class GameTest : IDisposable
 		return go;
 	}
 
+	/// <summary>The player as a level holds it: tagged "Player", at the given place.</summary>
+	protected static GameObject PlayerAt(Vector3 at, params Type[] components)
+	{
+		GameObject ply = Make("Player", components);
+		ply.tag = "Player";
+		ply.transform.position = at;
+		return ply;
+	}
+
+	/// <summary>Blank placeholder textures, name0 to name(count - 1).</summary>
+	protected static Texture[] Art(string name, int count)
+	{
+		Texture[] t = new Texture[count];
+		for (int i = 0; i < count; i++)
+			t[i] = new Texture2D(1, 1) { name = name + i };
+		return t;
+	}
+
+	/// <summary>How many active objects bear the name.</summary>
+	protected static int Count(string name)
+	{
+		int n = 0;
+		foreach (Transform t in UnityEngine.Object.FindObjectsOfType(typeof(Transform)))
+			if (t.name == name)
+				n++;
+		return n;
+	}
+
 	/// <summary>A prefab: outside the scene until it is instantiated.</summary>
 	protected static GameObject Prefab(string name, params Type[] components)
 	{

@@ -37,8 +37,7 @@ public class GunTests : GameTest
 	// The player with its input script and the gun at its side, aimed along +X, with a prefab for every shot kind.
 	private static GunShooting Gun()
 	{
-		GameObject player = Make("Player", typeof(InputPlayer));
-		player.tag = "Player";
+		GameObject player = PlayerAt(Vector3.zero, typeof(InputPlayer));
 		player.GetComponent<InputPlayer>().setUp = new bool[4];
 		GunShooting gun = Make("Gun", typeof(GunShooting)).GetComponent<GunShooting>();
 		gun.transform.parent = player.transform;
@@ -152,8 +151,7 @@ public class GunTests : GameTest
 		GunSystem.oneN = 2;
 		World.Build(() => {
 			Guns();
-			GameObject player = Make("Player");
-			player.tag = "Player";
+			GameObject player = PlayerAt(Vector3.zero);
 			Make("Swap", typeof(Normaler)).GetComponent<Normaler>().powercubes = new[] { Prefab("Cube", typeof(MeshRenderer)) };
 		});
 		World.Frames(1);
@@ -355,8 +353,7 @@ public class GunTests : GameTest
 		CameraScript.camOn = true;
 		GameObject player = null;
 		World.Build(() => {
-			player = Make("Player", typeof(GunTargetScript));
-			player.tag = "Player";
+			player = PlayerAt(Vector3.zero, typeof(GunTargetScript));
 			Make("Target").tag = "target";
 		});
 		World.MoveMouse(Screen.width - 10, Screen.height / 2f);

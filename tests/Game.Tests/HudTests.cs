@@ -19,7 +19,7 @@ public class HudTests : GameTest
 	{
 		HUDScript hud = null;
 		World.Build(() => {
-			Make("Player").tag = "Player";
+			PlayerAt(Vector3.zero);
 			GameObject cam = Make("Main Camera", typeof(Camera));
 			cam.tag = "MainCamera";
 			hud = Make("HUD", typeof(HUDScript)).GetComponent<HUDScript>();

@@ -6,9 +6,7 @@ public class LevelChangeTests : GameTest
 {
 	private static GameObject Player(Vector3 at)
 	{
-		GameObject ply = Make("Player");
-		ply.tag = "Player";
-		ply.transform.position = at;
+		GameObject ply = PlayerAt(at);
 		// CameraScript sets camOn while the map is closed; the doors wait for it.
 		CameraScript.camOn = true;
 		return ply;

@@ -9,9 +9,7 @@ public class LootTests : GameTest
 
 	private static void PlayerAt(float x, float z)
 	{
-		player = Make("Player");
-		player.tag = "Player";
-		player.transform.position = new Vector3(x, 0, z);
+		player = PlayerAt(new Vector3(x, 0, z));
 	}
 
 	private static ChestAI Chest(float x)
@@ -25,11 +23,6 @@ public class LootTests : GameTest
 		chest.chestNotFuck = Make("ChestModel");
 		chest.treasure = new GameObject[] { Prefab("Gold") };
 		return chest;
-	}
-
-	private static int Count(string name)
-	{
-		return GameObject.FindObjectsOfType(typeof(Transform)).Count(t => ((Transform)t).name == name);
 	}
 
 	[Fact]

@@ -49,11 +49,6 @@ public class MultiplayerTests : GameTest
 		return gen;
 	}
 
-	private static int Count(string clone)
-	{
-		return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Count(o => o.name == clone + "(Clone)");
-	}
-
 	[Fact]
 	public void StartServerTellsTheLevelShowsTheAddressAndBuildsTheDungeonWithItsMonsters()
 	{
@@ -67,7 +62,7 @@ public class MultiplayerTests : GameTest
 		});
 		World.Frames(2);
 		Assert.Contains(GUI.Drawn, d => d.text == "Start Server");
-		Assert.Equal(0, Count("Slime"));
+		Assert.Equal(0, Count("Slime(Clone)"));
 
 		World.Click(StartServerButton.x, StartServerButton.y);
 		World.Frames(2);
@@ -79,13 +74,13 @@ public class MultiplayerTests : GameTest
 
 		int rooms = (int)((gen.length + 1) * (gen.width + 1));
 		Assert.Equal((int)(gen.length * gen.width), LoadingScript.rooms);
-		Assert.Equal(rooms - 1, Count("Darkness"));
-		Assert.Equal(1, Count("Vendor room"));
-		Assert.Equal(1, Count("Treasure room"));
+		Assert.Equal(rooms - 1, Count("Darkness(Clone)"));
+		Assert.Equal(1, Count("Vendor room(Clone)"));
+		Assert.Equal(1, Count("Treasure room(Clone)"));
 		Assert.InRange(LoadingScript.monsta, rooms - 1, 3 * (rooms - 1));
-		Assert.Equal(LoadingScript.monsta, Count("Slime"));
+		Assert.Equal(LoadingScript.monsta, Count("Slime(Clone)"));
 		World.Frames(1);
-		Assert.Equal(LoadingScript.monsta, Count("Slime"));
+		Assert.Equal(LoadingScript.monsta, Count("Slime(Clone)"));
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 	}
 
@@ -175,8 +170,7 @@ public class MultiplayerTests : GameTest
 		MStats.fireRate = 0.25f;
 		GameObject ply = null;
 		World.Build(() => {
-			ply = Make("Player");
-			ply.tag = "Player";
+			ply = PlayerAt(Vector3.zero);
 			ply.transform.rotation = Quaternion.Euler(0, 90, 0);
 			GameObject emite = Make("Muzzle");
 			emite.tag = "Emite";
@@ -189,7 +183,7 @@ public class MultiplayerTests : GameTest
 		World.Hold("Shoot", 60);
 		World.Frames(60);
 		// At once, then every 16 frames (0.267 s, the first step past 0.25 s): frames 1, 17, 33, 49.
-		Assert.Equal(4, Count("Shot"));
+		Assert.Equal(4, Count("Shot(Clone)"));
 		Rigidbody shot = GameObject.Find("Shot(Clone)").GetComponent<Rigidbody>();
 		Assert.Equal(10f, shot.velocity.x, 3);
 		Assert.True(MultiPlayerGunShooting.shootOn);
@@ -203,8 +197,7 @@ public class MultiplayerTests : GameTest
 		Player.fireRate = 0.25f;
 		MStats.fireRate = 1;
 		World.Build(() => {
-			GameObject ply = Make("Player", typeof(InputPlayer));
-			ply.tag = "Player";
+			GameObject ply = PlayerAt(Vector3.zero, typeof(InputPlayer));
 			ply.GetComponent<InputPlayer>().setUp = new bool[4];
 			// The camera's CameraScript turns camOn on while the map is closed; InputPlayer shoots only then.
 			GameObject cam = Make("Main Camera", typeof(Camera), typeof(GUITexture), typeof(GUIText), typeof(CameraScript));
@@ -225,7 +218,7 @@ public class MultiplayerTests : GameTest
 		World.Run(0.5f);
 		World.Hold("Shoot", 60);
 		World.Frames(60);
-		Assert.Equal(4, Count("Shot"));
+		Assert.Equal(4, Count("Shot(Clone)"));
 		Assert.Equal(10f, GameObject.Find("Shot(Clone)").GetComponent<Rigidbody>().velocity.x, 3);
 		Assert.True(Player.ShootOn);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
@@ -287,15 +280,14 @@ public class MultiplayerTests : GameTest
 		AIRangeMulit ai = null;
 		GameObject bullet = null;
 		World.Build(() => {
-			GameObject ply = Make("Player", typeof(BoxCollider));
-			ply.tag = "Player";
+			GameObject ply = PlayerAt(Vector3.zero, typeof(BoxCollider));
 			ai = MakeRangedEnemy(new Vector3(0, 0, 2));
 			bullet = Make("Bullet");
 			bullet.tag = "mbullet";
 		});
 		World.Run(1);
 		Assert.True(ai.attacking);
-		Assert.InRange(Count("Enemy shot"), 2, 4);
+		Assert.InRange(Count("Enemy shot(Clone)"), 2, 4);
 
 		World.Contact(ai.gameObject, bullet);
 		World.Frames(1);
@@ -305,7 +297,7 @@ public class MultiplayerTests : GameTest
 		Assert.True(ai.gameObject == null);
 		Assert.Equal(12f, MStats.exp);
 		Assert.Equal(1, LoadingScript.killd);
-		Assert.Equal(1, Count("Coin"));
+		Assert.Equal(1, Count("Coin(Clone)"));
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 	}
 
@@ -315,8 +307,7 @@ public class MultiplayerTests : GameTest
 		GameObject ply = null;
 		AILoungeLizard lizard = null;
 		World.Build(() => {
-			ply = Make("Player");
-			ply.tag = "Player";
+			ply = PlayerAt(Vector3.zero);
 			GameObject e = Make("Lounge lizard", typeof(AILoungeLizard), typeof(MultiPlayerEnemy));
 			e.transform.position = new Vector3(0, 0, 20);
 			e.GetComponent<MultiPlayerEnemy>().type = 3;

@@ -8,9 +8,7 @@ public class PickupTests : GameTest
 
 	private static void PlacePlayer(Vector3 at)
 	{
-		player = Make("Player");
-		player.tag = "Player";
-		player.transform.position = at;
+		player = PlayerAt(at);
 	}
 
 	private static SuperPowerUpScript Ring(float weapon, float book, Vector3 at)

@@ -23,9 +23,7 @@ public class PlayerTests : GameTest
 	{
 		Player p = null;
 		World.Build(() => {
-			GameObject go = Make("Player", typeof(CharacterController), typeof(MeshRenderer), typeof(AudioSource), typeof(Player), typeof(InputPlayer));
-			go.tag = "Player";
-			go.transform.position = new Vector3(0, 0.65f, 0);
+			GameObject go = PlayerAt(new Vector3(0, 0.65f, 0), typeof(CharacterController), typeof(MeshRenderer), typeof(AudioSource), typeof(Player), typeof(InputPlayer));
 			go.GetComponent<InputPlayer>().setUp = new bool[4];
 			p = go.GetComponent<Player>();
 			p.leveling = new float[] { 1, 2, 3, 4, 5 };

@@ -73,8 +73,7 @@ public class SavingTests : GameTest
 		PowerUpCarryRing.curAm2 = 120;
 		LoadLevelScript entrance = null;
 		World.Build(() => {
-			GameObject ply = Make("Player");
-			ply.tag = "Player";
+			GameObject ply = PlayerAt(Vector3.zero);
 			entrance = Make("Entrance", typeof(LoadLevelScript)).GetComponent<LoadLevelScript>();
 			entrance.gui = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
 		});

@@ -28,7 +28,7 @@ public class SceneryTests : GameTest
 		GameObject swivel = null, spin = null, looker = null, glow = null, grow = null, stick = null;
 		Light lamp = null;
 		World.Build(() => {
-			Make("Player").tag = "Player";
+			PlayerAt(Vector3.zero);
 			GameObject.FindWithTag("Player").transform.position = new Vector3(10, 0, 0);
 			swivel = Make("Saw", typeof(SwivelCode));
 			SwivelCode s = swivel.GetComponent<SwivelCode>();

@@ -6,9 +6,7 @@ public class ShopTests : GameTest
 {
 	private static GameObject MakePlayer(Vector3 at)
 	{
-		GameObject ply = Make("Player");
-		ply.tag = "Player";
-		ply.transform.position = at;
+		GameObject ply = PlayerAt(at);
 		return ply;
 	}
 

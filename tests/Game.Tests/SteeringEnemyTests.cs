@@ -8,8 +8,7 @@ public class SteeringEnemyTests : GameTest
 {
 	private static GameObject MakePlayer()
 	{
-		GameObject player = Make("Player", typeof(BoxCollider), typeof(Rigidbody));
-		player.tag = "Player";
+		GameObject player = PlayerAt(Vector3.zero, typeof(BoxCollider), typeof(Rigidbody));
 		return player;
 	}
 
