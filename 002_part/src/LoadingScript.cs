@@ -243,6 +243,7 @@ public class LoadingScript : MonoBehaviour {
 		else
 			numyy = 0;
 
+		PlayerPrefs.SetInt("Start", 1);
 		PlayerPrefs.SetFloat("hpp", Player.hpp);
 		PlayerPrefs.SetFloat("MaxHP", Player.maxHP);
 		// Current HP is saved as max HP, so the player enters the next floor fully healed.

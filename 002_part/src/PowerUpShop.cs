@@ -106,6 +106,7 @@ public class PowerUpShop : MonoBehaviour
             {
                 NewFxScript.selectButV = true;
                 InputPlayer.texTimer = 0;
+                EscapeButton.startTimer = 0;
                 open = false;
             }
             // While open, the board follows the player horizontally and stays at the fixed height

@@ -27,7 +27,9 @@ public class ScaleScript : MonoBehaviour
 	public GUIStyle style;
 	private bool shown;
 
-	public virtual void Update()
+	// After every Update, so a press that TalkingCode or NPCMoveScript also reads closes the box
+	// whatever the order of the level's objects.
+	public virtual void LateUpdate()
 	{
 		if (!textON)
 		{

@@ -250,6 +250,7 @@ public class doorCode : MonoBehaviour
 					// The level counter moves up by exactly one per use of a bossB door.
 					Player.dunglvl = Player.dunglvl+1;
 
+					PlayerPrefs.SetInt("Start", 1);
 					PlayerPrefs.SetFloat("MaxHP", Player.maxHP);
 					// curHP is saved as maxHP, so the player arrives in the next scene at full
 					// health whatever their current HP was.
@@ -416,6 +417,7 @@ public class doorCode : MonoBehaviour
 						// This flag is raised before anything is saved, and it stays true for the
 						// rest of the session because the field is static.
 						lvl2 = true;
+						PlayerPrefs.SetInt("Start", 1);
 						PlayerPrefs.SetFloat("MaxHP", Player.maxHP);
 						// As in the bossB branch, current HP is saved as full HP.
 						PlayerPrefs.SetFloat("curHP", Player.maxHP);

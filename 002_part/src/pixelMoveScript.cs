@@ -109,10 +109,11 @@ private bool oneTime;
             // number.
             dist2 = Vector3.Distance(transform.position, pointer[(int)state].position);
 
-            // After this step state can be 6, which would index past a six-entry pointer or close
-            // array below.
             if (dist2 < 0.3f)
                 state = state + 1;
+            // Past the last waypoint, the guide sinks from the next frame on.
+            if (state >= 6)
+                return;
 
 
 

@@ -245,12 +245,15 @@ namespace UnityEngine
 
 	public static class Resources
 	{
-		// No art or prefabs ship: a load gives a blank placeholder of that name, outside the scene.
+		// No art or prefabs ship: a load gives what the host registered under that name, else a blank
+		// placeholder of that name, outside the scene.
 		public static Object Load(string path) { return Load(path, typeof(GameObject)); }
 		public static Object Load(string path, Type type)
 		{
-			Object o;
-			if (type == typeof(GameObject)) {
+			Object o = World.Resource(path);
+			if (type.IsInstanceOfType(o)) {
+				return o;
+			} else if (type == typeof(GameObject)) {
 				o = World.MakePrefab(new GameObject(path));
 			} else {
 				o = (Object)Activator.CreateInstance(type);

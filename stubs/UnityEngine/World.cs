@@ -17,6 +17,7 @@ namespace UnityEngine
 		private static List<KeyValuePair<float, Action>> timers = new List<KeyValuePair<float, Action>>();
 		private static List<Object> toDestroy = new List<Object>();
 		private static Dictionary<string, Action> levels = new Dictionary<string, Action>();
+		private static Dictionary<string, Object> resources = new Dictionary<string, Object>();
 		private static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		private static int building;
 		private static int counter;
@@ -41,6 +42,7 @@ namespace UnityEngine
 			timers.Clear();
 			toDestroy.Clear();
 			levels.Clear();
+			resources.Clear();
 			BuildLevels.Clear();
 			Log.Clear();
 			building = 0;
@@ -85,6 +87,15 @@ namespace UnityEngine
 
 		/// <summary>What a level holds: called when the level loads.</summary>
 		public static void RegisterLevel(string name, Action build) { levels[name] = build; }
+
+		/// <summary>What Resources.Load gives for the name: a prefab the host made.</summary>
+		public static void RegisterResource(string name, Object resource) { resources[name] = resource; }
+
+		internal static Object Resource(string name)
+		{
+			Object o;
+			return resources.TryGetValue(name, out o) ? o : null;
+		}
 
 		internal static IEnumerable<GameObject> Objects() { return objects.ToArray(); }
 

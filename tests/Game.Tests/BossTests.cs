@@ -89,18 +89,21 @@ public class BossTests : GameTest
 	}
 
 	[Fact]
-	public void MobyRichardRisesWhenTheAntennasFallLosesItsPlatesThenDiesIntoKeyAndFountain()
+	public void MobyRichardRisesWhenTheAntennasFallLosesItsPlatesOnTheGrillThenDiesIntoKeyAndFountain()
 	{
 		GameObject bullet = null, elec = null;
 		GameObject[] antennas = new GameObject[4];
 		GUITexture[] bar = null;
 		TreasureFountainScript fountain = null;
+		World.RegisterResource("BossExplode", Prefab("BossExplode", typeof(BossExplodeSoundScript)));
 		World.Build(() => {
 			PlayerAt(new Vector3(0, 0, -30), typeof(BoxCollider));
+			Make("Camera", typeof(Camera)).tag = "MainCamera";
 			GameObject control = Make("Fight", typeof(MobyRichardFightControl));
 			control.transform.position = new Vector3(2, 0.74f, 3);
 			control.GetComponent<MobyRichardFightControl>().moby = MobyPrefab().gameObject;
-			control.GetComponent<MobyRichardFightControl>().targe = Make("Grill").transform;
+			elec = Tagged("Grill", "Elec", true);
+			control.GetComponent<MobyRichardFightControl>().targe = elec.transform;
 			for (int i = 0; i < 4; i++)
 				antennas[i] = Make("Antenna " + i, typeof(BoxCollider), typeof(Antenna));
 			BossHpBar hpBar = Make("Boss bar", typeof(BossHpBar)).GetComponent<BossHpBar>();
@@ -113,7 +116,6 @@ public class BossTests : GameTest
 			Make("Arrival", typeof(Ach_BossArrival)).GetComponent<Ach_BossArrival>().achievementName = "ACH_MOBY";
 			fountain = Fountain();
 			bullet = Tagged("Bullet", "bullet", false);
-			elec = Tagged("Elec field", "Elec", true);
 		});
 		global::Player.dunglvl = 3;
 		PlayerPrefs.SetFloat("newbb", 1);
@@ -134,11 +136,19 @@ public class BossTests : GameTest
 		Assert.Equal(new Vector3(2, 0.74f, 3), moby.transform.position);
 		Assert.Equal(512f, bar[1].pixelInset.width);
 
-		// With all three plates a bullet takes 1 HP; each shock of the Elec field strips a plate.
+		// With all three plates a bullet takes 1 HP.
 		World.Contact(bullet, moby.gameObject);
 		World.Frames(1);
 		Assert.Equal(1499f, AIRanged.bossHPY);
+		// A bullet turns each antenna back on; with all four on the grill rises, and each shock on
+		// it strips a plate.
+		Assert.Equal(100f, elec.transform.position.y);
+		foreach (GameObject a in antennas)
+			World.Contact(bullet, a);
+		World.Frames(1);
+		Assert.Equal(4f, MobyRichardFightControl.anteON);
 		for (int plate = 2; plate >= 0; plate--) {
+			Assert.Equal(0.04f, elec.transform.position.y);
 			World.Contact(elec, moby.gameObject);
 			World.Frames(1);
 			Assert.Equal(plate, MobyRichardFightControl.mobyArmour);
@@ -159,6 +169,7 @@ public class BossTests : GameTest
 		Assert.Equal(300.1f, global::Player.exp, 3);
 		Assert.Equal(300f * 103, global::Player.score);
 		Assert.Equal(1, Count("BossExplode(Clone)"));
+		Assert.NotNull(GameObject.Find("BossExplode(Clone)").GetComponent<BossExplodeSoundScript>().audioSrc);
 		Assert.Equal(0f, bar[1].pixelInset.width);
 
 		World.Run(6f);

@@ -114,7 +114,7 @@ public class DoorTests : GameTest
 	}
 
 	[Fact]
-	public void InStageTwoABeamStandsOnlyWhileBothItsAntennasAreOn()
+	public void InStageTwoABeamComesDownOnlyWhileBothItsAntennasAreBackOn()
 	{
 		Beams beams = null;
 		GameObject bullet = null;
@@ -133,18 +133,19 @@ public class DoorTests : GameTest
 		MobyRichardFightControl.stage = 1;
 		World.Frames(1);
 		Assert.All(beams.beam, b => Assert.Equal(43f, b.transform.position.y));
+		// Two bullets put antenna 0 off: in stage 2 beams 0 (antennas 0, 1) and 1 (0, 2) stay up.
+		World.Contact(bullet, beams.obj[0]);
+		World.Contact(bullet, beams.obj[0]);
+		World.Contact(bullet, beams.obj[0]);
 		MobyRichardFightControl.stage = 2;
-		World.Frames(1);
-		Assert.All(beams.beam, b => Assert.Equal(0.5f, b.transform.position.y));
-		// Two bullets put antenna 0 off: beams 0 (antennas 0, 1) and 1 (0, 2) rise, 2 and 3 stand.
-		World.Contact(bullet, beams.obj[0]);
-		World.Frames(1);
-		Assert.Equal(0.5f, beams.beam[0].transform.position.y);
-		World.Contact(bullet, beams.obj[0]);
-		World.Contact(bullet, beams.obj[0]);
 		World.Frames(1);
 		Assert.Equal(6f, MobyRichardFightControl.antHeaps);
 		Assert.Equal(new[] { 43f, 43f, 0.5f, 0.5f }, System.Array.ConvertAll(beams.beam, b => b.transform.position.y));
+		// A bullet turns it back on, and every beam comes down.
+		World.Contact(bullet, beams.obj[0]);
+		World.Frames(1);
+		Assert.Equal(1f, MobyRichardFightControl.anteON);
+		Assert.All(beams.beam, b => Assert.Equal(0.5f, b.transform.position.y));
 	}
 
 	[Fact]

@@ -115,12 +115,13 @@ public class LevelChangeTests : GameTest
 	}
 
 	[Fact]
-	public void RgbDoorRefusesWithoutTheThreeKeysAndOpensFadesAndLoadsWithThem()
+	public void TutorialRgbDoorRefusesWithoutTheThreeKeysAndSavesARunToContinueWithThem()
 	{
 		doorCode door = null;
 		World.Build(() => {
 			Player(Vector3.zero);
 			door = RgbDoor();
+			door.special = true;
 		});
 		World.Hold("Player Use", 1);
 		World.Frames(3);
@@ -135,7 +136,8 @@ public class LevelChangeTests : GameTest
 		Assert.Equal("", World.LoadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("Ach_CompletedTutorial"));
 		World.Run(1);
-		Assert.Equal("LoadingUI", World.LoadedLevel);
+		Assert.Equal("Town", World.LoadedLevel);
+		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
 	}
 
 	[Fact]
@@ -152,6 +154,7 @@ public class LevelChangeTests : GameTest
 		World.Run(4.5f);
 		Assert.Equal("Town", World.LoadedLevel);
 		Assert.Equal(4f, global::Player.dunglvl);
+		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
 		World.Frames(1);
 		Assert.Equal(new Vector3(50, 0, 5), TownPlayer());
 	}

@@ -35,6 +35,7 @@ public class SavingTests : GameTest
 		Assert.Equal(12f, PlayerPrefs.GetFloat("curHP"));
 		Assert.Equal(2f, PlayerPrefs.GetFloat("dung"));
 		Assert.Equal(0f, PlayerPrefs.GetFloat("newbb"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
 		World.Click(640, 720 - 150 + 10);
 		World.Run(0.9f);
 		Assert.Equal("LoadingUI", World.LoadedLevel);
