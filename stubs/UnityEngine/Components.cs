@@ -19,14 +19,9 @@ namespace UnityEngine
 
 	public class MovieTexture : Texture
 	{
-		public float duration = 1;
 		public bool loop;
-		private float startedAt = -1;
 
-		public bool isPlaying { get { return startedAt >= 0 && (loop || Time.realtime - startedAt < duration); } }
-		public void Play() { startedAt = Time.realtime; }
-		public void Stop() { startedAt = -1; }
-		public void Pause() { startedAt = -1; }
+		public void Play() { }
 	}
 
 	public class Material : Object
@@ -136,7 +131,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public float intensity = 1;
-		public float range = 10;
 		public Color color = Color.white;
 	}
 
@@ -151,7 +145,6 @@ namespace UnityEngine
 		private float vol = 1;
 		// As the engine: the volume stays within 0 and 1.
 		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }
-		public float pitch = 1;
 		public bool loop;
 		public float time;
 		private bool playing;
@@ -171,7 +164,6 @@ namespace UnityEngine
 			shots.Clear();
 			time = 0;
 		}
-		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1); }
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
@@ -194,7 +186,7 @@ namespace UnityEngine
 					}
 					if (!a.playing)
 						continue;
-					a.time += Time.deltaTime * a.pitch;
+					a.time += Time.deltaTime;
 					if (a.clip != null && a.time >= a.clip.length) {
 						if (a.loop)
 							a.time -= a.clip.length;
@@ -203,11 +195,6 @@ namespace UnityEngine
 					}
 				}
 		}
-	}
-
-	public static class AudioListener
-	{
-		public static float volume = 1;
 	}
 
 	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
@@ -333,7 +320,6 @@ namespace UnityEngine
 		public void Play(bool withChildren) { playing = true; }
 		public void Stop() { playing = false; }
 		public void Stop(bool withChildren) { playing = false; }
-		public void Pause() { playing = false; }
 		public void Pause(bool withChildren) { playing = false; }
 	}
 

@@ -14,19 +14,17 @@ namespace UnityEngine
 		public static float time;
 		public static float timeScale = 1;
 		public static float fixedDeltaTime = 0.02f;
-		internal static float realtime;
 		private static float frameDelta;
 
 		internal static void Reset()
 		{
-			deltaTime = time = realtime = frameDelta = 0;
+			deltaTime = time = frameDelta = 0;
 			timeScale = 1;
 			fixedDeltaTime = 0.02f;
 		}
 
 		internal static void BeginFrame(float seconds)
 		{
-			realtime += seconds;
 			frameDelta = seconds * timeScale;
 			deltaTime = frameDelta;
 			time += frameDelta;
@@ -276,8 +274,6 @@ namespace UnityEngine
 		private static System.Random rng = new System.Random(0);
 
 		public static void InitState(int seed) { rng = new System.Random(seed); }
-		public static int seed { set { InitState(value); } }
-		public static float value { get { return (float)rng.NextDouble(); } }
 
 		// Ints exclude the maximum; floats include it.
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
@@ -320,11 +316,6 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class HideInInspector : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute
 	{
 	}
 

@@ -34,8 +34,6 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original) { return World.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return World.Clone(original, position, rotation); }
-		public static T Instantiate<T>(T original) where T : Object { return (T)World.Clone(original, null, null); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)World.Clone(original, position, rotation); }
 
 		// Active objects only, as the engine; the array has the asked element type.
 		public static Object[] FindObjectsOfType(Type type) { return World.FindAll(type); }
@@ -44,7 +42,6 @@ namespace UnityEngine
 			Object[] all = World.FindAll(type);
 			return all.Length > 0 ? all[0] : null;
 		}
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -113,7 +110,6 @@ namespace UnityEngine
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(string className) { return AddComponent(World.ScriptType(className)); }
 
 		public Component GetComponent(Type type)
 		{
@@ -257,7 +253,6 @@ namespace UnityEngine
 			object r = World.Invoke(this, methodName, null);
 			return r is IEnumerator ? World.StartCoroutine(this, (IEnumerator)r) : null;
 		}
-		public void Invoke(string methodName, float time) { World.AddInvoke(this, methodName, time); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}

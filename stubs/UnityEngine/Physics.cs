@@ -20,14 +20,11 @@ namespace UnityEngine
 		public Vector3 angularVelocity;
 		public float mass = 1;
 		public float drag;
-		public bool isKinematic;
 		public RigidbodyConstraints constraints;
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
-			if (isKinematic)
-				return;
 			switch (mode) {
 			case ForceMode.Force: velocity += force * (Time.fixedDeltaTime / mass); break;
 			case ForceMode.Acceleration: velocity += force * Time.fixedDeltaTime; break;
@@ -47,8 +44,6 @@ namespace UnityEngine
 
 		internal void Move(float dt)
 		{
-			if (isKinematic)
-				return;
 			if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) velocity.x = 0;
 			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) velocity.y = 0;
 			if ((constraints & RigidbodyConstraints.FreezePositionZ) != 0) velocity.z = 0;

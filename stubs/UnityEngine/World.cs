@@ -295,33 +295,6 @@ namespace UnityEngine
 					co.done = true;
 		}
 
-		private class InvokeCall
-		{
-			public MonoBehaviour owner;
-			public string method;
-		}
-
-		private static readonly List<KeyValuePair<float, InvokeCall>> invokes = new List<KeyValuePair<float, InvokeCall>>();
-
-		internal static void AddInvoke(MonoBehaviour b, string method, float time)
-		{
-			InvokeCall call = new InvokeCall();
-			call.owner = b;
-			call.method = method;
-			invokes.Add(new KeyValuePair<float, InvokeCall>(Time.time + time, call));
-		}
-
-		private static void RunInvokes()
-		{
-			foreach (KeyValuePair<float, InvokeCall> i in invokes.ToArray()) {
-				if (i.Key > Time.time)
-					continue;
-				invokes.Remove(i);
-				if (!i.Value.owner.destroyed)
-					Call(i.Value.owner, i.Value.method, null);
-			}
-		}
-
 		// ---- the frame ----
 
 		/// <summary>Runs one frame of the given length (seconds before Time.timeScale).</summary>
@@ -355,7 +328,6 @@ namespace UnityEngine
 				if (b.started)
 					Call(b, "Update", null);
 			RunCoroutines(false);
-			RunInvokes();
 			foreach (KeyValuePair<float, Action> t in timers.ToArray())
 				if (t.Key <= Time.time) {
 					timers.Remove(t);
@@ -518,16 +490,6 @@ namespace UnityEngine
 			return (Object[])result;
 		}
 
-		internal static Type ScriptType(string name)
-		{
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies()) {
-				Type t = a.GetType(name);
-				if (t != null && typeof(Component).IsAssignableFrom(t))
-					return t;
-			}
-			return null;
-		}
-
 		// ---- instantiating ----
 
 		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
@@ -580,8 +542,8 @@ namespace UnityEngine
 			return copy;
 		}
 
-		// Copies what the engine serializes: public and [SerializeField] fields of the scripts, every
-		// field of the engine's own components. References into the copied hierarchy point at the copy.
+		// Copies what the engine serializes: the scripts' public fields, every field of the engine's own
+		// components. References into the copied hierarchy point at the copy.
 		private static void CopyFields(Component from, Component to, Dictionary<object, object> map)
 		{
 			if (from is Transform)
@@ -591,7 +553,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 					if (f.IsInitOnly)
 						continue;
-					if (!engine && (f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)))
+					if (!engine && (f.IsNotSerialized || !f.IsPublic))
 						continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map));
 				}
