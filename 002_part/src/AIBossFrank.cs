@@ -98,6 +98,7 @@ public class AIBossFrank : MonoBehaviour
 	[System.NonSerialized]
 	public static bool interupt;
 	// Set by RandomGenerationCode at the start of a floor; nothing reads it.
+	[System.NonSerialized]
 	public static bool enablePar;
 
 	public int[] timeBouncingPerLevel;

@@ -553,8 +553,8 @@ public virtual void OnTriggerEnter(Collider hit) {
 			}
 			
 			
-				// Unlike the collision path, every trigger bullet does damage; the one-in-five
-				// roll only sets multi, so a non-crit uses whatever multi last held.
+				// The one-in-five roll only sets multi, and this path does not reset it as the
+				// collision path does, so a non-crit uses whatever multi last held.
 				int rand = Random.Range(0, 5);
 				if (rand == 4) {
 					

@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 11: the bosses, each in its room as the level holds it.</summary>
 public class BossTests : GameTest
 {
-	private static GameObject Child(GameObject parent, string name, params System.Type[] components)
-	{
-		GameObject go = Make(name, components);
-		go.transform.parent = parent.transform;
-		go.transform.localPosition = Vector3.zero;
-		return go;
-	}
-
 	private static GameObject Tagged(string name, string tag, bool trigger)
 	{
 		GameObject go = Make(name, typeof(BoxCollider));
@@ -480,6 +472,7 @@ public class BossTests : GameTest
 		World.Frames(1);
 		Assert.True(FinalBossDoorControl.bossDead);
 		Assert.Contains("ACH_BOSS4", Steamworks.Achieved);
+		Assert.Contains("ACH_WHOSTHEBOSS", Steamworks.Achieved);
 		Assert.Equal(1, Count("BossExplode(Clone)"));
 		World.Frames(1);
 

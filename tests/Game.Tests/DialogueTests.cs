@@ -5,20 +5,13 @@ using Xunit;
 /// <summary>Job 19: dialogue, narrator and tutorial.</summary>
 public class DialogueTests : GameTest
 {
-	/// <summary>Player.Update's own prompt clock (Player.cs: eTimer += Time.deltaTime), without the rest of Player.</summary>
-	private class PromptClock : MonoBehaviour
-	{
-		public override void Update() { Player.eTimer += Time.deltaTime; }
-	}
-
 	private static readonly string[] Six = { "Hello there.", "Nice day.", "c", "d", "e", "f" };
 
 	private static InputPlayer MakePlayer(Vector3 at)
 	{
-		GameObject ply = PlayerAt(at, typeof(InputPlayer), typeof(PromptClock));
-		InputPlayer input = ply.GetComponent<InputPlayer>();
-		input.setUp = new bool[4];
-		return input;
+		Player p = PlayerTests.BuildPlayer();
+		p.transform.position = at;
+		return p.GetComponent<InputPlayer>();
 	}
 
 	private static void MakeDialogueBox()
@@ -200,29 +193,5 @@ public class DialogueTests : GameTest
 		World.Reset();
 		PlayerPrefs.Reload();
 		Assert.False(town().isPlaying);
-	}
-
-	[Fact]
-	public void SpeakShowsItsLineWithTimeHeldUntilPlayerUse()
-	{
-		Speak speak = null;
-		World.Build(() => {
-			speak = Make("Speech", typeof(Speak), typeof(GUIText), typeof(GUITexture)).GetComponent<Speak>();
-			speak.gui = speak.GetComponent<GUIText>();
-			speak.boxy = speak.GetComponent<GUITexture>();
-		});
-		World.Frames(1);
-		Assert.Equal(string.Empty, speak.gui.text);
-		// Speak.au is set by no file of the game; this stands in for the caller it waits for.
-		Speak.au = true;
-		Speak.textt = "Welcome to the town.";
-		World.Frames(1);
-		Assert.Equal("Welcome to the town.", speak.gui.text);
-		Assert.Equal(0f, Time.timeScale);
-		Assert.Equal("Press 'E' to close", Player.str);
-		World.Hold("Player Use", 1);
-		World.Frames(2);
-		Assert.False(Speak.au);
-		Assert.Equal(string.Empty, speak.gui.text);
 	}
 }

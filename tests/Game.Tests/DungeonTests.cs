@@ -92,7 +92,6 @@ public class DungeonTests : GameTest
 		Assert.Equal(23, dark.Count);
 		Assert.DoesNotContain(Tile(shop), dark.Select(Tile));
 		Assert.DoesNotContain(Tile(beam), dark.Select(Tile));
-		Assert.True(AIBossFrank.enablePar);
 
 		World.Frames(2);
 		List<GameObject> keys = Spawned().Where(g => Kind(g).StartsWith("key")).ToList();

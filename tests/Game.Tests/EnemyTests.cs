@@ -4,14 +4,6 @@ using Xunit;
 /// <summary>Job 10: the enemies that move by their own code, and the mushrooms.</summary>
 public class EnemyTests : GameTest
 {
-	private static GameObject Bullet(Vector3 at)
-	{
-		GameObject bullet = Make("Bullet", typeof(BoxCollider));
-		bullet.tag = "bullet";
-		bullet.transform.position = at;
-		return bullet;
-	}
-
 	private static MushroomScript MakeMushroom(GameObject player, bool good, int multi)
 	{
 		MushroomScript mushroom = null;

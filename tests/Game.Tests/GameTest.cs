@@ -70,6 +70,24 @@ public abstract class GameTest : IDisposable
 		return ply;
 	}
 
+	/// <summary>A new object with the given components, placed on the parent's origin.</summary>
+	protected static GameObject Child(GameObject parent, string name, params Type[] components)
+	{
+		GameObject child = Make(name, components);
+		child.transform.parent = parent.transform;
+		child.transform.localPosition = Vector3.zero;
+		return child;
+	}
+
+	/// <summary>A player's bullet at the given place: a box tagged "bullet".</summary>
+	protected static GameObject Bullet(Vector3 at)
+	{
+		GameObject bullet = Make("Bullet", typeof(BoxCollider));
+		bullet.tag = "bullet";
+		bullet.transform.position = at;
+		return bullet;
+	}
+
 	/// <summary>Blank placeholder textures, name0 to name(count - 1).</summary>
 	protected static Texture[] Art(string name, int count)
 	{

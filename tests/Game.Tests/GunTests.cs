@@ -15,23 +15,15 @@ public class GunTests : GameTest
 		guns.optg1 = Make("One-time 3", typeof(GUITexture)).GetComponent<GUITexture>();
 		guns.optg2 = Make("One-time 2", typeof(GUITexture)).GetComponent<GUITexture>();
 		guns.optg3 = Make("One-time 1", typeof(GUITexture)).GetComponent<GUITexture>();
-		guns.texter = Textures("gun", 39);
-		guns.texter2 = Textures("one-time", 5);
-		guns.texArr = Textures("crafted", 5);
+		guns.texter = Art("gun", 39);
+		guns.texter2 = Art("one-time", 5);
+		guns.texArr = Art("crafted", 5);
 		guns.num2 = new int[19]; guns.num3 = new int[19]; guns.num4 = new int[19]; guns.num5 = new int[19];
 		guns.num6 = new int[19]; guns.num7 = new int[19]; guns.num8 = new int[19]; guns.num9 = new int[19];
 		guns.num10 = new int[19]; guns.num11 = new int[19]; guns.num12 = new int[19]; guns.num13 = new int[19];
 		guns.num14 = new int[19]; guns.num15 = new int[19]; guns.num16 = new int[19]; guns.num17 = new int[19];
 		guns.num18 = new int[19]; guns.num19 = new int[19]; guns.num20 = new int[19];
 		return guns;
-	}
-
-	private static Texture[] Textures(string name, int count)
-	{
-		Texture[] t = new Texture[count];
-		for (int i = 0; i < count; i++)
-			t[i] = new Texture2D { name = name + " " + i };
-		return t;
 	}
 
 	// The player with its input script and the gun at its side, aimed along +X, with a prefab for every shot kind.

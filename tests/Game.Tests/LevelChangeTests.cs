@@ -134,6 +134,7 @@ public class LevelChangeTests : GameTest
 		World.Run(3.5f);
 		Assert.Equal("", World.LoadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("Ach_CompletedTutorial"));
+		Assert.Contains("ACH_SINCE1903", Steamworks.Achieved);
 		World.Run(1);
 		Assert.Equal("LoadingUI", World.LoadedLevel);
 	}

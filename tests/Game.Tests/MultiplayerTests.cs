@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -115,21 +114,17 @@ public class MultiplayerTests : GameTest
 		// Seeds 1, 2, 3, 5 and 7 draw a side of 3 at level 0: one inner column or row for both the
 		// treasure room and the vendor, who must differ on each axis.
 		Player.dunglvl = 0;
-		Task builds = Task.Run(() => {
-			for (int seed = 0; seed < 8; seed++) {
-				World.Reset();
-				MultiPlayerDungeonGen gen = null;
-				World.Build(() => gen = MakeDungeonGen());
-				MultiplayerNew.conn = true;
-				UnityEngine.Random.InitState(seed);
-				World.Frames(1);
-				Assert.False(gen.down);
-				Assert.NotEqual(gen.TRX, gen.VrX);
-				Assert.NotEqual(gen.TRY, gen.VrY);
-			}
-		});
-		Assert.True(builds.Wait(1000), "a build spins in the vendor loop");
-		builds.GetAwaiter().GetResult();
+		for (int seed = 0; seed < 8; seed++) {
+			World.Reset();
+			MultiPlayerDungeonGen gen = null;
+			World.Build(() => gen = MakeDungeonGen());
+			MultiplayerNew.conn = true;
+			UnityEngine.Random.InitState(seed);
+			World.Frames(1);
+			Assert.False(gen.down);
+			Assert.NotEqual(gen.TRX, gen.VrX);
+			Assert.NotEqual(gen.TRY, gen.VrY);
+		}
 	}
 
 	[Fact]

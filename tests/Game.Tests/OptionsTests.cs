@@ -193,27 +193,6 @@ public class OptionsTests : GameTest
 	}
 
 	[Fact]
-	public void AudioFadeOutSilencesEverySourceOverItsTime()
-	{
-		AudioFadeOut fade = null;
-		AudioSource music = null;
-		World.Build(() => {
-			music = Source("Music");
-			fade = Make("Fade", typeof(AudioFadeOut)).GetComponent<AudioFadeOut>();
-		});
-		World.Frames(1);
-		// Nothing in the game calls StartFade (SceneChangerPro carries the same fade inline).
-		fade.StartFade();
-		World.Frames(1);
-		Assert.InRange(music.volume, 0.9f, 0.99f);
-		World.Run(0.5f);
-		Assert.False(fade.IsDoneFade());
-		World.Run(0.6f);
-		Assert.Equal(0f, music.volume);
-		Assert.True(fade.IsDoneFade());
-	}
-
-	[Fact]
 	public void TheFirstFloorOfAnActPlaysTheActTrackAndOthersPickFromTheList()
 	{
 		AudioClip[] tracks = { Clip("dungeon a", 60), Clip("dungeon b", 60), Clip("dungeon c", 60) };

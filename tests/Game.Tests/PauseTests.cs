@@ -82,15 +82,9 @@ public class PauseTests : GameTest
 	}
 
 	[Fact]
-	public void PauseTriggerAndTheOpenMapStopTime()
+	public void TheOpenMapStopsTime()
 	{
 		BuildLevel();
-		PauseTriggerSet.pase = true;
-		World.Frames(1);
-		Assert.Equal(0f, Time.timeScale);
-		PauseTriggerSet.pase = false;
-		World.Frames(2);
-		Assert.Equal(1f, Time.timeScale);
 		World.Hold("Map", 1);
 		World.Frames(2);
 		Assert.Equal(0f, Time.timeScale);

@@ -11,13 +11,6 @@ public class PlayerTests : GameTest
 		return Make(name, typeof(T)).GetComponent<T>();
 	}
 
-	private static Texture2D Art(string name)
-	{
-		Texture2D t = new Texture2D();
-		t.name = name;
-		return t;
-	}
-
 	/// <summary>The player, its HUD and the main camera with its minimap camera, as the editor's level holds them.</summary>
 	internal static Player BuildPlayer()
 	{
@@ -38,12 +31,12 @@ public class PlayerTests : GameTest
 			p.shieldGUI = new GUITexture[4];
 			for (int i = 0; i < 4; i++)
 				p.shieldGUI[i] = Part<GUITexture>("shield bar " + i);
-			p.shiTex = new Texture[] { Art("shield on"), Art("shield off") };
+			p.shiTex = Art("shield", 2);
 			p.playerMat = new Material[] { new Material(), new Material(), new Material(), new Material() };
 			p.MixC = new Color[] { Color.red, Color.yellow, Color.white, Color.green, Color.blue };
 			p.RGBColour = new Color[] { Color.red, Color.green, Color.blue };
-			p.healthBars = new Texture[] { Art("health bar"), Art("armour bar") };
-			p.blackScreen = Art("black");
+			p.healthBars = Art("health bar", 2);
+			p.blackScreen = Art("black", 1)[0];
 			p.guiLevelUp = new GUIStyle();
 			p.CTText = Part<GUIText>("message");
 			p.crit = Part<GUIText>("crit");

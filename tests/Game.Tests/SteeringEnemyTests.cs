@@ -12,14 +12,6 @@ public class SteeringEnemyTests : GameTest
 		return player;
 	}
 
-	private static GameObject Child(GameObject parent, string name, params Type[] components)
-	{
-		GameObject child = Make(name, components);
-		child.transform.parent = parent.transform;
-		child.transform.localPosition = Vector3.zero;
-		return child;
-	}
-
 	// The balance percentages for floors 0..2, as the inspector fills them.
 	private static void Balance(GameObject enemy)
 	{
@@ -103,14 +95,6 @@ public class SteeringEnemyTests : GameTest
 		ai.temp = Prefab("Death Puff");
 		ai.monNum = 4;
 		return ai;
-	}
-
-	private static GameObject Bullet(Vector3 at)
-	{
-		GameObject bullet = Make("Bullet", typeof(BoxCollider));
-		bullet.tag = "bullet";
-		bullet.transform.position = at;
-		return bullet;
 	}
 
 	[Fact]
