@@ -135,6 +135,7 @@ public class LevelChangeTests : GameTest
 		World.Run(3.5f);
 		Assert.Equal("", World.LoadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("Ach_CompletedTutorial"));
+		Assert.Contains("ACH_SINCE1903", Steamworks.Achieved);
 		World.Run(1);
 		Assert.Equal("Town", World.LoadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
