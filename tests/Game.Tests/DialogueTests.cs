@@ -48,6 +48,8 @@ public class DialogueTests : GameTest
 	{
 		InputPlayer input = null;
 		World.Build(() => {
+			// The box updates before Bob, so the press that closes it reaches Bob first.
+			MakeDialogueBox();
 			input = MakePlayer(new Vector3(0, 0.65f, 0));
 			TalkingCode bob = Make("Bob", typeof(TalkingCode)).GetComponent<TalkingCode>();
 			bob.transform.position = new Vector3(1, 0.65f, 0);
@@ -55,7 +57,6 @@ public class DialogueTests : GameTest
 			bob.namey = "Bob";
 			bob.lines = Six;
 			bob.linTot = 2;
-			MakeDialogueBox();
 		});
 		World.Run(0.5f);
 		Assert.Equal("Press 'E' to talk to Bob", Player.str);

@@ -246,11 +246,11 @@ public class OptionsTests : GameTest
 		Assert.True(bloom.enabled);
 		Assert.Equal("60.00", fps.text);
 		Assert.Equal("60.00", fps2.text);
-		UIPowerUpShop.open = true;
+		UICharacter.open = true;
 		World.Frames(1);
 		Assert.False(bloom.enabled);
 		Assert.False(bloom2.enabled);
-		UIPowerUpShop.open = false;
+		UICharacter.open = false;
 		World.Frames(1);
 		Assert.True(bloom.enabled && bloom2.enabled);
 

@@ -166,4 +166,31 @@ public class PlayerTests : GameTest
 		Assert.Equal(4f, Player.damage);
 		Assert.Equal(0.37f, Player.fireRate, 3);
 	}
+
+	[Fact]
+	public void TheGuideWalksItsWaypointsThenSinksIntoTheGrave()
+	{
+		pixelMoveScript guide = null;
+		World.Build(() => {
+			Transform ply = PlayerAt(new Vector3(0, 0, -20)).transform;
+			guide = Make("Guide", typeof(pixelMoveScript)).GetComponent<pixelMoveScript>();
+			guide.player = ply;
+			guide.target2 = Make("Grave", typeof(SceneChangerPro)).transform;
+			guide.target2.GetComponent<SceneChangerPro>().blackFade = Make("Fade", typeof(GUITexture)).GetComponent<GUITexture>();
+			guide.li = Make("Glow", typeof(Light)).GetComponent<Light>();
+			guide.part = guide.part2 = guide.part3 = Make("Sparkles", typeof(ParticleSystem)).GetComponent<ParticleSystem>();
+			guide.pixelGraveParticleObj = Make("Grave sparkles", typeof(ParticleSystem));
+			guide.pointer = new Transform[6];
+			guide.close = new float[6];
+			for (int i = 0; i < 6; i++) {
+				guide.pointer[i] = Make("Waypoint " + i).transform;
+				guide.pointer[i].position = new Vector3(i + 1, 0, 0);
+			}
+		});
+		World.Run(2);
+		Assert.Equal(6f, guide.state);
+		Assert.True(guide.transform.position.y < 0);
+		Assert.True(NewFxScript.pixelDive);
+		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
+	}
 }

@@ -133,11 +133,12 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
-	public void PowerUpShopSellsIntoTheFirstEmptyRingSlotAndThe500thCoinEarnsTheAchievement()
+	public void PowerUpShopSellsIntoTheFirstEmptyRingSlotThe500thCoinEarnsTheAchievementAndEscapeCloses()
 	{
 		World.Build(() => {
 			MakePlayer(new Vector3(0.5f, 0, 0));
 			PowerUpStall(80);
+			Make("Pause", typeof(EscapeButton));
 		});
 		Player.coin = 100;
 		PowerUpCarryRing.oneP = 7;
@@ -157,6 +158,12 @@ public class ShopTests : GameTest
 		Assert.Equal(20f, PlayerPrefs.GetFloat("coin"));
 		Assert.Equal(530, PlayerPrefs.GetInt("PSSpent"));
 		Assert.Contains("ACH_TREATYOSELF", Steamworks.Achieved);
+		// Escape closes the stall and does not also pause.
+		World.Run(0.5f);
+		World.Hold("Escape", 1);
+		World.Frames(2);
+		Assert.False(PowerUpShop.open);
+		Assert.False(EscapeButton.esc);
 		Assert.DoesNotContain(World.Log, l => l.StartsWith("error:"));
 	}
 
