@@ -162,6 +162,20 @@ public class DungeonTests : GameTest
 		return xs.Select(x => { GameObject m = Make("Marker"); m.transform.position = new Vector3(x, 0, 0); return m; }).ToArray();
 	}
 
+	// The four-marker switch: markers at x 0, 10, 20 and 30, ten rewards and its drop.
+	private static SwitchPiston FourSwitch()
+	{
+		SwitchPiston four = Make("Switch", typeof(SwitchPiston)).GetComponent<SwitchPiston>();
+		four.trans = Markers(0, 10, 20, 30);
+		four.checks = new bool[4];
+		four.closestEnemy = new GameObject[4];
+		four.dist = new float[4];
+		four.dister = new float[4];
+		four.spawns = Enumerable.Range(0, 10).Select(i => Prefab("FourReward" + i)).ToArray();
+		four.fourDrop = Prefab("FourDrop");
+		return four;
+	}
+
 	[Fact]
 	public void SwitchPistonsSpawnTheRewardOfTheOccupiedMarkers()
 	{
@@ -170,14 +184,7 @@ public class DungeonTests : GameTest
 		SideSwitchPuston side = null;
 		GameObject arno1 = null, arno3 = null, arnoP = null, arnoS = null, filler = null;
 		World.Build(() => {
-			four = Make("Switch", typeof(SwitchPiston)).GetComponent<SwitchPiston>();
-			four.trans = Markers(0, 10, 20, 30);
-			four.checks = new bool[4];
-			four.closestEnemy = new GameObject[4];
-			four.dist = new float[4];
-			four.dister = new float[4];
-			four.spawns = Enumerable.Range(0, 10).Select(i => Prefab("FourReward" + i)).ToArray();
-			four.fourDrop = Prefab("FourDrop");
+			four = FourSwitch();
 			four.filler = filler = Make("Filler");
 			arno1 = Arno(10.3f, 0);
 			arno3 = Arno(30, 0.5f);
@@ -211,14 +218,7 @@ public class DungeonTests : GameTest
 	public void SwitchPistonsWithNoMarkerTakenDropTheirFourDrop()
 	{
 		World.Build(() => {
-			SwitchPiston four = Make("Switch", typeof(SwitchPiston)).GetComponent<SwitchPiston>();
-			four.trans = Markers(0, 10, 20, 30);
-			four.checks = new bool[4];
-			four.closestEnemy = new GameObject[4];
-			four.dist = new float[4];
-			four.dister = new float[4];
-			four.spawns = Enumerable.Range(0, 10).Select(i => Prefab("FourReward" + i)).ToArray();
-			four.fourDrop = Prefab("FourDrop");
+			FourSwitch();
 			Arno(50, 50);
 		});
 		World.Run(1.2f);
