@@ -3,7 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// The multiplayer player's stats, shared by the multiplayer scripts and the enemies that it hits.
-/// They start as Player's do; kkk is the experience that the level takes.
+/// They start as Player's do; kkk is the experience that the level takes. The multiplayer level
+/// holds this component: as Player.Update does with its leveling table, each frame that exp has
+/// reached kkk takes kkk from it and adds one level.
 /// </summary>
 [Serializable]
 public class MStats : MonoBehaviour
@@ -22,4 +24,13 @@ public class MStats : MonoBehaviour
 	public static float curHP = 10;
 	[NonSerialized]
 	public static float totHP = 10;
+
+	public virtual void Update()
+	{
+		if (exp >= kkk)
+		{
+			exp -= kkk;
+			lvl += 1;
+		}
+	}
 }

@@ -220,16 +220,18 @@ public class MultiplayerTests : GameTest
 	}
 
 	[Fact]
-	public void TheHudShowsMStatsLevelAndHealth()
+	public void TheHudShowsTheLevelThatMStatsReachesFromAKill()
 	{
-		MStats.lvl = 2;
+		SafeDoorScript.ready = true;
+		MultiplayerNew.conn = true;
 		MStats.curHP = 5;
 		MStats.totHP = 10;
-		MStats.exp = 1;
-		MStats.kkk = 4;
+		MStats.kkk = 5;
 		MultiPlayerGUI hud = null;
+		AIRangeMulit ai = null;
+		GameObject bullet = null;
 		World.Build(() => {
-			GameObject g = Make("HUD", typeof(MultiPlayerGUI), typeof(GUIText));
+			GameObject g = Make("HUD", typeof(MultiPlayerGUI), typeof(MStats), typeof(GUIText));
 			hud = g.GetComponent<MultiPlayerGUI>();
 			hud.levelText = g.GetComponent<GUIText>();
 			hud.hpttt = Make("HP text", typeof(GUIText)).GetComponent<GUIText>();
@@ -237,12 +239,22 @@ public class MultiplayerTests : GameTest
 			hud.bar = Make("Exp bar", typeof(GUITexture)).GetComponent<GUITexture>();
 			hud.hpgui = Make("HP frame", typeof(GUITexture)).GetComponent<GUITexture>();
 			hud.hp = Make("HP bar", typeof(GUITexture)).GetComponent<GUITexture>();
+			PlayerAt(Vector3.zero, typeof(BoxCollider));
+			ai = MakeRangedEnemy(new Vector3(0, 0, 20));
+			ai.enemyHP = 1;
+			bullet = Make("Bullet");
+			bullet.tag = "mbullet";
 		});
-		World.Frames(2);
+		World.Frames(1);
+		World.Contact(ai.gameObject, bullet);
+		World.Run(0.5f);
+		Assert.True(ai.gameObject == null);
+		// The gunner's 12 exp make two levels of 5, and 2 carry over.
 		Assert.Equal("Lvl 3", hud.levelText.text);
+		Assert.Equal(2f, MStats.exp);
+		Assert.Equal(97.6f, hud.bar.pixelInset.width, 3);
 		Assert.Equal("HP  5 / 10", hud.hpttt.text);
 		Assert.Equal(122f, hud.hp.pixelInset.width, 3);
-		Assert.Equal(61f, hud.bar.pixelInset.width, 3);
 	}
 
 	private static AIRangeMulit MakeRangedEnemy(Vector3 at)
