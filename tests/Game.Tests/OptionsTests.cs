@@ -14,6 +14,17 @@ public class OptionsTests : GameTest
 
 	private static GUIText Label(string name) { return Make(name, typeof(GUIText)).GetComponent<GUIText>(); }
 
+	/// <summary>The options screen with its three value labels and its particles.</summary>
+	private static OptionsMenu OptionsScreen()
+	{
+		OptionsMenu options = Make("Options", typeof(OptionsMenu), typeof(ParticleSystem)).GetComponent<OptionsMenu>();
+		options.MV = Label("music label");
+		options.SEV = Label("sound label");
+		options.AO = Label("antialiasing label");
+		options.PE = options.GetComponent<ParticleSystem>();
+		return options;
+	}
+
 	private static AudioSource Source(string name, params System.Type[] scripts)
 	{
 		GameObject go = Make(name, typeof(AudioSource));
@@ -29,11 +40,7 @@ public class OptionsTests : GameTest
 		AudioSource music = null;
 		SSAOEffect ssao = null;
 		World.Build(() => {
-			options = Make("Options", typeof(OptionsMenu), typeof(ParticleSystem)).GetComponent<OptionsMenu>();
-			options.MV = Label("music label");
-			options.SEV = Label("sound label");
-			options.AO = Label("antialiasing label");
-			options.PE = options.GetComponent<ParticleSystem>();
+			options = OptionsScreen();
 			options.plus = new GUIStyle();
 			options.minus = new GUIStyle();
 			options.@checked = new GUIStyle();
@@ -73,11 +80,7 @@ public class OptionsTests : GameTest
 	{
 		OptionsMenu options = null;
 		World.Build(() => {
-			options = Make("Options", typeof(OptionsMenu), typeof(ParticleSystem)).GetComponent<OptionsMenu>();
-			options.MV = Label("music label");
-			options.SEV = Label("sound label");
-			options.AO = Label("antialiasing label");
-			options.PE = options.GetComponent<ParticleSystem>();
+			options = OptionsScreen();
 		});
 		for (int i = 0; i < 14; i++) {
 			World.Click(640 + 270 + 5, 360 - 166 + 5);
