@@ -205,7 +205,6 @@ public class AIBird : MonoBehaviour
 			redAnim.Play("FLand");
 			
 			checkAtk = false;
-			atkThem = false;
 			
 			preAttackTimer += Time.deltaTime;
 			
@@ -898,8 +897,7 @@ public class AIBird : MonoBehaviour
 
 	/// <summary>
 	/// Trigger hits use the same damage path as collision bullets, but they neither cancel the
-	/// attack nor reset timer3, and they don't reset multi, so a crit multiplier carries over to
-	/// later trigger hits.
+	/// attack nor reset timer3. multi is reset to 1 after each trigger bullet hit.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider hit)
 	{
@@ -963,6 +961,7 @@ public class AIBird : MonoBehaviour
 						Stimer = 0;
 					}
 				}
+				multi = 1;
 			}
 	}
 
