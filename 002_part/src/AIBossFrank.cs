@@ -215,9 +215,9 @@ public class AIBossFrank : MonoBehaviour
 		{
 			transform.position = transform.position + velDir * moveSpeedPerLevel[curLevel] * Time.deltaTime;
 			// Bouncing ends only after the level's bouncing time has passed and the boss is within
-			// 0.4 units of where it started. The collision handler steers it back toward centrePos
-			// after that time, so this check can be met.
-			if(timeInCurState > timeBouncingPerLevel[curLevel] && Vector3.Distance(transform.position, centrePos) < 0.4f)
+			// 0.4 units of where it started in x and z. The collision handler steers it back toward
+			// centrePos after that time, so this check can be met.
+			if(timeInCurState > timeBouncingPerLevel[curLevel] && Vector3.Distance(transform.position, new Vector3(centrePos.x, transform.position.y, centrePos.z)) < 0.4f)
 			{
 				if(levelUp)
 					SwitchState(FrankState.SCALING);
@@ -630,6 +630,7 @@ public class AIBossFrank : MonoBehaviour
 			}
 			else
 				enemyHP -= Player.damage * multi;
+			multi = 1;
 			
 			if(Player.slow1 || Player.slow2 || Player.slow3)
 			{
