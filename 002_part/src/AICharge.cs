@@ -388,6 +388,10 @@ public class AICharge : MonoBehaviour
 			{
 				enemySpeed = ES/3.5f;
 			}
+			if ((slow11 || slow22 || slow33) && steer.m_maxSpeed > 0)
+			{
+				steer.m_maxSpeed = enemySpeed;
+			}
 
             // A time freeze or a closed safe door holds the enemy in place and skips the death
             // check entirely, so it cannot die while either is active.
