@@ -362,10 +362,12 @@ public class AIChomper : MonoBehaviour {
         else this.particleSlow.Play(true);
 
         // Applied in this order, so the strongest active slow wins. Example with ES 2: 1.33, 0.89
-        // or 0.57. enemySpeed only reaches steering when SwitchState next sets m_maxSpeed.
+        // or 0.57. Steering takes enemySpeed every frame while following or charging.
         if (slow11) { enemySpeed = ES / 1.5f; }
         if (slow22) { enemySpeed = ES / (1.5f * 1.5f); }
         if (slow33) { enemySpeed = ES / (2f * 1.75f); }
+        if (this.state == DogState.following) steer.m_maxSpeed = enemySpeed;
+        else if (this.state == DogState.charging) steer.m_maxSpeed = enemySpeed * chargingSpeedModifier;
 
         if (boss) bossHPY = enemyHP;
 
@@ -593,8 +595,8 @@ public class AIChomper : MonoBehaviour {
     }
    
     /// <summary>
-    /// Repeats the collision handling for trigger colliders. multi is not reset at the end here, so
-    /// a crit can carry over to the next hit handled by OnCollisionEnter.
+    /// Repeats the collision handling for trigger colliders. multi is reset at the end, as in
+    /// OnCollisionEnter.
     /// </summary>
     public virtual void OnTriggerEnter(Collider hit)
     {
@@ -689,6 +691,8 @@ public class AIChomper : MonoBehaviour {
                 }
             }
         }
+
+        multi = 1;
     }
 
     public virtual void OnTriggerStay(Collider hit)
