@@ -554,8 +554,7 @@ public class AIDragon : MonoBehaviour {
 			
 		}
 		
-		// Trigger bullets do not check inOut, unlike collision bullets, and multi is not reset
-		// afterwards here.
+		// Trigger bullets do not check inOut, unlike collision bullets.
 		if(hit.gameObject.tag == "bullet"){
 			
 			NewFxScript.sanddragonHit = true;
@@ -603,6 +602,7 @@ public class AIDragon : MonoBehaviour {
 				enemyHP -= (Player.damage*multi);
 				flash = 0;
 			}
+			multi = 1;
 			
 			
 			
