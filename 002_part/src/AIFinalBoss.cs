@@ -568,6 +568,7 @@ public class AIFinalBoss : MonoBehaviour {
 			}
 			// Crits work as on the dragon: a 1-in-5 roll, with multi 2, 3 or 4 for one, two or
 			// three crit flags.
+			multi = 1;
 			int probability = Random.Range(0, 5);
 			if(probability == 4){//if it gets to 4 then crit lore is equipped and set crit hurt dips
 				if(Player.cr1 || Player.cr2 || Player.cr3){
@@ -598,8 +599,8 @@ public class AIFinalBoss : MonoBehaviour {
 			
 			
 			
-			// multi is never reset in this class, so the last crit multiplier carries over to
-			// later hits.
+			// multi is set back to 1 before each crit roll, so only a crit hit deals extra
+			// damage.
 			if(Player.ls1 || Player.ls2 || Player.ls3){
 				enemyHP -= (Player.damage*multi);
 			}
@@ -677,6 +678,7 @@ public class AIFinalBoss : MonoBehaviour {
 			if((Player.fa1 || Player.fa2 || Player.fa3)){
 				burning = 0;
 			}
+			multi = 1;
 			int probability = Random.Range(0, 5);
 			if(probability == 4){//if it gets to 4 then crit lore is equipped and set crit hurt dips
 				if(Player.cr1 || Player.cr2 || Player.cr3){
