@@ -155,7 +155,7 @@ public class AIFlyGuy : MonoBehaviour
     public virtual void UpdateTargetAndVelocity(Vector3 newTarget){
         this.targetPos = newTarget;
         // Direction is fixed here and not re-aimed while moving, so arrival is only detected if
-        // the straight path actually passes within the small thresholds used in Update.
+        // the straight path passes within the thresholds used in Update, at least one step wide.
         this.velocityDir = (this.targetPos - this.transform.position).normalized;
     }
 
@@ -182,6 +182,10 @@ public class AIFlyGuy : MonoBehaviour
       UpdateTargetAndVelocity(targetPos);
     }
 
+    public virtual float SlowFactor(){
+        return ES > 0 ? speed / ES : 1f;
+    }
+
 	public virtual void Update(){
     timeInCurrentState += Time.deltaTime;
     // The player is looked up every frame; if no object has the Player tag, the distance line
@@ -191,13 +195,15 @@ public class AIFlyGuy : MonoBehaviour
 
     if(this.state == FlyState.wandering){
         // continue in direction
-        this.transform.position = this.transform.position + (this.velocityDir * this.wanderingSpeed * Time.deltaTime);
+        this.transform.position = this.transform.position + (this.velocityDir * this.wanderingSpeed * SlowFactor() * Time.deltaTime);
         Vector3 wanderPos = this.transform.position;
         wanderPos.y = flightHeight;
         // Height is clamped after each step so wandering stays level even if velocityDir has a
         // vertical part.
         this.transform.position = wanderPos;
-        if(Vector3.Distance(this.transform.position, this.targetPos) < 0.05f){
+        Vector3 flatTarget = this.targetPos;
+        flatTarget.y = flightHeight;
+        if(Vector3.Distance(this.transform.position, flatTarget) < Mathf.Max(0.05f, this.wanderingSpeed * Time.deltaTime)){
             // nearby destination has been reached, pick new randomdirection
             ChooseRandomDirection();
         }else{
@@ -221,7 +227,7 @@ public class AIFlyGuy : MonoBehaviour
         	}
     }else if(this.state == FlyState.landing){
         // head toward targetpos
-        this.transform.position = this.transform.position + (this.velocityDir * this.landingSpeed * Time.deltaTime);
+        this.transform.position = this.transform.position + (this.velocityDir * this.landingSpeed * SlowFactor() * Time.deltaTime);
 
         // turn towards to player gradually
         Vector3 directionToPlayer = (ply.transform.position - this.transform.position).normalized;
@@ -230,8 +236,8 @@ public class AIFlyGuy : MonoBehaviour
         Quaternion.Slerp(this.transform.rotation, rotation, Time.deltaTime * rotationSpeed);
 
         // A landing speed of 15 covers about 0.25 units per frame at 60 fps, far more than the
-        // 0.05 threshold, so this check depends on the frame landing close to the target.
-        if(Vector3.Distance(this.targetPos, this.transform.position) < .05f){
+        // 0.05 threshold, so the check widens to one full step per frame.
+        if(Vector3.Distance(this.targetPos, this.transform.position) < Mathf.Max(.05f, this.landingSpeed * Time.deltaTime)){
             SwitchState(FlyState.preShooting);
         }
     }else if(this.state == FlyState.preShooting){
@@ -274,7 +280,7 @@ public class AIFlyGuy : MonoBehaviour
         }
 
         // take off
-        this.transform.position = this.transform.position + (this.velocityDir * this.takingOffSpeed * Time.deltaTime);
+        this.transform.position = this.transform.position + (this.velocityDir * this.takingOffSpeed * SlowFactor() * Time.deltaTime);
 
         // turn towards to player gradually
         Vector3 directionToPlayer = (ply.transform.position - this.transform.position).normalized;
@@ -282,7 +288,7 @@ public class AIFlyGuy : MonoBehaviour
         this.transform.rotation = 
         Quaternion.Slerp(this.transform.rotation, rotation, Time.deltaTime * rotationSpeed);
 
-        if(Vector3.Distance(targetPos, transform.position) < .2f){
+        if(Vector3.Distance(targetPos, transform.position) < Mathf.Max(.2f, this.takingOffSpeed * Time.deltaTime)){
             Vector3 landedPos = this.transform.position;
             landedPos.y = this.flightHeight;
             // Snaps back to flightHeight because arrival within 0.2 can leave a small height
@@ -652,6 +658,7 @@ public class AIFlyGuy : MonoBehaviour
                 }
             }
         }
+        multi = 1;
     }
 
     public virtual void OnTriggerStay(Collider hit){
