@@ -451,6 +451,14 @@ public class AILoungeLizard : MonoBehaviour
 				// 3, slow33 gives about 0.86.
 				enemySpeed = ES / 3.5f;
 			}
+			if (state == LoungeState.following)
+			{
+				steer.m_maxSpeed = enemySpeed;
+			}
+			else if (state == LoungeState.charging)
+			{
+				steer.m_maxSpeed = enemySpeed * chargingSpeedModifier;
+			}
 			if (boss)
 			{
 				bossHPY = enemyHP;
