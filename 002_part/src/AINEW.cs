@@ -174,8 +174,7 @@ public class AINEW : MonoBehaviour
             }
         }
 
-        // bossHPY is static. A non-boss writes 0 every frame, so with several enemies present
-        // ssshhh depends on which enemy updated last.
+        // bossHPY is static; only a boss writes it, and it clears it when destroyed.
         if (bossHPY > 0)
             Player.ssshhh = true;
         else
@@ -208,8 +207,6 @@ public class AINEW : MonoBehaviour
 
         if (boss == true)
             bossHPY = enemyHP;
-        else
-            bossHPY = 0;
 
         if (SafeDoorScript.ready == false)
         {
@@ -433,6 +430,12 @@ public class AINEW : MonoBehaviour
     {
         LoadingScript.monsta = LoadingScript.monsta - 1;
         Destroy(gameObject);
+    }
+
+    public virtual void OnDestroy()
+    {
+        if (boss == true)
+            bossHPY = 0;
     }
 
     public virtual void OnCollisionEnter(Collision hit)
