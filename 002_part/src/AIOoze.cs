@@ -817,6 +817,7 @@ public class AIOoze : MonoBehaviour {
 					Stimer = 0;
 				}
 			}
+			multi = 1;
 		}
 	}
 }
