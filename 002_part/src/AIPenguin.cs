@@ -715,9 +715,8 @@ public class AIPenguin : MonoBehaviour
                 burning = 0;
             }
             
-            // Trigger bullets follow the same damage rules as colliding ones. Unlike the collision
-            // path, multi is not reset afterwards, so a crit carries over until the next
-            // collision.
+            // Trigger bullets follow the same damage rules as colliding ones. As in the collision
+            // path, multi is reset afterwards, so each hit uses its own crit roll.
             int produc = Random.Range(0,5);
             
             if(produc == 4)
@@ -755,6 +754,7 @@ public class AIPenguin : MonoBehaviour
             {
                 enemyHP -= Player.damage * multi;
             }
+            multi = 1;
             
             if(Player.slow1 || Player.slow2 || Player.slow3)
             {
