@@ -673,7 +673,6 @@ if(level1sub)
 				enemyHP-= MStats.damage * multi;
 			}
 		// The crit multiplier is reset after every collision, so it applies to one hit only.
-		// Trigger bullets do not reset it here.
 		multi = 1;
 	}
 		
@@ -718,7 +717,7 @@ if(level1sub)
 					if(Player.fa1 || Player.fa2 || Player.fa3){
 					burning=0;
 					}
-				// Same crit roll and damage rules as collision bullets; multi is not reset
+				// Same crit roll and damage rules as collision bullets; multi is reset
 				// afterwards.
 				int x = Random.Range(0,5);
 
@@ -769,6 +768,7 @@ if(level1sub)
 					}
 				
 				
+				multi = 1;
 		}
 	}
 	public virtual void OnTriggerStay(Collider hit){
