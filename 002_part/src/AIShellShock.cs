@@ -635,8 +635,8 @@ public class AIShellShock : MonoBehaviour
 				changeT = 0;
 			}
 
-			// multi is reset after collision handling. OnTriggerEnter does not reset it, so a crit
-			// multiplier from a trigger hit carries over to the next hit.
+			// multi is reset after collision handling. OnTriggerEnter also resets it after each
+			// bullet hit.
 			multi = 1;
 
 		}
@@ -790,6 +790,7 @@ public class AIShellShock : MonoBehaviour
 				{
 					enemyHP -= Player.damage * multi;
 				}
+				multi = 1;
 				if(Player.slow1 == true || Player.slow2 == true || Player.slow3 == true)
 				{
 					if (Player.slow1 == true && Player.slow2 == true || Player.slow1 == true && Player.slow3 == true || Player.slow2 == true && Player.slow3 == true)
