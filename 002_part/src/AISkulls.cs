@@ -758,5 +758,6 @@ public class AISkulls : MonoBehaviour
 		{
 			enemyHP -= Player.damage * multi;
 		}
+		multi = 1f;
 	}
 }
