@@ -960,6 +960,7 @@ public class AISnake : MonoBehaviour {
 					enemyHP = enemyHP - ((Player.damage * multi));}
 				
 			}
+			multi = 1;
 			
 			if (Player.slow1 == true || Player.slow2 == true || Player.slow3 == true) {
 				
