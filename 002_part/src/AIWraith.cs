@@ -464,7 +464,7 @@ public class AIWraith : MonoBehaviour
 
 	/// <summary>
 	/// Trigger bullets get the same crit, life steal, burn and slow handling as colliding bullets,
-	/// but multi is not reset here.
+	/// and multi is reset after each hit.
 	/// </summary>
 	public virtual void OnTriggerEnter (Collider hit)
 	{
@@ -498,6 +498,7 @@ public class AIWraith : MonoBehaviour
 			}
 			else
 				this.enemyHP -= Player.damage*multi;
+			multi = 1;
 			if(Player.slow1 || Player.slow2 || Player.slow3){
 				if((Player.slow1 && Player.slow2) || (Player.slow1 && Player.slow3) || (Player.slow2 && Player.slow3)){
 					if(Player.slow1 && Player.slow2 && Player.slow3){
