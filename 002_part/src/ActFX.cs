@@ -46,7 +46,7 @@ public class ActFX : MonoBehaviour
 			currentSFXVol = NarratorFX.currentSEV;
 		}
 		// When narration is audible, music and effects drop by 0.3 at once, never below 0.
-		if(GlobalSound.NEVolume > 0){
+		if(!NewFxScript.muteNar && GlobalSound.NEVolume > 0){
 			GlobalSound.musicVolume -= 0.30F;
 			GlobalSound.SEVolume -= 0.30F;
 			if(GlobalSound.musicVolume < 0)
