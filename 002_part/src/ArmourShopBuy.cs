@@ -78,7 +78,7 @@ public class ArmourShopBuy : MonoBehaviour
 			{
 				// investCost is indexed by the current level, so it needs an entry for each level
 				// an investment can start from.
-				if(Player.dollars >= investCost[(int)(shopState)])
+				if(shopState < 4 && Player.dollars >= investCost[(int)(shopState)])
 				{
 				Player.dollars = (int)(Player.dollars - investCost[(int)(shopState)]);
 				shopState = (int)(shopState) + 1;

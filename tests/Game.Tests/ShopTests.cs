@@ -269,6 +269,13 @@ public class ShopTests : GameTest
 		World.Frames(2);
 		Assert.Equal(7.1f, stall.products[5].transform.position.y, 3);
 		Assert.Equal(53f, stall.products[6].transform.position.y);
+		// At the top level investing takes nothing more.
+		ArmourShopBuy.shopState = 4;
+		World.Hold("Shoot", 3);
+		World.Frames(4);
+		Assert.Equal(4, ArmourShopBuy.shopState);
+		Assert.Equal(40, Player.dollars);
+		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 
 	[Fact]
