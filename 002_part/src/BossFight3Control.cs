@@ -226,8 +226,8 @@ public	Vector3 explodeOffset;
 
 
 		timer += Time.deltaTime;
-		// dTimer is never reset here, so after the first delayTime has passed the phase 2 and 3
-		// setups run on the very next frame after Empty().
+		// dTimer is reset whenever phase 2 or 3 calls Empty(), so their setups wait delayTime
+		// before the heads return.
 		dTimer += Time.deltaTime;
 
 		switch(phase)
@@ -259,6 +259,7 @@ public	Vector3 explodeOffset;
 
 					Empty();
 					timer = 0;
+					dTimer = 0;
 				}
 				break;
 			//final boss attack, head 4 is always the main head with two others
@@ -270,6 +271,7 @@ public	Vector3 explodeOffset;
 					Empty();
 
 					timer = 0;
+					dTimer = 0;
 				}
 				break;
 

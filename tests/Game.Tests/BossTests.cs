@@ -373,10 +373,15 @@ public class BossTests : GameTest
 		global::Player.damage = 1200;
 		World.Contact(bullet, boss.hydras[1].gameObject);
 		World.Run(6);
+		// After each swap the heads stay down for delayTime.
+		while (boss.dTimer < boss.delayTime)
+			World.Frames(1);
 		Assert.Equal(2, boss.phase);
 		Assert.Equal(2, Active(boss));
 		World.Contact(bullet, boss.hydras[2].gameObject);
 		World.Run(6);
+		while (boss.dTimer < boss.delayTime)
+			World.Frames(1);
 		Assert.Equal(3, boss.phase);
 		Assert.Equal(3, Active(boss));
 		Assert.True(boss.headsActive[4] && boss.hydras[4].mainHead);
