@@ -98,11 +98,14 @@ public class ChargeAI : MonoBehaviour
 	}
 	else
 	{
+		if(deadB == false)
+		{
+			audio.PlayOneShot(shoot);
+		}
 		deadB = true;
 		dTimer+=Time.deltaTime;
-		// The sound is played every frame while dead, about 0.3 seconds before death() removes the
-		// object.
-		audio.PlayOneShot(shoot);
+		// The sound is played once on the first dead frame, about 0.3 seconds before death() removes
+		// the object.
 		if(dTimer <= .3f)
 		{
 		}
