@@ -21,7 +21,7 @@ dister = 100;
 public virtual void Update()
 {
 enemies = GameObject.FindGameObjectsWithTag("firer");
-// If nothing has the tag, dister keeps its last value, so Player.firer stays as it was.
+// If nothing has the tag, dister counts as far, so Player.firer is cleared.
 if(enemies.Length > 0)
 {
 closestEnemy = enemies[0];
@@ -33,6 +33,10 @@ if(distan < dister)
 closestEnemy = enemies[i];
 dister = Vector3.Distance(transform.position, closestEnemy.transform.position);
 }
+}
+else
+{
+dister = Mathf.Infinity;
 }
 if(dister < close)
 Player.firer = true;

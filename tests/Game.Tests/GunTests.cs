@@ -138,6 +138,23 @@ public class GunTests : GameTest
 	}
 
 	[Fact]
+	public void AFireNearThePlayerBurnsItUntilTheLastFireIsGone()
+	{
+		GameObject fire = null;
+		World.Build(() => {
+			PlayerAt(Vector3.zero, typeof(FireDamageScript)).GetComponent<FireDamageScript>().close = 3;
+			fire = Make("Fire");
+			fire.tag = "firer";
+			fire.transform.position = new Vector3(2, 0, 0);
+		});
+		World.Frames(1);
+		Assert.True(Player.firer);
+		Object.Destroy(fire);
+		World.Frames(2);
+		Assert.False(Player.firer);
+	}
+
+	[Fact]
 	public void TheSwapPickupPutsTheNormalGunBackAndDropsTheLastCube()
 	{
 		GunSystem.oneN = 2;
