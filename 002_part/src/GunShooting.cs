@@ -173,6 +173,7 @@ public class GunShooting : MonoBehaviour
 		rateoffire = Player.fireRate;
 		
 		timer = timer +  Time.deltaTime;
+		bool burstReady = timer > rateoffire;
 
 		if (onnn == true)
 		{
@@ -344,9 +345,9 @@ public class GunShooting : MonoBehaviour
        Player.Sploding = true;
 		}
     }
-    // Burst cleanup runs only on a frame where newTT is between 5 and 5.1. It clears the active
-    // one-time-use slot and lets a new burst start.
-    if(newTT > 5 && newTT < 5.1f)
+    // Burst cleanup runs once, on the first frame after a burst where newTT passes 5. It clears
+    // the active one-time-use slot and lets a new burst start.
+    if(checker == false && newTT > 5)
     {
     GunSystem.OTP1 = 0;
 
@@ -379,7 +380,7 @@ public class GunShooting : MonoBehaviour
 			// independent of the fire button and of the 2.5 s lockout on normal shots.
 			if (newTT < 5 )
 			{
-		    if (timer >	rateoffire)
+		    if (burstReady)
 		
 			if(Player.epl1 == true || Player.epl2 == true || Player.epl3 == true )
 			{
