@@ -64,12 +64,12 @@ public class GunShootingMPMPMP : MonoBehaviour
 	public		float 			newT;
 	/// <summary>
 	/// Seconds since the one-time attack started. Below 2.5 it blocks normal fire, below 5 it runs
-	/// volleys, and between 5 and 5.1 it re-arms the attack.
+	/// volleys, and once past 5 it re-arms the attack.
 	/// </summary>
 	public		float 			newTT				= 7;
 	/// <summary>
 	/// True while the one-time attack can be started. It is cleared when the attack starts and set
-	/// again in the 5 to 5.1 s window.
+	/// again on the first frame after newTT passes 5.
 	/// </summary>
 	public 		bool 			checker 			= true;
 	public 		bool 			shot;
@@ -331,11 +331,9 @@ public class GunShootingMPMPMP : MonoBehaviour
 			}
 		}
 		
-		// The reset only runs on a frame whose newTT falls strictly between 5 and 5.1, a 0.1 s
-		// window. At 60 fps about six frames land inside it. A frame with a deltaTime above 0.1
-		// can step over the window, and then checker stays false and the OTP values keep their
-		// state.
-		if(newTT > 5 && newTT < 5.1f)
+		// The reset runs once, on the first frame whose newTT is above 5 while checker is still
+		// false, so a long frame cannot skip it.
+		if(newTT > 5 && checker == false)
 			{
 				// Clearing the OTP values and setting checker back to true lets the one-time
 				// button start a new attack.
