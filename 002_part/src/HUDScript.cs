@@ -185,7 +185,7 @@ ply = GameObject.FindWithTag ("Player");
 		}
 		
 	// Clicking the object named area in the world also toggles the menu.
-	if (Physics.Raycast (myRay, out hit))
+	if (Input.GetButtonDown ("Shoot") && Physics.Raycast (myRay, out hit))
 		{
 			if (hit.transform == area)
 			{
