@@ -13,7 +13,7 @@ public class InvestScript : MonoBehaviour {
 	public float ideal = 1.2f ;
 	public int shop = 1 ;
 
-	public virtual void Start (){ Stock (); }
+	public virtual void Start (){ Update (); Stock (); }
 
 	/// <summary>
 	/// shop chooses which shop state to mirror: 1 power-up, 2 armour; 3 changes nothing.
