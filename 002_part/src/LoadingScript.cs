@@ -61,8 +61,8 @@ public class LoadingScript : MonoBehaviour {
 	public float timer;
 	public bool checkA;
 	/// <summary>
-	/// Holds the background load of DungeonGenerator; it is only assigned when newBB is false at
-	/// Start.
+	/// Holds the background load of DungeonGenerator; it is assigned when newBB is false at Start,
+	/// or on the boss path above floor 7 when the button is pressed.
 	/// </summary>
 	public AsyncOperation async;
 	static public bool regen;
@@ -858,6 +858,8 @@ public class LoadingScript : MonoBehaviour {
 						else if(Player.dunglvl > 7)
 						{
 							SafeDoorScript.ready = false;
+							if(async == null)
+								async = Application.LoadLevelAsync("DungeonGenerator");
 							Player.dunglvl+=1;
 							PlayerPrefs.SetFloat("dung",Player.dunglvl);
 							async.allowSceneActivation = true;

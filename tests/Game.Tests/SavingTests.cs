@@ -66,6 +66,15 @@ public class SavingTests : GameTest
 		World.Frames(2);
 		Assert.Equal("BossAct2", World.LoadedLevel);
 		Assert.True(SafeDoorScript.ready);
+
+		// Past floor 7, off the act floors, the button goes on to the next dungeon floor.
+		Player.dunglvl = 9;
+		World.LoadLevel("LoadingUI");
+		World.Run(2);
+		World.Click(640, 720 - 150 + 10);
+		World.Run(1.2f);
+		Assert.Equal("DungeonGenerator", World.LoadedLevel);
+		Assert.Equal(10f, Player.dunglvl);
 	}
 
 	[Fact]
