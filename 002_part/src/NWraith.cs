@@ -672,6 +672,7 @@ public class AINewWraith : MonoBehaviour
 				enemyHP = enemyHP - (Player.damage*multi);
 			}
 			else enemyHP = enemyHP - (Player.damage*multi);
+			multi = 1;
 			if(Player.slow1==true || Player.slow2==true || Player.slow3==true )
 			{
 				
