@@ -150,9 +150,9 @@ public class NarratorFX : MonoBehaviour
                 // with index n-1 serving boss n.
                 PlayOneShotCust(bossDeathAudioClips[0]);
                 // Every trigger follows this pattern: play, snapshot the current volumes as the
-                // values to restore, then restart the duck timer.
-                current = GlobalSound.musicVolume;
-                currentSEV = GlobalSound.SEVolume;
+                // values to restore unless a duck is already under way, then restart the duck timer.
+                if (!check2) current = GlobalSound.musicVolume;
+                if (!check2) currentSEV = GlobalSound.SEVolume;
                 check2 = true;
                 timer2 = 0;
                 boss1Kill = false;
@@ -168,8 +168,8 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer2 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[1]);
-                current = GlobalSound.musicVolume;
-                currentSEV = GlobalSound.SEVolume;
+                if (!check2) current = GlobalSound.musicVolume;
+                if (!check2) currentSEV = GlobalSound.SEVolume;
                 check2 = true;
                 timer2 = 0;
                 boss2Kill = false;
@@ -185,8 +185,8 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer3 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[2]);
-                current = GlobalSound.musicVolume;
-                currentSEV = GlobalSound.SEVolume;
+                if (!check2) current = GlobalSound.musicVolume;
+                if (!check2) currentSEV = GlobalSound.SEVolume;
                 check2 = true;
                 timer2 = 0;
                 boss3Kill = false;
@@ -202,8 +202,8 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer4 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[3]);
-                current = GlobalSound.musicVolume;
-                currentSEV = GlobalSound.SEVolume;
+                if (!check2) current = GlobalSound.musicVolume;
+                if (!check2) currentSEV = GlobalSound.SEVolume;
                 check2 = true;
                 timer2 = 0;
                 boss4Kill = false;
@@ -216,8 +216,8 @@ public class NarratorFX : MonoBehaviour
         if (boss1Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[0]);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             boss1Intro = false;
@@ -225,8 +225,8 @@ public class NarratorFX : MonoBehaviour
         if (boss2Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[1]);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             boss2Intro = false;
@@ -234,8 +234,8 @@ public class NarratorFX : MonoBehaviour
         if (boss3Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[2]);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             boss3Intro = false;
@@ -243,8 +243,8 @@ public class NarratorFX : MonoBehaviour
         if (boss4Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[3]);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             boss4Intro = false;
@@ -269,8 +269,8 @@ public class NarratorFX : MonoBehaviour
         if (mobM && PlayerPrefs.GetInt("narM") == 0)
         {
             PlayOneShotCust(mobMA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             mobM = false;
@@ -279,8 +279,8 @@ public class NarratorFX : MonoBehaviour
         if (!(dist1 >= close1) && PlayerPrefs.GetInt("narP") == 0)
         {
             PlayOneShotCust(townPier);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             PlayerPrefs.SetInt("narP", 1);
@@ -288,8 +288,8 @@ public class NarratorFX : MonoBehaviour
         if (!(dist2 >= close2) && PlayerPrefs.GetInt("narC") == 0)
         {
             PlayOneShotCust(townCave);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             PlayerPrefs.SetInt("narC", 1);
@@ -298,8 +298,8 @@ public class NarratorFX : MonoBehaviour
         {
             ActComplete.act2Load = true;
             PlayOneShotCust(townIntroA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             townIntro = false;
@@ -308,8 +308,8 @@ public class NarratorFX : MonoBehaviour
         if (storyIntro)
         {
             PlayOneShotCust(storyIntroA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             storyIntro = false;
@@ -317,8 +317,8 @@ public class NarratorFX : MonoBehaviour
         if (armourCrafting)
         {
             PlayOneShotCust(armourCraftingA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             armourCrafting = false;
@@ -326,8 +326,8 @@ public class NarratorFX : MonoBehaviour
         if (redKey)
         {
             PlayOneShotCust(redKeyA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             redKey = false;
@@ -335,8 +335,8 @@ public class NarratorFX : MonoBehaviour
         if (migChest)
         {
             PlayOneShotCust(craftingA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             migChest = false;
@@ -344,8 +344,8 @@ public class NarratorFX : MonoBehaviour
         if (firstKey)
         {
             PlayOneShotCust(monsterKeyA);
-            current = GlobalSound.musicVolume;
-            currentSEV = GlobalSound.SEVolume;
+            if (!check2) current = GlobalSound.musicVolume;
+            if (!check2) currentSEV = GlobalSound.SEVolume;
             check2 = true;
             timer2 = 0;
             firstKey = false;
