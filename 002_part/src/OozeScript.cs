@@ -108,10 +108,13 @@ public class OozeScript : MonoBehaviour
             else
             {
                 // Death waits until HP has stayed at or under zero for more than 0.3 s. The clip
-                // is played on each frame of that window.
+                // is played once, on the first frame of that window.
+                if (!deadB)
+                {
+                    audio.PlayOneShot(shoot);
+                }
                 deadB = true;
                 dTimer += Time.deltaTime;
-                audio.PlayOneShot(shoot);
                 if (dTimer > .3f)
                 {
                     death();
