@@ -1043,10 +1043,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 		{
 			Player.ArmourPres = true;
 		}
-		// The crafted tier comes from the tokens held in sTier for this type and from the shop
-		// level, checked highest first. sTier was read in Update before this subtraction, so it
-		// holds the count from before the spend.
-		if (this.sTier[(int)this.choice] >= 25 && PowerUpCraftingTwo.state >= (float)4)
+		// The crafted tier comes from the selected cost in tok and from the shop
+		// level, checked highest first.
+		if (this.tok >= 25 && PowerUpCraftingTwo.state >= (float)4)
 		{
 			this.namer = this.tierS[4];
 			PowerUpCraftingTwo.nameNum = (float)4;
@@ -1069,7 +1068,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
 			this.armD = (float)4;
 		}
-		else if (this.sTier[(int)this.choice] >= 18 && PowerUpCraftingTwo.state >= (float)3)
+		else if (this.tok >= 18 && PowerUpCraftingTwo.state >= (float)3)
 		{
 			this.namer = this.tierS[3];
 			PowerUpCraftingTwo.nameNum = (float)3;
@@ -1085,7 +1084,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
 			this.armD = (float)3;
 		}
-		else if (this.sTier[(int)this.choice] >= 14 && PowerUpCraftingTwo.state >= (float)2)
+		else if (this.tok >= 14 && PowerUpCraftingTwo.state >= (float)2)
 		{
 			this.namer = this.tierS[2];
 			PowerUpCraftingTwo.typeNum = this.choice;
@@ -1100,7 +1099,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
 			this.armD = (float)2;
 		}
-		else if (this.sTier[(int)this.choice] >= 8 && PowerUpCraftingTwo.state >= (float)1)
+		else if (this.tok >= 8 && PowerUpCraftingTwo.state >= (float)1)
 		{
 			this.namer = this.tierS[1];
 			PowerUpCraftingTwo.nameNum = (float)1;
@@ -1116,7 +1115,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
 			this.armD = (float)1;
 		}
-		else if (this.sTier[(int)this.choice] >= 6)
+		else if (this.tok >= 6)
 		{
 			PowerUpCraftingTwo.nameNum = (float)0;
 			this.namer = this.tierS[0];
