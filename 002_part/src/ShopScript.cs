@@ -372,8 +372,16 @@ public class ShopScript : MonoBehaviour
             {
                 if (ShopScript.checker == false)
                 {
-                    ShopScript.pspeed = Player.speed;
-                    ShopScript.pfr = Player.fireRate;
+                    if (ArmourOnPlane.armSet > 0)
+                    {
+                        ShopScript.pspeed = Player.tempSP;
+                        ShopScript.pfr = Player.tempAFR;
+                    }
+                    else
+                    {
+                        ShopScript.pspeed = Player.speed;
+                        ShopScript.pfr = Player.fireRate;
+                    }
                 }
                 // The start value depends on how many of stt1-3 are set: three give 0, two give
                 // 2.5 and one gives 5. At 2 per real second that is 5, 3.75 or 2.5 real seconds of
