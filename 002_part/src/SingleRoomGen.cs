@@ -85,7 +85,7 @@ public class SingleRoomGen : MonoBehaviour
             int index;
             // The index stays below iteration, so iteration must not exceed six or the pick falls
             // outside the arrays.
-            index = UnityEngine.Random.Range(0, this.iteration);
+            index = UnityEngine.Random.Range(0, Mathf.Max(this.iteration, 0));
             int dir;
             dir = this.direct;
             // Direction codes: 1 is +x with a north piece, 2 is +z with east, 3 is -x with south

@@ -278,8 +278,8 @@ namespace UnityEngine
 
 		public static void InitState(int seed) { rng = new System.Random(seed); }
 
-		// Ints exclude the maximum; floats include it.
-		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
+		// Ints exclude the maximum; floats include it. Bounds given the wrong way round swap.
+		public static int Range(int min, int max) { return max == min ? min : rng.Next(Math.Min(min, max), Math.Max(min, max)); }
 		public static float Range(float min, float max) { return min + (float)(rng.Next(0, 1 << 24) / (double)((1 << 24) - 1)) * (max - min); }
 	}
 
