@@ -113,8 +113,8 @@ public class SpiderScript : MonoBehaviour
                 fireTimer = 0;
             }
         }
-        // Boss health drives a shared flag on Player; with several spiders, the last one updated
-        // each frame decides bossHPY.
+        // Boss health drives a shared flag on Player; only a boss spider writes bossHPY, and it
+        // clears it when destroyed.
         if (bossHPY > 0)
             Player.ssshhh = true;
         else
@@ -141,10 +141,6 @@ public class SpiderScript : MonoBehaviour
             enemySpeed = ES/3.5f;
         if (boss)
             bossHPY = enemyHP;
-        else
-        {
-            bossHPY = 0;
-        }
         // All movement, attack and death logic waits for SafeDoorScript.ready; burning still ticks
         // without it.
         if (SafeDoorScript.ready)
@@ -453,5 +449,11 @@ public class SpiderScript : MonoBehaviour
 
     public virtual void Main()
     {
+    }
+
+    public virtual void OnDestroy()
+    {
+        if (boss)
+            bossHPY = 0;
     }
 }
