@@ -651,6 +651,7 @@ public class AIIceWeb : UnityEngine.MonoBehaviour
                 this.enemyHP = this.enemyHP - Player.damage * this.multi;
                 this.flash = 0f;
             }
+            this.multi = 1f;
             if (Player.slow1 || (Player.slow2 || Player.slow3))
             {
                 if ((Player.slow1 && Player.slow2) || ((Player.slow1 && Player.slow3) || (Player.slow2 && Player.slow3)))

@@ -553,8 +553,8 @@ public virtual void OnTriggerEnter(Collider hit) {
 			}
 			
 			
-				// The one-in-five roll only sets multi, and this path does not reset it as the
-				// collision path does, so a non-crit uses whatever multi last held.
+				// The one-in-five roll only sets multi; it is reset after the damage, as the
+				// collision path does.
 				int rand = Random.Range(0, 5);
 				if (rand == 4) {
 					
@@ -582,6 +582,7 @@ public virtual void OnTriggerEnter(Collider hit) {
 							
 							enemyHP -= Player.damage* multi;
 						}						
+						multi = 1;
 				
 				
 			}

@@ -1286,6 +1286,7 @@ public class AIRanged : MonoBehaviour
 					enemyHP -= Player.damage * multi;
 				}
 			}
+			multi = 1;
 			if (Player.slow1 || Player.slow2 || Player.slow3)
 			{
 				if (!Player.slow1 || !Player.slow2)

@@ -149,6 +149,7 @@ public class SteeringEnemyTests : GameTest
 			MakePlayer();
 			pinch = Rig<AIPinch>("Pinch", new Vector3(3, 0, 0));
 			web = Rig<AIIceWeb>("Ice Web", new Vector3(0, 0, 20));
+			pinch.GetComponent<AIBalancing>().baseLevelHP = 100;
 		});
 		World.Frames(2);
 		float pinchHP = pinch.enemyHP, webHP = web.enemyHP;
@@ -158,6 +159,17 @@ public class SteeringEnemyTests : GameTest
 		}
 		Assert.Equal(pinchHP - 5, pinch.enemyHP, 3);
 		Assert.Equal(webHP - 5, web.enemyHP, 3);
+
+		// With a crit upgrade a trigger bullet's crit doubles that hit alone.
+		Player.cr1 = true;
+		for (int i = 0; i < 20; i++) {
+			float hp = pinch.enemyHP;
+			Player.critTimer = 1;
+			GameObject shot = Bullet(pinch.transform.position);
+			shot.collider.isTrigger = true;
+			World.Contact(pinch.gameObject, shot);
+			Assert.Equal(Player.critTimer == 0 ? 2f : 1f, hp - pinch.enemyHP, 3);
+		}
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 
