@@ -117,11 +117,11 @@ rtimer = rtimer + Time.deltaTime;
 timer = timer + Time.deltaTime;
 
 if(enemyHP <= 0){
+	// Plays once, on the first frame of the roughly 0.2 s before death().
+	if(deadB == false) audio.PlayOneShot(shoot);
 	deadB = true;
 	dTimer = dTimer + Time.deltaTime;
 	
-	// Plays every frame for the roughly 0.2 s before death(), not just once.
-	audio.PlayOneShot(shoot);
 	
 	if(dTimer > .2f){
 		death();

@@ -211,13 +211,13 @@ public virtual void Start()
 		relax = false;
 			
 		// HP must stay at or below zero for more than 0.3 s before death runs; the clip is started
-		// again on every frame of that wait.
+		// on the first frame of that wait.
 		if(enemyHP <= 0)						//listing the enemy hp
 		{
+			if(deadB == false) audio.PlayOneShot(shoot);
 			deadB = true;
 			dTimer+=Time.deltaTime;
 			
-			audio.PlayOneShot(shoot);
 			
 			if(dTimer > 0.3f)
 			{

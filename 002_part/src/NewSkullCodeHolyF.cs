@@ -123,10 +123,10 @@ public class NewSkullCodeHolyF : MonoBehaviour
             {
 
                 // Death waits until HP has stayed at or under zero for more than 0.3 s. The clip
-                // is played on each frame of that window.
+                // is played on the first frame of that window.
+                if (deadB == false) audio.PlayOneShot(shoot);
                 deadB = true;
                 dTimer += Time.deltaTime;
-                audio.PlayOneShot(shoot);
 
                 if (dTimer > .3f)
                 {

@@ -158,11 +158,11 @@ public class SpiderScript : MonoBehaviour
             }
             else
             {
-                // Death is delayed 0.2 s so the dead state can show; the sound is replayed every
-                // frame in that window.
+                // Death is delayed 0.2 s so the dead state can show; the sound is played on the
+                // first frame of that window.
+                if (deadB == false) audio.PlayOneShot(shoot);
                 deadB = true;
                 dTimer += Time.deltaTime;
-                audio.PlayOneShot(shoot);
                 if (dTimer > 0.2f)
                     death();
             }

@@ -116,10 +116,10 @@ public class UrsaCustomScript : MonoBehaviour {
 		
 		if(enemyHP <= 0)
 		{
+			if(deadB == false) audio.PlayOneShot(shoot);
 			deadB = true; 
 			dTimer += Time.deltaTime;
 			
-				audio.PlayOneShot(shoot);
 			// Death is delayed 0.2 seconds so the dead material shows first.
 			if(dTimer > 0.2f)
 			{
