@@ -360,9 +360,9 @@ public class BackUp : MonoBehaviour
 					checker = false;
 				}
 			}
-			// Rearms the special only on a frame that lands inside this 0.1 s window. A frame step
-			// longer than 0.1 s can skip it, and checker then stays false.
-			if (newTT > 5 && newTT < 5.1f)
+			// Rearms the special once, on the first frame past 5 s while checker is still false, so
+			// a long frame cannot skip it.
+			if (newTT > 5 && checker == false)
 			{
 				GunSystem.OTP1 = 0;
 				GunSystem.OTP2 = 0;
