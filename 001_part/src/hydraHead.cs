@@ -79,36 +79,24 @@ public class HydraHead : MonoBehaviour
 					anim.Play("atk");
 					redAnim.Play("atk");
 	       			}
-				float temp0;
-				Vector3 temp1;
 				// emita needs at least two entries; they sit at y 0.74 while active and y 200
 				// while inactive.
-				temp1 = emita[0].transform.position;
-				temp0 = 0.74f;
-				temp1.y = temp0;
-				emita[0].transform.position = temp1;
-				float temp2;
-				Vector3 temp3;
-				temp3 = emita[1].transform.position;
-				temp2 = 0.74f;
-				temp3.y = temp2;
-				emita[1].transform.position = temp3;
+				Vector3 firstUp = emita[0].transform.position;
+				firstUp.y = 0.74f;
+				emita[0].transform.position = firstUp;
+				Vector3 secondUp = emita[1].transform.position;
+				secondUp.y = 0.74f;
+				emita[1].transform.position = secondUp;
 			}
 			else
 			{
 				col.enabled = false;
-				float temp4;
-				Vector3 temp5;
-				temp5 = emita[0].transform.position;
-				temp4 = 200;
-				temp5.y = temp4;
-				emita[0].transform.position = temp5;
-				float temp6;
-				Vector3 temp7;
-				temp7 = emita[1].transform.position;
-				temp6 = 200;
-				temp7.y = temp6;
-				emita[1].transform.position = temp7;
+				Vector3 firstDown = emita[0].transform.position;
+				firstDown.y = 200;
+				emita[0].transform.position = firstDown;
+				Vector3 secondDown = emita[1].transform.position;
+				secondDown.y = 200;
+				emita[1].transform.position = secondDown;
 				// Sinking waits for the attack to finish; clearing up lets comeOut play on the
 				// next activation.
 				if (up && !(anim.IsPlaying("atk")))

@@ -119,32 +119,27 @@ public class AIWraith : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		var n = true;
 		// Nothing below runs until SafeDoorScript.ready is true, including burn damage.
-		if (SafeDoorScript.ready == n){
+		if (SafeDoorScript.ready){
 		// Sand drift moves the wraith by a fifth of the trigger's speed per second, applied
 		// separately on x and z.
 		if(sandwigga){
 			var w = transform.position.x + sandxspeed/5*Time.deltaTime;
-			var temp1 = transform.position;
-			var temp2 = w;
-			temp1.x = temp2;
-			transform.position = temp1;
+			var xMoved = transform.position;
+			xMoved.x = w;
+			transform.position = xMoved;
 			var y = transform.position.z + sandzspeed/5*Time.deltaTime;
-			var temp3 = transform.position;
-			var temp4 = y;
-			temp3.z = temp4;
-			transform.position = temp3;
+			var zMoved = transform.position;
+			zMoved.z = y;
+			transform.position = zMoved;
 		}
 
 		// After death the body is lifted to y 20 and all chase, steering and path agents are
 		// turned off, so it stays out of play until undeath.
 		if(deadMove){
-			var bab = 20;
-			var temp1 = transform.position;
-			var temp2 = bab;
-			temp1.y = temp2;
-			transform.position = temp1;
+			var lifted = transform.position;
+			lifted.y = 20;
+			transform.position = lifted;
 			chase.enabled = false;
 			steer.enabled = false;
 			if(pather.HasActiveRequest())

@@ -109,21 +109,16 @@ if(thirdDoor.position.y > lowThresh)
 // it.
 float loweredY = thirdDoor.position.y - (Time.deltaTime * speed);
 var thirdPos = thirdDoor.position;
-float newThirdY = loweredY;
-thirdPos.y = newThirdY;
-Vector3 newThirdPos = thirdPos;
-thirdDoor.position = newThirdPos;
+thirdPos.y = loweredY;
+thirdDoor.position = thirdPos;
 particle3.Play(true);
 }
 else
 {
 particle3.Stop(true);
-var floorY = lowThresh;
 var floorPos = thirdDoor.position;
-float newFloorY = floorY;
-floorPos.y = newFloorY;
-Vector3 newFloorPos = floorPos;
-thirdDoor.position = newFloorPos;
+floorPos.y = lowThresh;
+thirdDoor.position = floorPos;
 open3 = false;
 }
 }
@@ -144,10 +139,8 @@ off1 = true;
 particle1.Play(true);
 float raisedFirstY = firstDoor.transform.position.y + (Time.deltaTime * speed);
 var firstPos = firstDoor.transform.position;
-float newFirstY = raisedFirstY;
-firstPos.y = newFirstY;
-Vector3 newFirstPos = firstPos;
-firstDoor.transform.position = newFirstPos;
+firstPos.y = raisedFirstY;
+firstDoor.transform.position = firstPos;
 }
 else
 {
@@ -192,10 +185,8 @@ off2 = true;
 particle2.Play(true);
 float raisedSecondY = secondDoor.transform.position.y + (Time.deltaTime * speed);
 var secondPos = secondDoor.transform.position;
-float newSecondY = raisedSecondY;
-secondPos.y = newSecondY;
-Vector3 newSecondPos = secondPos;
-secondDoor.transform.position = newSecondPos;
+secondPos.y = raisedSecondY;
+secondDoor.transform.position = secondPos;
 }
 else
 {
