@@ -12,7 +12,7 @@ public class ShieldCC : MonoBehaviour
     public Color col;
     public Color c2;
     [NonSerialized]
-    static public bool cswap = new bool();
+    static public bool cswap;
     public Material mat;
     public float timer;
     public virtual void Start()

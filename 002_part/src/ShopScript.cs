@@ -22,7 +22,7 @@ public class ShopScript : MonoBehaviour
     /// Shared open flag; Start on any instance clears it.
     /// </summary>
     [NonSerialized]
-    static public bool opent = new bool();
+    static public bool opent;
     public GUITexture backBoard;
     public float hpCost = 5;
     public float keyCost = 3;
@@ -35,9 +35,9 @@ public class ShopScript : MonoBehaviour
     /// they can be restored afterwards.
     /// </summary>
     [NonSerialized]
-    static public float pspeed = new float();
+    static public float pspeed;
     [NonSerialized]
-    static public float pfr = new float();
+    static public float pfr;
     /// <summary>
     /// ptimer above 10 means no slow-time is running. The power-up sets it to 0, 2.5 or 5, and it
     /// climbs back past 10.
@@ -49,18 +49,18 @@ public class ShopScript : MonoBehaviour
     /// of Update has run.
     /// </summary>
     [NonSerialized]
-    static public bool checker = new bool();
+    static public bool checker;
     public Texture[] textr;
     public GUITexture boarder;
     public Transform bthing;
     public GUITexture back;
     public bool backB;
-    public bool town = new bool();
-    public bool tut = new bool();
+    public bool town;
+    public bool tut;
     public PowerUpCarryRing script;
     public bool[] hova;
     public GUITexture[] hoverr;
-    public bool texCheck = new bool();
+    public bool texCheck;
     public virtual void Start()
     {
         ShopScript.opent = false;

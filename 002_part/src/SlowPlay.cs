@@ -13,14 +13,14 @@ public class SlowPlay : MonoBehaviour
     public bool check;
     public float timer;
     [NonSerialized]
-    static public float current = new float();
+    static public float current;
     public float currentSFXVol;
     public float timer2;
     public float clipLength;
-    public bool check2 = new bool();
+    public bool check2;
     [NonSerialized]
-    static public bool snapToCurrent = new bool();
-    public bool callWorks = new bool();
+    static public bool snapToCurrent;
+    public bool callWorks;
     public virtual void Start()
     {
         this.check2 = true;

@@ -9,7 +9,7 @@ using Boo.Lang.Runtime;
 public class Speak : MonoBehaviour
 {
     [NonSerialized]
-    static public bool au = new bool();
+    static public bool au;
     [NonSerialized]
     static public string textt;
     public GUIText gui;
