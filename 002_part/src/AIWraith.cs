@@ -6,20 +6,20 @@ public class AIWraith : MonoBehaviour
 	public float enemyHP;
 	public Transform you;
 	public bool attacking = false;
-	public float awareness = (float)10;
-	public float agro = (float)5;
+	public float awareness = 10f;
+	public float agro = 5f;
 	public float slowdown = 2.4f;
-	public float expReward = (float)12;
-	public float enemySpeed = (float)1;
+	public float expReward = 12f;
+	public float enemySpeed = 1f;
 	public GameObject ply;
 	public float dist;
 	public float timer;
 	public float atkSpeed = 0.3f;
-	public float speed = (float)12;
+	public float speed = 12f;
 	public Rigidbody proj;
 	public bool idleB;
 	public bool deadB;
-	public float dTimer = (float)0;
+	public float dTimer = 0f;
 	public Material mat;
 	public GameObject trans;
 	public Transform emite;
@@ -43,8 +43,8 @@ public class AIWraith : MonoBehaviour
 
 	public float ES;
 	public float Stimer;
-	public float multi = (float)1;
-	public float burning = (float)3;
+	public float multi = 1f;
+	public float burning = 3f;
 
 	public ParticleSystem PE;
 
@@ -87,15 +87,15 @@ public class AIWraith : MonoBehaviour
 
 	public AIWraith ()
 	{
-		this.awareness = (float)10;
-		this.agro = (float)5;
+		this.awareness = 10f;
+		this.agro = 5f;
 		this.slowdown = 2.4f;
-		this.expReward = (float)12;
-		this.enemySpeed = (float)1;
+		this.expReward = 12f;
+		this.enemySpeed = 1f;
 		this.atkSpeed = 0.3f;
-		this.speed = (float)12;
-		this.multi = (float)1;
-		this.burning = (float)3;
+		this.speed = 12f;
+		this.multi = 1f;
+		this.burning = 3f;
 		this.sB = true;
 	}
 
@@ -184,11 +184,11 @@ public class AIWraith : MonoBehaviour
 		// correct and the normal body is parked at 24.
 		flashTimer += Time.deltaTime;
 		if (this.flashTimer >= 0.1f) {
-			this.redBod.localPosition = new Vector3(0, (float)24, 0);
+			this.redBod.localPosition = new Vector3(0, 24f, 0);
 			this.norm.localPosition = new Vector3(0, correct, 0);
 		} else {
 			this.redBod.localPosition = new Vector3(0, correct, 0);
-			this.norm.localPosition = new Vector3(0, (float)24, 0);
+			this.norm.localPosition = new Vector3(0, 24f, 0);
 		}
 		this.plyy = GameObject.FindWithTag("Player");
 		var ray = new Ray(transform.position, transform.forward);
@@ -307,7 +307,7 @@ public class AIWraith : MonoBehaviour
 		
 		// Burn lasts 3 seconds after burning is reset; damage per second is Player.damage times
 		// the number of active fa flags, 1 to 3.
-		if (this.burning < (float)3) {
+		if (this.burning < 3f) {
 			if (Player.fa1 || Player.fa2 || Player.fa3) {
 				if ((Player.fa1 && Player.fa2) || (Player.fa1 && Player.fa3) || (Player.fa2 && Player.fa3)) {
 					if (Player.fa1 && Player.fa2 && Player.fa3)

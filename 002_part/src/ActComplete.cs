@@ -32,13 +32,13 @@ public class ActComplete : MonoBehaviour
 	if (PlayerPrefs.GetInt("AC")==1) {
 		float level;
 		level = Player.dunglvl;
-		if ((level == (float)3)) {
+		if ((level == 3f)) {
 			ActComplete.acts = 1;
-		} else if ((level == (float)7)) {
+		} else if ((level == 7f)) {
 			ActComplete.acts = 2;
-		} else if ((level == (float)11)) {
+		} else if ((level == 11f)) {
 			ActComplete.acts = 3;
-		} else if ((level == (float)15)) {
+		} else if ((level == 15f)) {
 			ActComplete.acts = 4;
 		}
 		PlayerPrefs.SetInt("ActComp", (int)ActComplete.acts);

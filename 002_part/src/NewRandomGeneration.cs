@@ -19,7 +19,7 @@ public class NewRandomGeneration : MonoBehaviour
         GameObject tests;
         tests = actualRoom[second];
         // The chosen room always spawns at the world origin.
-        UnityEngine.Object.Instantiate(tests,new Vector3((float)((float)0),(float)((float)0),(float)((float)0)),Quaternion.identity);
+        UnityEngine.Object.Instantiate(tests,new Vector3((float)(0f),(float)(0f),(float)(0f)),Quaternion.identity);
     }
     public virtual void Update()
     {

@@ -378,9 +378,9 @@ public class NewSkullCodeHolyF : MonoBehaviour
         check = UnityEngine.Random.Range(0, Extensions.get_length(treasure));
         LoadingScript.killd++;
         re = treasure[check];
-        UnityEngine.Object.Instantiate(re, new Vector3((float)transform.position.x, (float)0, (float)transform.position.z), Quaternion.identity);
+        UnityEngine.Object.Instantiate(re, new Vector3((float)transform.position.x, 0f, (float)transform.position.z), Quaternion.identity);
         // temp spawns at height 1 with the enemy's rotation.
-        UnityEngine.Object.Instantiate(temp, new Vector3((float)transform.position.x, (float)1, (float)transform.position.z), transform.rotation);
+        UnityEngine.Object.Instantiate(temp, new Vector3((float)transform.position.x, 1f, (float)transform.position.z), transform.rotation);
             
             UnityEngine.Object.Destroy(gameObject);
     }

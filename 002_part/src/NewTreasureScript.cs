@@ -36,7 +36,7 @@ public class NewTreasureScript : MonoBehaviour
             typeToSpawn = GetTypeToSpawnFromDiceRoll(rollForType);
             // Each treasure prefab needs a Rigidbody to take the upward impulse of 0.6 to 2.1, the
             // small sideways scatter and the spin.
-            currentBeingSpawned = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object) treasures[typeToSpawn],new Vector3((float) transform.position.x,(float)1,(float) transform.position.z),Quaternion.identity);
+            currentBeingSpawned = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object) treasures[typeToSpawn],new Vector3((float) transform.position.x,1f,(float) transform.position.z),Quaternion.identity);
             currentBeingSpawned.rigidbody.AddForce(UnityEngine.Random.Range((float) -.1f,.1f),UnityEngine.Random.Range((float).6f,2.1f),UnityEngine.Random.Range((float) -.1f,.1f),ForceMode.Impulse);
             currentBeingSpawned.rigidbody.AddRelativeTorque(new Vector3(UnityEngine.Random.Range((float) -.8f,.8f),UnityEngine.Random.Range((float) -.8f,.8f),UnityEngine.Random.Range((float) -.8f,.8f)),ForceMode.Impulse);
         }

@@ -332,7 +332,7 @@ public class OozeScript : MonoBehaviour
             Player.score += expReward * (Player.dunglvl + 100);
 
             re = treasure[check];
-            UnityEngine.Object.Instantiate(re,new Vector3((float)transform.position.x,(float)0,(float)transform.position.z),Quaternion.identity);
+            UnityEngine.Object.Instantiate(re,new Vector3((float)transform.position.x,0f,(float)transform.position.z),Quaternion.identity);
         }
         UnityEngine.Object.Destroy(gameObject);
     }

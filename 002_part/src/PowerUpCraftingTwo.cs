@@ -8,7 +8,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 	{
 		this.stringToEdit = string.Empty;
 		this.close = 1.9f;
-		this.ideal = (float)7;
+		this.ideal = 7f;
 		this.checkOld = true;
 	}
 
@@ -19,7 +19,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 	public virtual void Start()
 	{
 		// 5 is the "nothing selected" value for choice. Valid armour types are 0 to 4.
-		this.choice = (float)5;
+		this.choice = 5f;
 		this.ply = GameObject.FindWithTag("Player");
 		if (ArmourOnPlane.armSet != 0)
 		{
@@ -53,14 +53,14 @@ public class PowerUpCraftingTwo : MonoBehaviour
 		{
 			this.typer = string.Empty;
 			this.namer = string.Empty;
-			this.lolNum.x = (float)10;
+			this.lolNum.x = 10f;
 			this.Stra2 = string.Empty;
 			this.wallTxt.text = string.Empty;
 			this.effecta.text = string.Empty;
 			PowerUpCraftingTwo.curArmaN = 25;
 			this.curArma.renderer.material.mainTexture = this.miniArms[PowerUpCraftingTwo.curArmaN];
 		}
-		this.choice = (float)5;
+		this.choice = 5f;
 	}
 
 	/// <summary>
@@ -89,29 +89,29 @@ public class PowerUpCraftingTwo : MonoBehaviour
 		}
 		else
 		{
-			this.selectState.localScale = new Vector3((float)1, (float)1, (float)1);
+			this.selectState.localScale = new Vector3(1f, 1f, 1f);
 		}
 		// maxa is the highest token cost unlocked at each shop level: 6, 8, 14, 18, 25 for states
 		// 0 to 4.
-		if (PowerUpCraftingTwo.state == (float)0)
+		if (PowerUpCraftingTwo.state == 0f)
 		{
-			this.maxa = (float)6;
+			this.maxa = 6f;
 		}
-		else if (PowerUpCraftingTwo.state == (float)1)
+		else if (PowerUpCraftingTwo.state == 1f)
 		{
-			this.maxa = (float)8;
+			this.maxa = 8f;
 		}
-		else if (PowerUpCraftingTwo.state == (float)2)
+		else if (PowerUpCraftingTwo.state == 2f)
 		{
-			this.maxa = (float)14;
+			this.maxa = 14f;
 		}
-		else if (PowerUpCraftingTwo.state == (float)3)
+		else if (PowerUpCraftingTwo.state == 3f)
 		{
-			this.maxa = (float)18;
+			this.maxa = 18f;
 		}
-		else if (PowerUpCraftingTwo.state == (float)4)
+		else if (PowerUpCraftingTwo.state == 4f)
 		{
-			this.maxa = (float)25;
+			this.maxa = 25f;
 		}
 		PowerUpCraftingTwo.effAA = this.Stra2;
 		PowerUpCraftingTwo.statStr = this.stra33;
@@ -141,7 +141,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 		this.shope.renderer.material.mainTexture = this.shopLevel[(int)PowerUpCraftingTwo.state];
 		// Button grid: armourAct index = tier row × 5 + type. Row 0 (indexes 0 to 4) is always
 		// open, and each later row unlocks when state reaches its row number.
-		if (PowerUpCraftingTwo.state >= (float)1)
+		if (PowerUpCraftingTwo.state >= 1f)
 		{
 			this.armourAct[5].transform.renderer.material.mainTexture = this.notLocked[0];
 			this.armourAct[6].transform.renderer.material.mainTexture = this.notLocked[1];
@@ -157,7 +157,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.armourAct[8].transform.renderer.material.mainTexture = this.locked[0];
 			this.armourAct[9].transform.renderer.material.mainTexture = this.locked[0];
 		}
-		if (PowerUpCraftingTwo.state >= (float)2)
+		if (PowerUpCraftingTwo.state >= 2f)
 		{
 			this.armourAct[10].transform.renderer.material.mainTexture = this.notLocked[5];
 			this.armourAct[11].transform.renderer.material.mainTexture = this.notLocked[6];
@@ -173,7 +173,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.armourAct[13].transform.renderer.material.mainTexture = this.locked[1];
 			this.armourAct[14].transform.renderer.material.mainTexture = this.locked[1];
 		}
-		if (PowerUpCraftingTwo.state >= (float)3)
+		if (PowerUpCraftingTwo.state >= 3f)
 		{
 			this.armourAct[15].transform.renderer.material.mainTexture = this.notLocked[10];
 			this.armourAct[16].transform.renderer.material.mainTexture = this.notLocked[11];
@@ -189,7 +189,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.armourAct[18].transform.renderer.material.mainTexture = this.locked[2];
 			this.armourAct[19].transform.renderer.material.mainTexture = this.locked[2];
 		}
-		if (PowerUpCraftingTwo.state >= (float)4)
+		if (PowerUpCraftingTwo.state >= 4f)
 		{
 			this.armourAct[20].transform.renderer.material.mainTexture = this.notLocked[15];
 			this.armourAct[21].transform.renderer.material.mainTexture = this.notLocked[16];
@@ -206,31 +206,31 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.armourAct[24].transform.renderer.material.mainTexture = this.locked[3];
 		}
 		// reqOrb is indexed by choice, which can be 5, so reqOrb needs at least 6 entries.
-		if (this.reqOrb[(int)this.choice] == (float)1)
+		if (this.reqOrb[(int)this.choice] == 1f)
 		{
 			this.curState = 0;
 		}
-		if (this.reqOrb[(int)this.choice] >= (float)25 && PowerUpCraftingTwo.state >= (float)4)
+		if (this.reqOrb[(int)this.choice] >= 25f && PowerUpCraftingTwo.state >= 4f)
 		{
 			this.curState = 4;
 			this.Armour[(int)this.choice].transform.renderer.material.mainTexture = this.armPic5[(int)this.choice];
 		}
-		else if (this.reqOrb[(int)this.choice] >= (float)18 && PowerUpCraftingTwo.state >= (float)3)
+		else if (this.reqOrb[(int)this.choice] >= 18f && PowerUpCraftingTwo.state >= 3f)
 		{
 			this.curState = 3;
 			this.Armour[(int)this.choice].transform.renderer.material.mainTexture = this.armPic4[(int)this.choice];
 		}
-		else if (this.reqOrb[(int)this.choice] >= (float)14 && PowerUpCraftingTwo.state >= (float)2)
+		else if (this.reqOrb[(int)this.choice] >= 14f && PowerUpCraftingTwo.state >= 2f)
 		{
 			this.curState = 2;
 			this.Armour[(int)this.choice].transform.renderer.material.mainTexture = this.armPic3[(int)this.choice];
 		}
-		else if (this.reqOrb[(int)this.choice] >= (float)8 && PowerUpCraftingTwo.state >= (float)1)
+		else if (this.reqOrb[(int)this.choice] >= 8f && PowerUpCraftingTwo.state >= 1f)
 		{
 			this.curState = 1;
 			this.Armour[(int)this.choice].transform.renderer.material.mainTexture = this.armPic2[(int)this.choice];
 		}
-		else if (this.reqOrb[(int)this.choice] >= (float)6)
+		else if (this.reqOrb[(int)this.choice] >= 6f)
 		{
 			this.curState = 0;
 			this.Armour[(int)this.choice].transform.renderer.material.mainTexture = this.armPic[(int)this.choice];
@@ -265,7 +265,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			}
 			if (this.sCheck)
 			{
-				this.selectState.localPosition = new Vector3((float)100, (float)100, -0.02f);
+				this.selectState.localPosition = new Vector3(100f, 100f, -0.02f);
 				this.sCheck = false;
 			}
 			// Takes the snapshot once per opening. old[1] to old[5] correspond to tier1 to tier5,
@@ -282,7 +282,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.armCosM.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)this.tok);
 			// At state 4 there is no further level to buy, and invesCos is only read for states 0
 			// to 3.
-			if (PowerUpCraftingTwo.state == (float)4)
+			if (PowerUpCraftingTwo.state == 4f)
 			{
 				this.invesCosM.text = "MAX";
 			}
@@ -323,19 +323,19 @@ public class PowerUpCraftingTwo : MonoBehaviour
 				}
 				else
 				{
-					this.exit.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.exit.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.invest)
 				{
 					// Investing stops at state 4. Each purchase raises state by one, saves coins
 					// and state, and closes the shop.
-					if (PowerUpCraftingTwo.state >= (float)4)
+					if (PowerUpCraftingTwo.state >= 4f)
 					{
 					}
 					else if (Input.GetButtonDown("Shoot") && Player.coin >= this.invesCos[(int)PowerUpCraftingTwo.state])
 					{
 						Player.coin -= this.invesCos[(int)PowerUpCraftingTwo.state];
-						PowerUpCraftingTwo.state += (float)1;
+						PowerUpCraftingTwo.state += 1f;
 						PlayerPrefs.SetFloat("coin", Player.coin);
 						PlayerPrefs.SetFloat("ACrStr", PowerUpCraftingTwo.state);
 						InputPlayer.texTimer = 0;
@@ -345,13 +345,13 @@ public class PowerUpCraftingTwo : MonoBehaviour
 				}
 				else
 				{
-					this.invest.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.invest.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.craft)
 				{
 					this.craft.localScale = new Vector3((float)1.15f, (float)1.15f, (float)1.3f);
 					// With no type selected (choice 5), the craft button does nothing.
-					if (this.choice == (float)5)
+					if (this.choice == 5f)
 					{
 					}
 					else
@@ -368,7 +368,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 							Player.curHP = Player.maxHP;
 							this.old[(int)this.choice + 1] = this.old[(int)this.choice + 1] - this.tok;
 							this.buy();
-							this.selectState.localPosition = new Vector3((float)100, (float)100, -0.02f);
+							this.selectState.localPosition = new Vector3(100f, 100f, -0.02f);
 							InputPlayer.texTimer = 0;
 							PowerUpCraftingTwo.open = false;
 						}
@@ -376,7 +376,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 				}
 				else
 				{
-					this.craft.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.craft.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.armourAct[0].transform)
 				{
@@ -392,7 +392,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						// tok is the cost of the clicked tier: 6, 8, 14, 18 or 25 for rows 0 to 4.
 						// choice is the column, which is the armour type.
 						this.tok = 6;
-						this.choice = (float)0;
+						this.choice = 0f;
 						this.greenInt = 0;
 						// The marker's x moves by 0.08 for each tier row (0.45 down to 0.13), and
 						// its y is set by the type column.
@@ -405,7 +405,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					{
 						this.greenBoo = false;
 					}
-					this.armourAct[0].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.armourAct[0].transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.armourAct[1].transform)
 				{
@@ -417,7 +417,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					if (Input.GetButtonDown("Shoot"))
 					{
 						this.tok = 6;
-						this.choice = (float)1;
+						this.choice = 1f;
 						this.greenInt = 1;
 						this.selectState.localPosition = new Vector3((float)0.45f, (float)0.08f, (float)0.02f);
 					}
@@ -428,7 +428,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					{
 						this.greenBoo = false;
 					}
-					this.armourAct[1].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.armourAct[1].transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.armourAct[2].transform)
 				{
@@ -440,9 +440,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					if (Input.GetButtonDown("Shoot"))
 					{
 						this.tok = 6;
-						this.choice = (float)2;
+						this.choice = 2f;
 						this.greenInt = 2;
-						this.selectState.localPosition = new Vector3((float)0.45f, (float)0, (float)0.02f);
+						this.selectState.localPosition = new Vector3((float)0.45f, 0f, (float)0.02f);
 					}
 				}
 				else
@@ -451,7 +451,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					{
 						this.greenBoo = false;
 					}
-					this.armourAct[2].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.armourAct[2].transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.armourAct[3].transform)
 				{
@@ -463,7 +463,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					if (Input.GetButtonDown("Shoot"))
 					{
 						this.tok = 6;
-						this.choice = (float)3;
+						this.choice = 3f;
 						this.greenInt = 3;
 						this.selectState.localPosition = new Vector3((float)0.45f, (float)-0.16f, (float)0.02f);
 					}
@@ -474,7 +474,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					{
 						this.greenBoo = false;
 					}
-					this.armourAct[3].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.armourAct[3].transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 				if (raycastHit.transform == this.armourAct[4].transform)
 				{
@@ -486,7 +486,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					if (Input.GetButtonDown("Shoot"))
 					{
 						this.tok = 6;
-						this.choice = (float)4;
+						this.choice = 4f;
 						this.greenInt = 4;
 						this.selectState.localPosition = new Vector3((float)0.45f, (float)0.16f, (float)0.02f);
 					}
@@ -497,11 +497,11 @@ public class PowerUpCraftingTwo : MonoBehaviour
 					{
 						this.greenBoo = false;
 					}
-					this.armourAct[4].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+					this.armourAct[4].transform.localScale = new Vector3(1f, 1f, 1f);
 				}
 				// Higher tier buttons react to hover and clicks only once state has unlocked their
 				// row, matching the lock textures drawn above.
-				if (PowerUpCraftingTwo.state >= (float)1)
+				if (PowerUpCraftingTwo.state >= 1f)
 				{
 					if (raycastHit.transform == this.armourAct[5].transform)
 					{
@@ -513,7 +513,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 8;
-							this.choice = (float)0;
+							this.choice = 0f;
 							this.greenInt = 5;
 							this.selectState.localPosition = new Vector3((float)0.37f, (float)-0.08f, (float)0.02f);
 						}
@@ -524,7 +524,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[5].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[5].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[6].transform)
 					{
@@ -536,7 +536,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 8;
-							this.choice = (float)1;
+							this.choice = 1f;
 							this.greenInt = 6;
 							this.selectState.localPosition = new Vector3((float)0.37f, (float)0.08f, (float)0.02f);
 						}
@@ -547,7 +547,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[6].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[6].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[7].transform)
 					{
@@ -559,9 +559,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 8;
-							this.choice = (float)2;
+							this.choice = 2f;
 							this.greenInt = 7;
-							this.selectState.localPosition = new Vector3((float)0.37f, (float)0, (float)0.02f);
+							this.selectState.localPosition = new Vector3((float)0.37f, 0f, (float)0.02f);
 						}
 					}
 					else
@@ -570,7 +570,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[7].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[7].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[8].transform)
 					{
@@ -582,7 +582,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 8;
-							this.choice = (float)3;
+							this.choice = 3f;
 							this.greenInt = 8;
 							this.selectState.localPosition = new Vector3((float)0.37f, (float)-0.16f, (float)0.02f);
 						}
@@ -593,7 +593,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[8].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[8].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[9].transform)
 					{
@@ -605,7 +605,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 8;
-							this.choice = (float)4;
+							this.choice = 4f;
 							this.greenInt = 9;
 							this.selectState.localPosition = new Vector3((float)0.37f, (float)0.16f, (float)0.02f);
 						}
@@ -616,10 +616,10 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[9].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[9].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 				}
-				if (PowerUpCraftingTwo.state >= (float)2)
+				if (PowerUpCraftingTwo.state >= 2f)
 				{
 					if (raycastHit.transform == this.armourAct[10].transform)
 					{
@@ -631,7 +631,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 14;
-							this.choice = (float)0;
+							this.choice = 0f;
 							this.greenInt = 10;
 							this.selectState.localPosition = new Vector3((float)0.29f, (float)-0.08f, (float)0.02f);
 						}
@@ -642,7 +642,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[10].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[10].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[11].transform)
 					{
@@ -654,7 +654,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 14;
-							this.choice = (float)1;
+							this.choice = 1f;
 							this.greenInt = 11;
 							this.selectState.localPosition = new Vector3((float)0.29f, (float)0.08f, (float)0.02f);
 						}
@@ -665,7 +665,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[11].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[11].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[12].transform)
 					{
@@ -677,9 +677,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 14;
-							this.choice = (float)2;
+							this.choice = 2f;
 							this.greenInt = 12;
-							this.selectState.localPosition = new Vector3((float)0.29f, (float)0, (float)0.02f);
+							this.selectState.localPosition = new Vector3((float)0.29f, 0f, (float)0.02f);
 						}
 					}
 					else
@@ -688,7 +688,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[12].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[12].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[13].transform)
 					{
@@ -700,7 +700,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 14;
-							this.choice = (float)3;
+							this.choice = 3f;
 							this.greenInt = 13;
 							this.selectState.localPosition = new Vector3((float)0.29f, (float)-0.16f, (float)0.02f);
 						}
@@ -711,7 +711,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[13].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[13].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[14].transform)
 					{
@@ -723,7 +723,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 14;
-							this.choice = (float)4;
+							this.choice = 4f;
 							this.greenInt = 14;
 							this.selectState.localPosition = new Vector3((float)0.29f, (float)0.16f, (float)0.02f);
 						}
@@ -734,10 +734,10 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[14].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[14].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 				}
-				if (PowerUpCraftingTwo.state >= (float)3)
+				if (PowerUpCraftingTwo.state >= 3f)
 				{
 					if (raycastHit.transform == this.armourAct[15].transform)
 					{
@@ -749,7 +749,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 18;
-							this.choice = (float)0;
+							this.choice = 0f;
 							this.greenInt = 15;
 							this.selectState.localPosition = new Vector3((float)0.21f, (float)-0.08f, (float)0.02f);
 						}
@@ -760,7 +760,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[15].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[15].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[16].transform)
 					{
@@ -772,7 +772,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 18;
-							this.choice = (float)1;
+							this.choice = 1f;
 							this.greenInt = 16;
 							this.selectState.localPosition = new Vector3((float)0.21f, (float)0.08f, (float)0.02f);
 						}
@@ -783,7 +783,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[16].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[16].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[17].transform)
 					{
@@ -795,9 +795,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 18;
-							this.choice = (float)2;
+							this.choice = 2f;
 							this.greenInt = 17;
-							this.selectState.localPosition = new Vector3((float)0.21f, (float)0, (float)0.02f);
+							this.selectState.localPosition = new Vector3((float)0.21f, 0f, (float)0.02f);
 						}
 					}
 					else
@@ -806,7 +806,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[17].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[17].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[18].transform)
 					{
@@ -818,7 +818,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 18;
-							this.choice = (float)3;
+							this.choice = 3f;
 							this.greenInt = 18;
 							this.selectState.localPosition = new Vector3((float)0.21f, (float)-0.16f, (float)0.02f);
 						}
@@ -829,7 +829,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[18].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[18].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[19].transform)
 					{
@@ -841,7 +841,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 18;
-							this.choice = (float)4;
+							this.choice = 4f;
 							this.greenInt = 19;
 							this.selectState.localPosition = new Vector3((float)0.21f, (float)0.16f, (float)0.02f);
 						}
@@ -852,10 +852,10 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[19].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[19].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 				}
-				if (PowerUpCraftingTwo.state >= (float)4)
+				if (PowerUpCraftingTwo.state >= 4f)
 				{
 					if (raycastHit.transform == this.armourAct[20].transform)
 					{
@@ -867,7 +867,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 25;
-							this.choice = (float)0;
+							this.choice = 0f;
 							this.greenInt = 20;
 							this.selectState.localPosition = new Vector3((float)0.13f, (float)-0.08f, (float)0.02f);
 						}
@@ -878,7 +878,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[20].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[20].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[21].transform)
 					{
@@ -890,7 +890,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 25;
-							this.choice = (float)1;
+							this.choice = 1f;
 							this.greenInt = 21;
 							this.selectState.localPosition = new Vector3((float)0.13f, (float)0.08f, (float)0.02f);
 						}
@@ -901,7 +901,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[21].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[21].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[22].transform)
 					{
@@ -913,9 +913,9 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 25;
-							this.choice = (float)2;
+							this.choice = 2f;
 							this.greenInt = 22;
-							this.selectState.localPosition = new Vector3((float)0.13f, (float)0, (float)0.02f);
+							this.selectState.localPosition = new Vector3((float)0.13f, 0f, (float)0.02f);
 						}
 					}
 					else
@@ -924,7 +924,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[22].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[22].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[23].transform)
 					{
@@ -936,7 +936,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 25;
-							this.choice = (float)3;
+							this.choice = 3f;
 							this.greenInt = 23;
 							this.selectState.localPosition = new Vector3((float)0.13f, (float)-0.16f, (float)0.02f);
 						}
@@ -947,7 +947,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[23].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[23].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 					if (raycastHit.transform == this.armourAct[24].transform)
 					{
@@ -959,7 +959,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						if (Input.GetButtonDown("Shoot"))
 						{
 							this.tok = 25;
-							this.choice = (float)4;
+							this.choice = 4f;
 							this.greenInt = 24;
 							this.selectState.localPosition = new Vector3((float)0.13f, (float)0.16f, (float)0.02f);
 						}
@@ -970,7 +970,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 						{
 							this.greenBoo = false;
 						}
-						this.armourAct[24].transform.localScale = new Vector3((float)1, (float)1, (float)1);
+						this.armourAct[24].transform.localScale = new Vector3(1f, 1f, 1f);
 					}
 				}
 			}
@@ -982,18 +982,18 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.tokCheck = true;
 			this.sCheck = true;
 			this.checkOld = true;
-			this.reqOrb[0] = (float)0;
-			this.reqOrb[1] = (float)0;
-			this.reqOrb[2] = (float)0;
-			this.reqOrb[3] = (float)0;
-			this.reqOrb[4] = (float)0;
-			this.armD = (float)0;
-			this.choice = (float)5;
+			this.reqOrb[0] = 0f;
+			this.reqOrb[1] = 0f;
+			this.reqOrb[2] = 0f;
+			this.reqOrb[3] = 0f;
+			this.reqOrb[4] = 0f;
+			this.armD = 0f;
+			this.choice = 5f;
 			if (InputPlayer.armS == flag)
 			{
 				InputPlayer.armS = false;
 			}
-			this.board.position = new Vector3((float)0, (float)100, (float)0);
+			this.board.position = new Vector3(0f, 100f, 0f);
 			float num = Vector3.Distance(this.ply.transform.position, this.transform.position);
 			// The prompt and the E key only work within close (1.9 units by default) of the shop.
 			if (!(num >= this.close))
@@ -1045,93 +1045,93 @@ public class PowerUpCraftingTwo : MonoBehaviour
 		}
 		// The crafted tier comes from the selected cost in tok and from the shop
 		// level, checked highest first.
-		if (this.tok >= 25 && PowerUpCraftingTwo.state >= (float)4)
+		if (this.tok >= 25 && PowerUpCraftingTwo.state >= 4f)
 		{
 			this.namer = this.tierS[4];
-			PowerUpCraftingTwo.nameNum = (float)4;
+			PowerUpCraftingTwo.nameNum = 4f;
 			// The arguments are the tier, the exclusive upper bound of the bonus, and its lower
 			// bound.
 			this.Craft(4, 15, 10);
 			this.colNum = 4;
 			FlipArmour.tier = 3;
 			this.Stra2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.effect[(int)this.choice], "\n"), "When hit");
-			this.reqOrb[(int)this.choice] = (float)0;
+			this.reqOrb[(int)this.choice] = 0f;
 			PowerUpCraftingTwo.typeNum = this.choice;
 			// The preview texture index is type + curState × 5. For example, type 2 at curState 3
 			// gives 17, so miniArms needs 25 entries, plus index 25 for the empty preview Start
 			// uses.
-			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * (float)5)];
-			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * (float)5);
+			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * 5f)];
+			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * 5f);
 			Player.shopPurch = true;
 			// armSet is stored as type + 1 so that 0 can mean no armour crafted yet, which is what
 			// Start checks.
-			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
-			this.armD = (float)4;
+			ArmourOnPlane.armSet = (int)(this.choice + 1f);
+			this.armD = 4f;
 		}
-		else if (this.tok >= 18 && PowerUpCraftingTwo.state >= (float)3)
+		else if (this.tok >= 18 && PowerUpCraftingTwo.state >= 3f)
 		{
 			this.namer = this.tierS[3];
-			PowerUpCraftingTwo.nameNum = (float)3;
+			PowerUpCraftingTwo.nameNum = 3f;
 			FlipArmour.tier = 3;
 			PowerUpCraftingTwo.typeNum = this.choice;
 			this.Craft(3, 10, 8);
 			this.colNum = 3;
 			this.Stra2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.effect[(int)this.choice], "\n"), "When hit");
-			this.reqOrb[(int)this.choice] = (float)0;
-			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * (float)5)];
-			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * (float)5);
+			this.reqOrb[(int)this.choice] = 0f;
+			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * 5f)];
+			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * 5f);
 			Player.shopPurch = true;
-			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
-			this.armD = (float)3;
+			ArmourOnPlane.armSet = (int)(this.choice + 1f);
+			this.armD = 3f;
 		}
-		else if (this.tok >= 14 && PowerUpCraftingTwo.state >= (float)2)
+		else if (this.tok >= 14 && PowerUpCraftingTwo.state >= 2f)
 		{
 			this.namer = this.tierS[2];
 			PowerUpCraftingTwo.typeNum = this.choice;
-			PowerUpCraftingTwo.nameNum = (float)2;
+			PowerUpCraftingTwo.nameNum = 2f;
 			this.Craft(2, 8, 5);
 			this.colNum = 2;
 			FlipArmour.tier = 3;
 			this.Stra2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.effect[(int)this.choice], "\n"), "When hit");
-			this.reqOrb[(int)this.choice] = (float)0;
-			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * (float)5)];
-			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * (float)5);
-			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
-			this.armD = (float)2;
+			this.reqOrb[(int)this.choice] = 0f;
+			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * 5f)];
+			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * 5f);
+			ArmourOnPlane.armSet = (int)(this.choice + 1f);
+			this.armD = 2f;
 		}
-		else if (this.tok >= 8 && PowerUpCraftingTwo.state >= (float)1)
+		else if (this.tok >= 8 && PowerUpCraftingTwo.state >= 1f)
 		{
 			this.namer = this.tierS[1];
-			PowerUpCraftingTwo.nameNum = (float)1;
+			PowerUpCraftingTwo.nameNum = 1f;
 			PowerUpCraftingTwo.typeNum = this.choice;
 			this.Craft(1, 5, 3);
 			this.colNum = 1;
 			FlipArmour.tier = 2;
 			this.Stra2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.effect[(int)this.choice], "\n"), "When hit");
-			this.reqOrb[(int)this.choice] = (float)0;
-			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * (float)5)];
-			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * (float)5);
+			this.reqOrb[(int)this.choice] = 0f;
+			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * 5f)];
+			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * 5f);
 			Player.shopPurch = true;
-			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
-			this.armD = (float)1;
+			ArmourOnPlane.armSet = (int)(this.choice + 1f);
+			this.armD = 1f;
 		}
 		else if (this.tok >= 6)
 		{
-			PowerUpCraftingTwo.nameNum = (float)0;
+			PowerUpCraftingTwo.nameNum = 0f;
 			this.namer = this.tierS[0];
 			this.Craft(0, 3, 1);
 			PowerUpCraftingTwo.typeNum = this.choice;
 			FlipArmour.tier = 1;
 			this.colNum = 0;
 			this.Stra2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.effect[(int)this.choice], "\n"), "When hit");
-			this.reqOrb[(int)this.choice] = (float)0;
-			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * (float)5)];
-			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * (float)5);
+			this.reqOrb[(int)this.choice] = 0f;
+			this.curArma.renderer.material.mainTexture = this.miniArms[(int)(this.choice + this.curState * 5f)];
+			PowerUpCraftingTwo.curArmaN = (int)(this.choice + this.curState * 5f);
 			Player.shopPurch = true;
-			ArmourOnPlane.armSet = (int)(this.choice + (float)1);
-			this.armD = (float)0;
+			ArmourOnPlane.armSet = (int)(this.choice + 1f);
+			this.armD = 0f;
 		}
-		this.choice = (float)5;
+		this.choice = 5f;
 		// Snapshots the player's current base stats into the temp fields. When any ret flag is
 		// set, the ret values are used for damage and fire rate. When any hg flag is set, hpp is
 		// used for HP.
@@ -1200,7 +1200,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.namer = "mythical";
 			// Index 10 of lolA holds the mythical caption, so lolA needs at least 11 entries.
 			// Indexes 0 to 4 are the bonus captions and 5 to 9 the penalty captions.
-			this.lolNum.x = (float)10;
+			this.lolNum.x = 10f;
 			this.lolA[10] = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(this.tierS[num], " "), this.typeS[(int)this.choice]);
 			// typer is cleared because the type name is already part of lolA[10]. Update would
 			// otherwise print it twice.
@@ -1284,54 +1284,54 @@ public class PowerUpCraftingTwo : MonoBehaviour
 				// Each case zeroes the other four stats, so one craft replaces every bonus from
 				// the previous armour instead of stacking on it.
 				case 1:
-					this.lolNum.x = (float)0;
-					PowerUpCraftingTwo.lol2 = (float)0;
+					this.lolNum.x = 0f;
+					PowerUpCraftingTwo.lol2 = 0f;
 					Player.armDam = (float)this.statgrowth * 1;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (object)this.statgrowth), " Damage");
 					break;
 				case 2:
-					this.lolNum.x = (float)1;
-					PowerUpCraftingTwo.lol2 = (float)1;
+					this.lolNum.x = 1f;
+					PowerUpCraftingTwo.lol2 = 1f;
 					Player.armSp = (float)this.statgrowth * 0.05f;
-					Player.armDam = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (object)this.statgrowth), " Speed");
 					break;
 				case 3:
-					this.lolNum.x = (float)2;
-					PowerUpCraftingTwo.lol2 = (float)2;
+					this.lolNum.x = 2f;
+					PowerUpCraftingTwo.lol2 = 2f;
 					// Negative scale again: a growth of 4 gives armFr -0.04.
 					Player.armFr = (float)this.statgrowth * -0.01f;
-					Player.armDam = (float)0;
-					Player.armSp = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armSp = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (object)this.statgrowth), " Fire Rate");
 					break;
 				case 4:
-					this.lolNum.x = (float)3;
-					PowerUpCraftingTwo.lol2 = (float)3;
+					this.lolNum.x = 3f;
+					PowerUpCraftingTwo.lol2 = 3f;
 					Player.armRan = (float)this.statgrowth * 0.025f;
 					this.stra33 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (object)this.statgrowth), " Range");
-					Player.armDam = (float)0;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armHpA = 0f;
 					break;
 				case 5:
-					this.lolNum.x = (float)4;
-					PowerUpCraftingTwo.lol2 = (float)4;
+					this.lolNum.x = 4f;
+					PowerUpCraftingTwo.lol2 = 4f;
 					Player.armHpA = (float)this.statgrowth * 1;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armDam = (float)0;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armDam = 0f;
 					this.stra33 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (object)this.statgrowth), " Armour");
 					break;
 				}
@@ -1347,53 +1347,53 @@ public class PowerUpCraftingTwo : MonoBehaviour
 				switch (num5)
 				{
 				case 1:
-					this.lolNum.x = (float)5;
-					PowerUpCraftingTwo.lol2 = (float)5;
+					this.lolNum.x = 5f;
+					PowerUpCraftingTwo.lol2 = 5f;
 					Player.armDam = -1;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = "-1 Damage";
 					break;
 				case 2:
-					this.lolNum.x = (float)6;
-					PowerUpCraftingTwo.lol2 = (float)6;
+					this.lolNum.x = 6f;
+					PowerUpCraftingTwo.lol2 = 6f;
 					Player.armSp = -0.05f;
-					Player.armDam = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = "-1 Speed";
 					break;
 				case 3:
-					this.lolNum.x = (float)7;
-					PowerUpCraftingTwo.lol2 = (float)7;
+					this.lolNum.x = 7f;
+					PowerUpCraftingTwo.lol2 = 7f;
 					Player.armFr = 0.01f;
-					Player.armDam = (float)0;
-					Player.armSp = (float)0;
-					Player.armRan = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armSp = 0f;
+					Player.armRan = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = "-1 Fire Rate";
 					break;
 				case 4:
-					this.lolNum.x = (float)8;
-					PowerUpCraftingTwo.lol2 = (float)8;
+					this.lolNum.x = 8f;
+					PowerUpCraftingTwo.lol2 = 8f;
 					Player.armRan = -0.025f;
-					Player.armDam = (float)0;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armHpA = (float)0;
+					Player.armDam = 0f;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armHpA = 0f;
 					this.stra33 = "-1 Range";
 					break;
 				case 5:
-					this.lolNum.x = (float)9;
-					PowerUpCraftingTwo.lol2 = (float)9;
+					this.lolNum.x = 9f;
+					PowerUpCraftingTwo.lol2 = 9f;
 					Player.armHpA = -1;
-					Player.armSp = (float)0;
-					Player.armFr = (float)0;
-					Player.armRan = (float)0;
-					Player.armDam = (float)0;
+					Player.armSp = 0f;
+					Player.armFr = 0f;
+					Player.armRan = 0f;
+					Player.armDam = 0f;
 					this.stra33 = "-1 Armour";
 					break;
 				}

@@ -21,69 +21,69 @@ public class PrefabSwap : MonoBehaviour
 		{
 		// Case labels are floats because dunglvl is compared as a float; a level must equal the
 		// whole number exactly to match.
-		case (float)4:
+		case 4f:
 			// Instantiate runs before Destroy, and Destroy only takes effect at the end of the
 			// frame, so reading this transform on the next line is still valid.
 			UnityEngine.Object.Instantiate(actTwoPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)5:
+		case 5f:
 			UnityEngine.Object.Instantiate(actTwoPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)6:
+		case 6f:
 			UnityEngine.Object.Instantiate(actTwoPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)7:
+		case 7f:
 			UnityEngine.Object.Instantiate(actTwoPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)8:
+		case 8f:
 			UnityEngine.Object.Instantiate(actThreePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)9:
+		case 9f:
 			UnityEngine.Object.Instantiate(actThreePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)10:
+		case 10f:
 			UnityEngine.Object.Instantiate(actThreePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)11:
+		case 11f:
 			UnityEngine.Object.Instantiate(actThreePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)12:
+		case 12f:
 			UnityEngine.Object.Instantiate(actFourPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)13:
+		case 13f:
 			UnityEngine.Object.Instantiate(actFourPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)14:
+		case 14f:
 			UnityEngine.Object.Instantiate(actFourPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)15:
+		case 15f:
 			UnityEngine.Object.Instantiate(actFourPrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)16:
+		case 16f:
 			UnityEngine.Object.Instantiate(actFivePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)17:
+		case 17f:
 			UnityEngine.Object.Instantiate(actFivePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)18:
+		case 18f:
 			UnityEngine.Object.Instantiate(actFivePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;
-		case (float)19:
+		case 19f:
 			UnityEngine.Object.Instantiate(actFivePrefab, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Destroy(this.gameObject);
 			break;

@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class RainDrop : MonoBehaviour
 {
-	public float speed = (float)4;
+	public float speed = 4f;
 	public Vector3 origin;
 	public float spawnSpeed = 0.200000003F;
 	public Vector2 speedRange;
@@ -12,8 +12,8 @@ public class RainDrop : MonoBehaviour
 	public bool forwar;
 	public Rigidbody rainDrop;
 	public float timer;
-	public float rainSpeed = (float)6;
-	public float lifeSpan = (float)2;
+	public float rainSpeed = 6f;
+	public float lifeSpan = 2f;
 	public float lifeTimer;
 	/// <summary>
 	/// Speed and spawn interval are rolled once per instance from inspector ranges, overwriting the
@@ -36,10 +36,10 @@ public class RainDrop : MonoBehaviour
 		{
 			Rigidbody rainy = (Rigidbody)UnityEngine.Object.Instantiate(rainDrop, this.transform.position, this.transform.rotation);
 			// Drops are fired along the emitter's local forward axis at rainSpeed.
-			rainy.velocity = this.transform.TransformDirection(new Vector3((float)0, (float)0, rainSpeed));
+			rainy.velocity = this.transform.TransformDirection(new Vector3(0f, 0f, rainSpeed));
 			// Resetting to zero rather than subtracting the interval drops any overshoot, so
 			// spawns drift slightly later than spawnSpeed.
-			timer = (float)0;
+			timer = 0f;
 		}
 		if (forwar)
 		{
@@ -57,11 +57,11 @@ public class RainDrop : MonoBehaviour
 		}
 		// Direction flips only after passing the bound, so the emitter can overshoot by one
 		// frame's movement.
-		if (this.transform.position.x > origin.x + (float)5)
+		if (this.transform.position.x > origin.x + 5f)
 		{
 			forwar = false;
 		}
-		if (this.transform.position.x < origin.x - (float)5)
+		if (this.transform.position.x < origin.x - 5f)
 		{
 			forwar = true;
 		}

@@ -35,7 +35,7 @@ public class SpinScriptThir : MonoBehaviour
 						localPosition3.y = (float)-10;
 						this.splits[2].transform.localPosition = localPosition3;
 						Vector3 localPosition4 = this.splits[3].transform.localPosition;
-						localPosition4.y = (float)0;
+						localPosition4.y = 0f;
 						this.splits[3].transform.localPosition = localPosition4;
 						return;
 					}
@@ -46,7 +46,7 @@ public class SpinScriptThir : MonoBehaviour
 					localPosition6.y = (float)-10;
 					this.splits[1].transform.localPosition = localPosition6;
 					Vector3 localPosition7 = this.splits[2].transform.localPosition;
-					localPosition7.y = (float)0;
+					localPosition7.y = 0f;
 					this.splits[2].transform.localPosition = localPosition7;
 					Vector3 localPosition8 = this.splits[3].transform.localPosition;
 					localPosition8.y = (float)-10;
@@ -57,7 +57,7 @@ public class SpinScriptThir : MonoBehaviour
 				localPosition9.y = (float)-10;
 				this.splits[0].transform.localPosition = localPosition9;
 				Vector3 localPosition10 = this.splits[1].transform.localPosition;
-				localPosition10.y = (float)0;
+				localPosition10.y = 0f;
 				this.splits[1].transform.localPosition = localPosition10;
 				Vector3 localPosition11 = this.splits[2].transform.localPosition;
 				localPosition11.y = (float)-10;
@@ -68,7 +68,7 @@ public class SpinScriptThir : MonoBehaviour
 				return;
 			}
 			Vector3 localPosition13 = this.splits[0].transform.localPosition;
-			localPosition13.y = (float)0;
+			localPosition13.y = 0f;
 			this.splits[0].transform.localPosition = localPosition13;
 			Vector3 localPosition14 = this.splits[1].transform.localPosition;
 			localPosition14.y = (float)-10;

@@ -56,7 +56,7 @@ public class SplitShotAmmo : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Object.Destroy(this.gameObject, this.lifespan + (float)1 / (float)2.5f);
+				UnityEngine.Object.Destroy(this.gameObject, this.lifespan + 1f / (float)2.5f);
 			}
 		}
 		else
@@ -78,16 +78,16 @@ public class SplitShotAmmo : MonoBehaviour
 					if (Player.gro1 && Player.gro2 && Player.gro3)
 					{
 						// Growth is added per frame, not scaled by deltaTime, and only on x and z.
-						this.transform.localScale = this.transform.localScale + new Vector3(0.05f, (float)0, 0.05f);
+						this.transform.localScale = this.transform.localScale + new Vector3(0.05f, 0f, 0.05f);
 					}
 					else
 					{
-						this.transform.localScale = this.transform.localScale + new Vector3(0.037f, (float)0, 0.037f);
+						this.transform.localScale = this.transform.localScale + new Vector3(0.037f, 0f, 0.037f);
 					}
 				}
 				else
 				{
-					this.transform.localScale = this.transform.localScale + new Vector3(0.025f, (float)0, 0.025f);
+					this.transform.localScale = this.transform.localScale + new Vector3(0.025f, 0f, 0.025f);
 				}
 			}
 			this.lifespan = Player.rangey;
@@ -101,7 +101,7 @@ public class SplitShotAmmo : MonoBehaviour
 					if (Player.bak1 && Player.bak2 && Player.bak3)
 					{
 						num = 15;
-						this.lag = (float)1;
+						this.lag = 1f;
 					}
 					else
 					{
@@ -112,12 +112,12 @@ public class SplitShotAmmo : MonoBehaviour
 				else
 				{
 					num = 15;
-					this.lag = (float)1 / (float)2.5;
+					this.lag = 1f / (float)2.5;
 				}
 				// Past half the lifespan the shot is held still every frame. After lag more
 				// seconds it steps toward the player at num units/s on x and z separately,
 				// stopping on each axis within 0.2 so it does not jitter.
-				if (!(this.timer2 <= this.lifespan / (float)2))
+				if (!(this.timer2 <= this.lifespan / 2f))
 				{
 					this.transform.rigidbody.velocity = Vector3.zero;
 					this.timer3 += Time.deltaTime;
@@ -177,8 +177,8 @@ public class SplitShotAmmo : MonoBehaviour
 			{
 				this.IP2 = (Rigidbody)UnityEngine.Object.Instantiate(this.reg, this.transform.position, this.transform.rotation);
 				this.IP3 = (Rigidbody)UnityEngine.Object.Instantiate(this.reg, this.transform.position, this.transform.rotation);
-				this.IP2.velocity = this.transform.TransformDirection(new Vector3(this.speed, (float)0, this.speed));
-				this.IP3.velocity = this.transform.TransformDirection(new Vector3(-this.speed, (float)0, this.speed));
+				this.IP2.velocity = this.transform.TransformDirection(new Vector3(this.speed, 0f, this.speed));
+				this.IP3.velocity = this.transform.TransformDirection(new Vector3(-this.speed, 0f, this.speed));
 				UnityEngine.Object.Destroy(this.gameObject);
 			}
 			if (!this.enemyB)

@@ -9,19 +9,19 @@ using UnityEngine;
 public class SuperPowerUpScript : MonoBehaviour
 {
 	public GameObject ply;
-	public float dist = (float)0;
-	public float close = (float)1;
+	public float dist = 0f;
+	public float close = 1f;
 	public bool check = true;
 	public int[] numAr = (int[])null;
 	public bool checker = false;
-	public float GunBookNumber = (float)0;
-	public float weaponNumber = (float)11;
+	public float GunBookNumber = 0f;
+	public float weaponNumber = 11f;
 	public string SpecialString = (string)null;
 	public string str = (string)null;
-	public float PowerAmmo = (float)100;
+	public float PowerAmmo = 100f;
 	public bool check3 = false;
 	public bool craftable = false;
-	public float totPups = (float)0;
+	public float totPups = 0f;
 	public bool bab = false;
 	public virtual void Start()
 	{

@@ -9,7 +9,7 @@ using UnityEngine;
 [Serializable]
 public class SwitchPiston : MonoBehaviour
 {
-	public float timer = (float)0;
+	public float timer = 0f;
 	public GameObject filler = (GameObject)null;
 	public bool check = true;
 	public GameObject[] enemies = (GameObject[])null;

@@ -5,9 +5,9 @@ using UnityEngine;
 public class SwivelCode : MonoBehaviour
 {
 	public bool forwards = false;
-	public float speed = (float)2;
-	public float end = (float)0;
-	public float start = (float)0;
+	public float speed = 2f;
+	public float end = 0f;
+	public float start = 0f;
 	public virtual void Start()
 	{
 	}

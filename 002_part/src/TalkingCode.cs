@@ -7,11 +7,11 @@ public class TalkingCode : MonoBehaviour
 	public Transform you = (Transform)null;
 	public float close = (float)1.6;
 	public string namey = (string)null;
-	public float dist = (float)0;
-	[NonSerialized] public static float timerT = (float)0;
+	public float dist = 0f;
+	[NonSerialized] public static float timerT = 0f;
 	public bool boo = false;
 	public string[] lines = (string[])null;
-	public float linTot = (float)0;
+	public float linTot = 0f;
 	/// <summary>
 	/// boo re-arms only when Player.eTimer rises above 2, so after a conversation starts the
 	/// character waits for the prompt to lapse. lines needs at least six entries.

@@ -4,8 +4,8 @@ using UnityEngine;
 [Serializable]
 public class TextBoxScript : MonoBehaviour
 {
-	private float lengthy = (float)1;
-	private float num = (float)0;
+	private float lengthy = 1f;
+	private float num = 0f;
 	private bool booTrue = false;
 	public GUIStyle style = (GUIStyle)null;
 	public virtual void Start()
@@ -17,7 +17,7 @@ public class TextBoxScript : MonoBehaviour
 	{
 		if (Player.str == string.Empty)
 		{
-			lengthy = (float)1;
+			lengthy = 1f;
 			booTrue = false;
 		}
 		else

@@ -9,8 +9,8 @@ using UnityEngine;
 public class TimeStop : MonoBehaviour
 {
 	public GameObject ply = (GameObject)null;
-	public float dist = (float)0;
-	public float close = (float)1;
+	public float dist = 0f;
+	public float close = 1f;
 	public GameObject[] norm = (GameObject[])null;
 	public bool noPickUp = false;
 	public virtual void Start()

@@ -516,12 +516,12 @@ public class TitleScreenGUI : MonoBehaviour
 					// here has to be changed there too, or a first-time start and a confirmed
 					// restart will leave different saves.
 					PlayerPrefs.SetInt("ActComp", 0);
-					PlayerPrefs.SetFloat("activeOTU", (float)0);
-					PlayerPrefs.SetFloat("OTU1", (float)0);
-					PlayerPrefs.SetFloat("OTU2", (float)0);
-					PlayerPrefs.SetFloat("OTU3", (float)0);
-					PlayerPrefs.SetFloat("OTU4", (float)0);
-					PlayerPrefs.SetFloat("OTU5", (float)0);
+					PlayerPrefs.SetFloat("activeOTU", 0f);
+					PlayerPrefs.SetFloat("OTU1", 0f);
+					PlayerPrefs.SetFloat("OTU2", 0f);
+					PlayerPrefs.SetFloat("OTU3", 0f);
+					PlayerPrefs.SetFloat("OTU4", 0f);
+					PlayerPrefs.SetFloat("OTU5", 0f);
 					NewFxScript.newGame = true;
 					
 					// The fade component is fetched before any prefs are written but used only at
@@ -1313,12 +1313,12 @@ public class TitleScreenGUI : MonoBehaviour
 					// This is the same reset as the confirmed-restart block above, used when no
 					// save exists yet. Keep the two in step key for key.
 					PlayerPrefs.SetInt("ActComp", 0);
-					PlayerPrefs.SetFloat("activeOTU", (float)0);
-					PlayerPrefs.SetFloat("OTU1", (float)0);
-					PlayerPrefs.SetFloat("OTU2", (float)0);
-					PlayerPrefs.SetFloat("OTU3", (float)0);
-					PlayerPrefs.SetFloat("OTU4", (float)0);
-					PlayerPrefs.SetFloat("OTU5", (float)0);
+					PlayerPrefs.SetFloat("activeOTU", 0f);
+					PlayerPrefs.SetFloat("OTU1", 0f);
+					PlayerPrefs.SetFloat("OTU2", 0f);
+					PlayerPrefs.SetFloat("OTU3", 0f);
+					PlayerPrefs.SetFloat("OTU4", 0f);
+					PlayerPrefs.SetFloat("OTU5", 0f);
 					NewFxScript.newGame = true;
 					
 					// As in the confirmed branch, a missing FadeInScriptNew only fails at the

@@ -32,8 +32,8 @@ public class UIArmourShop : MonoBehaviour
 	public UIArmourShop()
 	{
 		activateDistance=3f;
-		armourShopOffset=new Vector3(-0.16f,(float)0,0.6f);
-		inventoryOffset=new Vector3(0.16f,(float)0,0.6f);
+		armourShopOffset=new Vector3(-0.16f,0f,0.6f);
+		inventoryOffset=new Vector3(0.16f,0f,0.6f);
 		hoverScalePercent=1.1f;
 		purchasePrice=10;
 		salePrice=2;
