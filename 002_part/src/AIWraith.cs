@@ -292,13 +292,13 @@ public class AIWraith : MonoBehaviour
 			if (this.timer > this.atkSpeed && this.SeeY) {
 				Rigidbody rigidbodyInstance;
 				rigidbodyInstance = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite.position, emite.rotation);
-				rigidbodyInstance.velocity = emite.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance.velocity = emite.TransformDirection(new Vector3(0, 0, speed));
 				Rigidbody rigidbodyInstance2;
 				rigidbodyInstance2 = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite2.position, emite2.rotation);
-				rigidbodyInstance2.velocity = emite2.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance2.velocity = emite2.TransformDirection(new Vector3(0, 0, speed));
 				Rigidbody rigidbodyInstance3;
 				rigidbodyInstance3 = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite3.position, emite3.rotation);
-				rigidbodyInstance3.velocity = emite3.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance3.velocity = emite3.TransformDirection(new Vector3(0, 0, speed));
 				this.timer = 0;
 			}
 		}

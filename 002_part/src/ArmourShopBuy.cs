@@ -78,10 +78,10 @@ public class ArmourShopBuy : MonoBehaviour
 			{
 				// investCost is indexed by the current level, so it needs an entry for each level
 				// an investment can start from.
-				if(shopState < 4 && Player.dollars >= investCost[(int)(shopState)])
+				if(shopState < 4 && Player.dollars >= investCost[shopState])
 				{
-				Player.dollars = (int)(Player.dollars - investCost[(int)(shopState)]);
-				shopState = (int)(shopState) + 1;
+				Player.dollars = (int)(Player.dollars - investCost[shopState]);
+				shopState = shopState + 1;
 				// Closing the shop here means a held button charges only once, because reopening
 				// needs another 'E' press.
 				open = false;
