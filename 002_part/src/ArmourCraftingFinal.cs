@@ -66,7 +66,6 @@ public class ArmourCraftingFinal : MonoBehaviour {
 	
 	public void Update () {
 	
-		bool eg = true;
 		dist = Vector3.Distance(ply.transform.position, transform.position);
 		
 		if(chock){
@@ -1034,7 +1033,7 @@ mouseOvaC[25] = true;
 		}//if open isnt true
 		else{
 		
-			if(InputPlayer.armS == eg){
+			if(InputPlayer.armS){
 				InputPlayer.armS = false;
 			}
 			

@@ -562,7 +562,6 @@ public class Player : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool da = true;
 
 		shieldD = 0.4f * damage;
 
@@ -676,7 +675,7 @@ public class Player : MonoBehaviour
 		{
 			// On the first frame without armour, the stats are rebuilt without the armour bonus.
 			// ccAR marks that this has happened.
-			if (ccAR == da)
+			if (ccAR)
 			{
 				speed = tempSP + ADSp;
 				fireRate = tempAFR + ADFr;
@@ -1681,7 +1680,7 @@ public class Player : MonoBehaviour
 		if (tempATPB)
 		{
 			renderer.material.mainTexture = alphaTexPixBoy;
-			if (check[1] == da || check[2] == da || check[3] == da || check[4] == da)
+			if (check[1] || check[2] || check[3] || check[4])
 			{
 				walkPart.Play(true);
 				playRun = true;
@@ -1721,7 +1720,7 @@ public class Player : MonoBehaviour
 		{
 			if (overide == false)
 			{
-				if (check[1] == da || check[2] == da || check[3] == da || check[4] == da)
+				if (check[1] || check[2] || check[3] || check[4])
 				{
 					walkPart.Play(true);
 				}

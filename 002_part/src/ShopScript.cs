@@ -69,7 +69,6 @@ public class ShopScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bc = true;
         this.script = (PowerUpCarryRing)this.ply.GetComponent(typeof(PowerUpCarryRing));
         // Anchoring these at viewport (0,0) makes each pixelInset a pixel rectangle measured from
         // the screen's bottom-left corner; z sets draw order.
@@ -438,7 +437,7 @@ public class ShopScript : MonoBehaviour
             }
             else
             {
-                if (PauseTriggerSet.pase == bc)
+                if (PauseTriggerSet.pase)
                 {
                     Time.timeScale = 0;
                     this.texCheck = true;
@@ -461,7 +460,7 @@ public class ShopScript : MonoBehaviour
                             }
                             else
                             {
-                                if (PowerUpCarryRing.ringopen == bc)
+                                if (PowerUpCarryRing.ringopen)
                                 {
                                     Time.timeScale = 0;
                                     this.texCheck = true;
@@ -555,7 +554,7 @@ public class ShopScript : MonoBehaviour
         float activeSlot;
         // Runs once, on the first frame ptimer passes 10 after the power-up was used. It restores
         // the saved stats and consumes the one-time-use item.
-        if (ShopScript.checker == bc && ShopScript.ptimer > 10)
+        if (ShopScript.checker && ShopScript.ptimer > 10)
         {
             if (ArmourOnPlane.armSet > 0)
             {

@@ -76,7 +76,6 @@ public class TimeStopDoorSystem : MonoBehaviour
 
 	public void Update () 
 	{
-		bool bn = true;
 		checka = CScript2.doorShaker ;
 		// A remote-enabled door opens without the player pressing anything.
 		if(openRem && remote){on = true;}
@@ -109,8 +108,7 @@ public class TimeStopDoorSystem : MonoBehaviour
 				}
 				else if(redKey == true)
 				{	
-					// bn is always true, so this checks that the key is held.
-					if(Player.dungeonKey == bn)
+					if(Player.dungeonKey)
 					{
 						Player.eTimer = 1.9f;
 						Player.str = "Press 'E' to open.";

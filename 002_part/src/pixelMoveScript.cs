@@ -47,8 +47,6 @@ private bool oneTime;
 
     // Update is called once per frame
     public override void Update() {
-        // Compared with IsFading, so effects only run while a fade is in progress.
-        bool dq = true;
         // Once stimer passes gamess nothing in Update runs again, including the movement.
         if (stimer <= gamess)
         { 
@@ -76,7 +74,7 @@ private bool oneTime;
 
         // Activation needs the player within startGame of target2 and a fade in progress; either
         // failing stops it.
-        if (dist3 >= startGame || lets.IsFading() != dq)
+        if (dist3 >= startGame || !lets.IsFading())
             started = false;
         else
             started = true;
