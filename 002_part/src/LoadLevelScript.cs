@@ -28,7 +28,6 @@ public class LoadLevelScript : MonoBehaviour
 	}
 	
 	public virtual void  Update (){
-		bool expectedNewBB = true;
 		// The inset is reset every frame so the overlay keeps matching the screen size.
 		gui.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
 		// c is applied before it is recomputed below, so the overlay shows the previous frame's
@@ -101,7 +100,7 @@ public class LoadLevelScript : MonoBehaviour
 				LoadingScript.Loada = true;
 				// dunglvl drops at most once per pass. It drops when newBB is false and lvl2 is
 				// not set, or when lvl2 is set, which then clears it.
-				if (LoadingScript.newBB == expectedNewBB) {
+				if (LoadingScript.newBB) {
 				} else {
 					if (!doorCode.lvl2)
 						Player.dunglvl -= 1;

@@ -29,7 +29,6 @@ public class MirrorShot : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool yes5 = true;
         // With no mirror held, the shot script is always disabled.
         if (Player.mir1 || Player.mir2 || Player.mir3)
         {
@@ -38,13 +37,13 @@ public class MirrorShot : MonoBehaviour
             {
                 script.enabled = true;
             }
-            else if (Player.spready == yes5 || Player.spreadyl2 == yes5 || Player.spreadyl3 == yes5)
+            else if (Player.spready || Player.spreadyl2 || Player.spreadyl3)
             {
-                if (Player.spreadyl2 == yes5 && Player.spready == yes5
-                    || (Player.spready == yes5 && Player.spreadyl3 == yes5
-                        || Player.spreadyl2 == yes5 && Player.spreadyl3 == yes5))
+                if (Player.spreadyl2 && Player.spready
+                    || (Player.spready && Player.spreadyl3
+                        || Player.spreadyl2 && Player.spreadyl3))
                 {
-                    if (Player.spreadyl3 == yes5 && Player.spready == yes5 && Player.spreadyl2 == yes5)
+                    if (Player.spreadyl3 && Player.spready && Player.spreadyl2)
                     {
                         // All three spread flags are set, so the mirror count decides: three
                         // mirrors enable levels under 3, two under 2, one under 1.

@@ -17,7 +17,6 @@ public class NewPixelBoyPlane : MonoBehaviour
     public NewPixelBoyPlane() { }
     public virtual void Update()
     {
-        Boolean b = true;
         // Searched every frame; if no object carries the Player tag this returns null and the next
         // line throws.
         player = GameObject.FindWithTag("Player");
@@ -32,7 +31,7 @@ public class NewPixelBoyPlane : MonoBehaviour
         transform.rotation = player.transform.rotation;
         // Any of the four movement inputs selects the moving sheets, and shooter picks the
         // shooting variant. Each colour texture is set together with its matching normal map.
-        if (InputPlayer.in1 == b || InputPlayer.in2 == b || InputPlayer.in3 == b || InputPlayer.in4 == b)
+        if (InputPlayer.in1 || InputPlayer.in2 || InputPlayer.in3 || InputPlayer.in4)
         {
             if (InputPlayer.shooter)
             {

@@ -70,7 +70,6 @@ public class PowerUpCraftingTwo : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		// tester and sTier are refilled every frame, so they always mirror the static values.
 		// sTier[i] is the token count for type i.
 		this.tester[0] = Player.armDam;
@@ -989,7 +988,7 @@ public class PowerUpCraftingTwo : MonoBehaviour
 			this.reqOrb[4] = 0f;
 			this.armD = 0f;
 			this.choice = 5f;
-			if (InputPlayer.armS == flag)
+			if (InputPlayer.armS)
 			{
 				InputPlayer.armS = false;
 			}

@@ -291,9 +291,6 @@ public class TitleScreenGUI : MonoBehaviour
 	{
 		
 		
-		// This holds a plain true. It is used only to compare OptionsMenu.AOB in the
-		// antialiasing-off handler.
-		bool booTrue = true;
 		// Main Menu is true
 		if(options)
 		{
@@ -338,7 +335,7 @@ public class TitleScreenGUI : MonoBehaviour
 			{
 				// The select flag is raised only when the setting actually changes. Pressing "off"
 				// while already off does nothing audible through this flag.
-				if(OptionsMenu.AOB == booTrue)
+				if(OptionsMenu.AOB)
 					NewFxScript.selectButV = true;
 				
 				OptionsMenu.AOB = false;
