@@ -6,20 +6,20 @@ public class AIWraith : MonoBehaviour
 	public float enemyHP;
 	public Transform you;
 	public bool attacking = false;
-	public float awareness = (float)10;
-	public float agro = (float)5;
+	public float awareness = 10f;
+	public float agro = 5f;
 	public float slowdown = 2.4f;
-	public float expReward = (float)12;
-	public float enemySpeed = (float)1;
+	public float expReward = 12f;
+	public float enemySpeed = 1f;
 	public GameObject ply;
 	public float dist;
 	public float timer;
 	public float atkSpeed = 0.3f;
-	public float speed = (float)12;
+	public float speed = 12f;
 	public Rigidbody proj;
 	public bool idleB;
 	public bool deadB;
-	public float dTimer = (float)0;
+	public float dTimer = 0f;
 	public Material mat;
 	public GameObject trans;
 	public Transform emite;
@@ -43,8 +43,8 @@ public class AIWraith : MonoBehaviour
 
 	public float ES;
 	public float Stimer;
-	public float multi = (float)1;
-	public float burning = (float)3;
+	public float multi = 1f;
+	public float burning = 3f;
 
 	public ParticleSystem PE;
 
@@ -87,15 +87,15 @@ public class AIWraith : MonoBehaviour
 
 	public AIWraith ()
 	{
-		this.awareness = (float)10;
-		this.agro = (float)5;
+		this.awareness = 10f;
+		this.agro = 5f;
 		this.slowdown = 2.4f;
-		this.expReward = (float)12;
-		this.enemySpeed = (float)1;
+		this.expReward = 12f;
+		this.enemySpeed = 1f;
 		this.atkSpeed = 0.3f;
-		this.speed = (float)12;
-		this.multi = (float)1;
-		this.burning = (float)3;
+		this.speed = 12f;
+		this.multi = 1f;
+		this.burning = 3f;
 		this.sB = true;
 	}
 
@@ -119,32 +119,27 @@ public class AIWraith : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		var n = true;
 		// Nothing below runs until SafeDoorScript.ready is true, including burn damage.
-		if (SafeDoorScript.ready == n){
+		if (SafeDoorScript.ready){
 		// Sand drift moves the wraith by a fifth of the trigger's speed per second, applied
 		// separately on x and z.
 		if(sandwigga){
 			var w = transform.position.x + sandxspeed/5*Time.deltaTime;
-			var temp1 = transform.position;
-			var temp2 = w;
-			temp1.x = temp2;
-			transform.position = temp1;
+			var xMoved = transform.position;
+			xMoved.x = w;
+			transform.position = xMoved;
 			var y = transform.position.z + sandzspeed/5*Time.deltaTime;
-			var temp3 = transform.position;
-			var temp4 = y;
-			temp3.z = temp4;
-			transform.position = temp3;
+			var zMoved = transform.position;
+			zMoved.z = y;
+			transform.position = zMoved;
 		}
 
 		// After death the body is lifted to y 20 and all chase, steering and path agents are
 		// turned off, so it stays out of play until undeath.
 		if(deadMove){
-			var bab = 20;
-			var temp1 = transform.position;
-			var temp2 = bab;
-			temp1.y = temp2;
-			transform.position = temp1;
+			var lifted = transform.position;
+			lifted.y = 20;
+			transform.position = lifted;
 			chase.enabled = false;
 			steer.enabled = false;
 			if(pather.HasActiveRequest())
@@ -189,11 +184,11 @@ public class AIWraith : MonoBehaviour
 		// correct and the normal body is parked at 24.
 		flashTimer += Time.deltaTime;
 		if (this.flashTimer >= 0.1f) {
-			this.redBod.localPosition = new Vector3(0, (float)24, 0);
+			this.redBod.localPosition = new Vector3(0, 24f, 0);
 			this.norm.localPosition = new Vector3(0, correct, 0);
 		} else {
 			this.redBod.localPosition = new Vector3(0, correct, 0);
-			this.norm.localPosition = new Vector3(0, (float)24, 0);
+			this.norm.localPosition = new Vector3(0, 24f, 0);
 		}
 		this.plyy = GameObject.FindWithTag("Player");
 		var ray = new Ray(transform.position, transform.forward);
@@ -297,13 +292,13 @@ public class AIWraith : MonoBehaviour
 			if (this.timer > this.atkSpeed && this.SeeY) {
 				Rigidbody rigidbodyInstance;
 				rigidbodyInstance = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite.position, emite.rotation);
-				rigidbodyInstance.velocity = emite.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance.velocity = emite.TransformDirection(new Vector3(0, 0, speed));
 				Rigidbody rigidbodyInstance2;
 				rigidbodyInstance2 = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite2.position, emite2.rotation);
-				rigidbodyInstance2.velocity = emite2.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance2.velocity = emite2.TransformDirection(new Vector3(0, 0, speed));
 				Rigidbody rigidbodyInstance3;
 				rigidbodyInstance3 = (Rigidbody) UnityEngine.Object.Instantiate(proj, emite3.position, emite3.rotation);
-				rigidbodyInstance3.velocity = emite3.TransformDirection(new Vector3(0, 0, (float)speed));
+				rigidbodyInstance3.velocity = emite3.TransformDirection(new Vector3(0, 0, speed));
 				this.timer = 0;
 			}
 		}
@@ -312,7 +307,7 @@ public class AIWraith : MonoBehaviour
 		
 		// Burn lasts 3 seconds after burning is reset; damage per second is Player.damage times
 		// the number of active fa flags, 1 to 3.
-		if (this.burning < (float)3) {
+		if (this.burning < 3f) {
 			if (Player.fa1 || Player.fa2 || Player.fa3) {
 				if ((Player.fa1 && Player.fa2) || (Player.fa1 && Player.fa3) || (Player.fa2 && Player.fa3)) {
 					if (Player.fa1 && Player.fa2 && Player.fa3)
@@ -464,7 +459,7 @@ public class AIWraith : MonoBehaviour
 
 	/// <summary>
 	/// Trigger bullets get the same crit, life steal, burn and slow handling as colliding bullets,
-	/// but multi is not reset here.
+	/// and multi is reset after each hit.
 	/// </summary>
 	public virtual void OnTriggerEnter (Collider hit)
 	{
@@ -498,6 +493,7 @@ public class AIWraith : MonoBehaviour
 			}
 			else
 				this.enemyHP -= Player.damage*multi;
+			multi = 1;
 			if(Player.slow1 || Player.slow2 || Player.slow3){
 				if((Player.slow1 && Player.slow2) || (Player.slow1 && Player.slow3) || (Player.slow2 && Player.slow3)){
 					if(Player.slow1 && Player.slow2 && Player.slow3){

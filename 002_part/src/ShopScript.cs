@@ -22,7 +22,7 @@ public class ShopScript : MonoBehaviour
     /// Shared open flag; Start on any instance clears it.
     /// </summary>
     [NonSerialized]
-    static public bool opent = new bool();
+    static public bool opent;
     public GUITexture backBoard;
     public float hpCost = 5;
     public float keyCost = 3;
@@ -35,9 +35,9 @@ public class ShopScript : MonoBehaviour
     /// they can be restored afterwards.
     /// </summary>
     [NonSerialized]
-    static public float pspeed = new float();
+    static public float pspeed;
     [NonSerialized]
-    static public float pfr = new float();
+    static public float pfr;
     /// <summary>
     /// ptimer above 10 means no slow-time is running. The power-up sets it to 0, 2.5 or 5, and it
     /// climbs back past 10.
@@ -49,18 +49,18 @@ public class ShopScript : MonoBehaviour
     /// of Update has run.
     /// </summary>
     [NonSerialized]
-    static public bool checker = new bool();
+    static public bool checker;
     public Texture[] textr;
     public GUITexture boarder;
     public Transform bthing;
     public GUITexture back;
     public bool backB;
-    public bool town = new bool();
-    public bool tut = new bool();
+    public bool town;
+    public bool tut;
     public PowerUpCarryRing script;
     public bool[] hova;
     public GUITexture[] hoverr;
-    public bool texCheck = new bool();
+    public bool texCheck;
     public virtual void Start()
     {
         ShopScript.opent = false;
@@ -69,7 +69,6 @@ public class ShopScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bc = true;
         this.script = (PowerUpCarryRing)this.ply.GetComponent(typeof(PowerUpCarryRing));
         // Anchoring these at viewport (0,0) makes each pixelInset a pixel rectangle measured from
         // the screen's bottom-left corner; z sets draw order.
@@ -372,8 +371,16 @@ public class ShopScript : MonoBehaviour
             {
                 if (ShopScript.checker == false)
                 {
-                    ShopScript.pspeed = Player.speed;
-                    ShopScript.pfr = Player.fireRate;
+                    if (ArmourOnPlane.armSet > 0)
+                    {
+                        ShopScript.pspeed = Player.tempSP;
+                        ShopScript.pfr = Player.tempAFR;
+                    }
+                    else
+                    {
+                        ShopScript.pspeed = Player.speed;
+                        ShopScript.pfr = Player.fireRate;
+                    }
                 }
                 // The start value depends on how many of stt1-3 are set: three give 0, two give
                 // 2.5 and one gives 5. At 2 per real second that is 5, 3.75 or 2.5 real seconds of
@@ -430,7 +437,7 @@ public class ShopScript : MonoBehaviour
             }
             else
             {
-                if (PauseTriggerSet.pase == bc)
+                if (PauseTriggerSet.pase)
                 {
                     Time.timeScale = 0;
                     this.texCheck = true;
@@ -453,7 +460,7 @@ public class ShopScript : MonoBehaviour
                             }
                             else
                             {
-                                if (PowerUpCarryRing.ringopen == bc)
+                                if (PowerUpCarryRing.ringopen)
                                 {
                                     Time.timeScale = 0;
                                     this.texCheck = true;
@@ -547,7 +554,7 @@ public class ShopScript : MonoBehaviour
         float activeSlot;
         // Runs once, on the first frame ptimer passes 10 after the power-up was used. It restores
         // the saved stats and consumes the one-time-use item.
-        if (ShopScript.checker == bc && ShopScript.ptimer > 10)
+        if (ShopScript.checker && ShopScript.ptimer > 10)
         {
             if (ArmourOnPlane.armSet > 0)
             {
