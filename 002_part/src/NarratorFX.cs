@@ -151,8 +151,7 @@ public class NarratorFX : MonoBehaviour
                 PlayOneShotCust(bossDeathAudioClips[0]);
                 // Every trigger follows this pattern: play, snapshot the current volumes as the
                 // values to restore unless a duck is already under way, then restart the duck timer.
-                if (!check2) current = GlobalSound.musicVolume;
-                if (!check2) currentSEV = GlobalSound.SEVolume;
+                SaveVolumes();
                 check2 = true;
                 timer2 = 0;
                 boss1Kill = false;
@@ -168,8 +167,7 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer2 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[1]);
-                if (!check2) current = GlobalSound.musicVolume;
-                if (!check2) currentSEV = GlobalSound.SEVolume;
+                SaveVolumes();
                 check2 = true;
                 timer2 = 0;
                 boss2Kill = false;
@@ -185,8 +183,7 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer3 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[2]);
-                if (!check2) current = GlobalSound.musicVolume;
-                if (!check2) currentSEV = GlobalSound.SEVolume;
+                SaveVolumes();
                 check2 = true;
                 timer2 = 0;
                 boss3Kill = false;
@@ -202,8 +199,7 @@ public class NarratorFX : MonoBehaviour
             if (!(bTimer4 <= bossDelay))
             {
                 PlayOneShotCust(bossDeathAudioClips[3]);
-                if (!check2) current = GlobalSound.musicVolume;
-                if (!check2) currentSEV = GlobalSound.SEVolume;
+                SaveVolumes();
                 check2 = true;
                 timer2 = 0;
                 boss4Kill = false;
@@ -216,8 +212,7 @@ public class NarratorFX : MonoBehaviour
         if (boss1Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[0]);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             boss1Intro = false;
@@ -225,8 +220,7 @@ public class NarratorFX : MonoBehaviour
         if (boss2Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[1]);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             boss2Intro = false;
@@ -234,8 +228,7 @@ public class NarratorFX : MonoBehaviour
         if (boss3Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[2]);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             boss3Intro = false;
@@ -243,8 +236,7 @@ public class NarratorFX : MonoBehaviour
         if (boss4Intro)
         {
             PlayOneShotCust(bossIntroAudioClips[3]);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             boss4Intro = false;
@@ -269,8 +261,7 @@ public class NarratorFX : MonoBehaviour
         if (mobM && PlayerPrefs.GetInt("narM") == 0)
         {
             PlayOneShotCust(mobMA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             mobM = false;
@@ -279,8 +270,7 @@ public class NarratorFX : MonoBehaviour
         if (!(dist1 >= close1) && PlayerPrefs.GetInt("narP") == 0)
         {
             PlayOneShotCust(townPier);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             PlayerPrefs.SetInt("narP", 1);
@@ -288,8 +278,7 @@ public class NarratorFX : MonoBehaviour
         if (!(dist2 >= close2) && PlayerPrefs.GetInt("narC") == 0)
         {
             PlayOneShotCust(townCave);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             PlayerPrefs.SetInt("narC", 1);
@@ -298,8 +287,7 @@ public class NarratorFX : MonoBehaviour
         {
             ActComplete.act2Load = true;
             PlayOneShotCust(townIntroA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             townIntro = false;
@@ -308,8 +296,7 @@ public class NarratorFX : MonoBehaviour
         if (storyIntro)
         {
             PlayOneShotCust(storyIntroA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             storyIntro = false;
@@ -317,8 +304,7 @@ public class NarratorFX : MonoBehaviour
         if (armourCrafting)
         {
             PlayOneShotCust(armourCraftingA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             armourCrafting = false;
@@ -326,8 +312,7 @@ public class NarratorFX : MonoBehaviour
         if (redKey)
         {
             PlayOneShotCust(redKeyA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             redKey = false;
@@ -335,8 +320,7 @@ public class NarratorFX : MonoBehaviour
         if (migChest)
         {
             PlayOneShotCust(craftingA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             migChest = false;
@@ -344,8 +328,7 @@ public class NarratorFX : MonoBehaviour
         if (firstKey)
         {
             PlayOneShotCust(monsterKeyA);
-            if (!check2) current = GlobalSound.musicVolume;
-            if (!check2) currentSEV = GlobalSound.SEVolume;
+            SaveVolumes();
             check2 = true;
             timer2 = 0;
             firstKey = false;
@@ -420,6 +403,18 @@ public class NarratorFX : MonoBehaviour
             snapToCurrent = false;
             length = -1;
             audio.Stop();
+        }
+    }
+
+    /// <summary>
+    /// Takes the current volumes as the values to restore, unless a duck is already under way.
+    /// </summary>
+    public virtual void SaveVolumes()
+    {
+        if (!check2)
+        {
+            current = GlobalSound.musicVolume;
+            currentSEV = GlobalSound.SEVolume;
         }
     }
 
