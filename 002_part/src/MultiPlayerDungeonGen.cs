@@ -307,14 +307,14 @@ public class MultiPlayerDungeonGen : MonoBehaviour
                             // On columns where checkR and f2b both hold, the index is drawn from 0
                             // to startRan-2. With startRan 17 that is 0..15. filler2 must then
                             // hold at least startRan-1 entries.
-                            pNum = UnityEngine.Random.Range(0, startRan - 1); }}
+                            pNum = UnityEngine.Random.Range(0, startRan - 1); }
+                            else pNum = UnityEngine.Random.Range(0, filler.Length); }
                             else{
                                // Without checkR the whole chosen array is sampled.
                                if (f2b) pNum = UnityEngine.Random.Range(0, filler2.Length);
                                 else pNum = UnityEngine.Random.Range(0, filler.Length);
                             }
-                            // The prefab array must match the one pNum was drawn for. pNum carries
-                            // over from the previous cell when neither draw above ran.
+                            // The prefab array must match the one pNum was drawn for.
                             if (f2b) currentP = filler2[pNum];
                             else currentP = filler[pNum];
                             UnityEngine.Network.Instantiate(currentP, new Vector3(z, 0, y), Quaternion.identity, 0);

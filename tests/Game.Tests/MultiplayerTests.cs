@@ -118,12 +118,15 @@ public class MultiplayerTests : GameTest
 			World.Reset();
 			MultiPlayerDungeonGen gen = null;
 			World.Build(() => gen = MakeDungeonGen());
+			// One filler, two bottom edges: column 1's inner cells draw from filler, not sideBot.
+			gen.sideBot = new[] { Prefab("Side bottom"), Prefab("Side bottom B") };
 			MultiplayerNew.conn = true;
 			UnityEngine.Random.InitState(seed);
 			World.Frames(1);
 			Assert.False(gen.down);
 			Assert.NotEqual(gen.TRX, gen.VrX);
 			Assert.NotEqual(gen.TRY, gen.VrY);
+			Assert.DoesNotContain(World.Log, l => l.StartsWith("error"));
 		}
 	}
 
