@@ -647,6 +647,7 @@ public class TitleScreenGUI : MonoBehaviour
                     PlayerPrefs.SetInt("tier3", 0);
                     PlayerPrefs.SetInt("tier4", 0);
                     PlayerPrefs.SetInt("tier5", 0);
+					PlayerPrefs.SetFloat("ArmTier", 0f);
 					
 					PlayerPrefs.SetInt("armSet", 0);
 					PlayerPrefs.SetFloat("armHP", 0f);
@@ -767,6 +768,10 @@ public class TitleScreenGUI : MonoBehaviour
 					PlayerPrefs.SetFloat("pup17",0f);
 					PlayerPrefs.SetFloat("pup18",0f);
 					PlayerPrefs.SetFloat("pup19",0f);
+					// The crafted sets: theArr1 to theArr19, then P2theArr1 to P19theArr19.
+					for (int set = 1; set <= 19; set++)
+						for (int entry = 1; entry <= 19; entry++)
+							PlayerPrefs.SetFloat((set == 1 ? "" : "P" + set) + "theArr" + entry, 0f);
 					
 						// story
 					PlayerPrefs.SetInt("AC",0);
@@ -857,9 +862,6 @@ public class TitleScreenGUI : MonoBehaviour
                     PUPCraftingStore.Pup17 = (int)PlayerPrefs.GetFloat("pup17");
                     PUPCraftingStore.Pup18 = (int)PlayerPrefs.GetFloat("pup18");
                     PUPCraftingStore.Pup19 = (int)PlayerPrefs.GetFloat("pup19");
-                    // The theArr and P2theArr to P19theArr keys are not written anywhere in this
-                    // reset. These lines read back whatever the save already holds for them, and
-                    // PlayerPrefs.GetFloat returns 0 for a key that was never set.
                     PUPCraftingStore.theArr1 = (int)PlayerPrefs.GetFloat("theArr1");
                     PUPCraftingStore.theArr2 = (int)PlayerPrefs.GetFloat("theArr2");
                     PUPCraftingStore.theArr3 = (int)PlayerPrefs.GetFloat("theArr3");
@@ -1265,8 +1267,6 @@ public class TitleScreenGUI : MonoBehaviour
                     Player.ADFr = PlayerPrefs.GetFloat("ADFr");
                     Player.ADRan = PlayerPrefs.GetFloat("ADRan");
 
-                    // "ArmTier" is not among the keys written above, so FlipArmour.tier keeps
-                    // whatever value the save already has for it.
                     FlipArmour.tier = PlayerPrefs.GetFloat("ArmTier");
                     // "AStr" is stored as a float and truncated to int here. The reset wrote 0, so
                     // ShopState comes back as 0.
@@ -1438,6 +1438,7 @@ public class TitleScreenGUI : MonoBehaviour
                     PlayerPrefs.SetInt("tier3", 0);
                     PlayerPrefs.SetInt("tier4", 0);
                     PlayerPrefs.SetInt("tier5", 0);
+					PlayerPrefs.SetFloat("ArmTier", 0f);
 					
 					PlayerPrefs.SetInt("armSet", 0);
 					PlayerPrefs.SetFloat("armHP", 0f);
@@ -1558,6 +1559,10 @@ public class TitleScreenGUI : MonoBehaviour
 					PlayerPrefs.SetFloat("pup17",0f);
 					PlayerPrefs.SetFloat("pup18",0f);
 					PlayerPrefs.SetFloat("pup19",0f);
+					// The crafted sets: theArr1 to theArr19, then P2theArr1 to P19theArr19.
+					for (int set = 1; set <= 19; set++)
+						for (int entry = 1; entry <= 19; entry++)
+							PlayerPrefs.SetFloat((set == 1 ? "" : "P" + set) + "theArr" + entry, 0f);
 					
 						// story
 					PlayerPrefs.SetInt("AC",0);
@@ -1641,8 +1646,6 @@ public class TitleScreenGUI : MonoBehaviour
                     PUPCraftingStore.Pup17 = (int)PlayerPrefs.GetFloat("pup17");
                     PUPCraftingStore.Pup18 = (int)PlayerPrefs.GetFloat("pup18");
                     PUPCraftingStore.Pup19 = (int)PlayerPrefs.GetFloat("pup19");
-                    // As in the other block, theArr and the P-numbered theArr keys are not written
-                    // by this reset. Their values come from the existing save, or 0 if absent.
                     PUPCraftingStore.theArr1 = (int)PlayerPrefs.GetFloat("theArr1");
                     PUPCraftingStore.theArr2 = (int)PlayerPrefs.GetFloat("theArr2");
                     PUPCraftingStore.theArr3 = (int)PlayerPrefs.GetFloat("theArr3");
@@ -2048,8 +2051,6 @@ public class TitleScreenGUI : MonoBehaviour
                     Player.ADFr = PlayerPrefs.GetFloat("ADFr");
                     Player.ADRan = PlayerPrefs.GetFloat("ADRan");
 
-                    // "ArmTier" is not written in this reset, so the value read here is whatever
-                    // the save already holds, or 0.
                     FlipArmour.tier = PlayerPrefs.GetFloat("ArmTier");
                     ActualArmourShop.ShopState = (int)PlayerPrefs.GetFloat("AStr");
                     PowerUpCraftingTwo.state = PlayerPrefs.GetFloat("ACrStr");

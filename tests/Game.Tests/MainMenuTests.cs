@@ -17,6 +17,10 @@ public class MainMenuTests : GameTest
 		PlayerPrefs.SetInt("firstTime", 1);
 		PlayerPrefs.SetInt("ActComp", 3);
 		UICharacter.OTU3 = 2;
+		// The old run crafted sets and reached an armour tier.
+		PlayerPrefs.SetFloat("theArr5", 1);
+		PlayerPrefs.SetFloat("P19theArr19", 1);
+		PlayerPrefs.SetFloat("ArmTier", 2);
 		StartGame();
 		World.Click(100, 220);
 		World.Frames(2);
@@ -25,6 +29,9 @@ public class MainMenuTests : GameTest
 		World.Frames(2);
 		Assert.Equal(0, PlayerPrefs.GetInt("ActComp"));
 		Assert.Equal(0f, UICharacter.OTU3);
+		Assert.Equal(0, PUPCraftingStore.theArr5);
+		Assert.Equal(0, PUPCraftingStore.P19theArr19);
+		Assert.Equal(0f, FlipArmour.tier);
 		World.Run(0.9f);
 		Assert.Equal("MainMenuUI", World.LoadedLevel);
 		World.Run(0.3f);
