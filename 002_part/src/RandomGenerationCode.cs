@@ -285,7 +285,7 @@ public class RandomGenerationCode : MonoBehaviour {
 					Instantiate(VenderA2,new Vector3((int)x,0,(int)y),transform.rotation);
 					if(Player.dunglvl >=9 && Player.dunglvl <= 12)
 					Instantiate(VenderA3,new Vector3((int)x,0,(int)y),transform.rotation);
-					if(Player.dunglvl >=13 && Player.dunglvl <=16)
+					if(Player.dunglvl >=13 && Player.dunglvl <=20)
 					Instantiate(VenderA4,new Vector3((int)x,0,(int)y),transform.rotation);
 				}else if(x==TRX && y== TRY){
 					if(Player.dunglvl >-1 && Player.dunglvl <= 3)
@@ -296,7 +296,7 @@ public class RandomGenerationCode : MonoBehaviour {
 					Instantiate(TRoom3,new Vector3((int)x,0,(int)y),transform.rotation);
 					if(Player.dunglvl > 11 && Player.dunglvl <= 15)
 					Instantiate(TRoom4,new Vector3((int)x,0,(int)y),transform.rotation);
-					if(Player.dunglvl >= 17 && Player.dunglvl<=20)
+					if(Player.dunglvl > 15 && Player.dunglvl<=20)
 					Instantiate(TRoom5,new Vector3((int)x,0,(int)y),transform.rotation);
 					// Every room tile except the shop and the switch also gets a darkRoom overlay
 					// 0.2 above it.

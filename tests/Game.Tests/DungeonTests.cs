@@ -127,6 +127,18 @@ public class DungeonTests : GameTest
 	}
 
 	[Fact]
+	public void TheFifthActsFloorsHaveTheirTreasureRoomAndAShop()
+	{
+		foreach (int level in new[] { 16, 17 }) {
+			World.Reset();
+			Player.dunglvl = level;
+			Generator();
+			Assert.Single(Spawned(), g => g.name == "TRoom5(Clone)");
+			Assert.Single(Spawned(), g => g.name == "VenderA4(Clone)");
+		}
+	}
+
+	[Fact]
 	public void PrefabSwapPutsTheActsPrefabInThePlaceholdersPose()
 	{
 		Player.dunglvl = 9;
