@@ -117,14 +117,13 @@ public class AIPinch : MonoBehaviour {
 		transform.rotation = Quaternion.Slerp(transform.rotation, targetLok, Time.deltaTime * rotationSpeed);
 		
 		if (thisTransform.position.x <= ply.transform.position.x) {
-			// Each axis uses one sign convention per branch pair, so the knockback on x points
-			// from enemy to player and on z from player to enemy. Example: player 2 units right of
-			// the enemy with intensity 4 gives 0.065*2*4 = 0.52.
+			// On both axes the knockback points from enemy to player. Example: player 2 units right
+			// of the enemy with intensity 4 gives 0.065*2*4 = 0.52.
 			bounceAgentX = 0.065f*(ply.transform.position.x - thisTransform.position.x)*bounceIntensity;	
 		}		
 		
 		if (thisTransform.position.z <= ply.transform.position.z) {
-			bounceAgentY = 0.065f*(thisTransform.position.z - ply.transform.position.z)*bounceIntensity;	
+			bounceAgentY = -0.065f*(thisTransform.position.z - ply.transform.position.z)*bounceIntensity;	
 		}		
 		
 		if (thisTransform.position.z > ply.transform.position.z) {
@@ -132,7 +131,7 @@ public class AIPinch : MonoBehaviour {
 		}		
 		
 		if (thisTransform.position.x > ply.transform.position.x) {
-			bounceAgentX = 0.065f*(thisTransform.position.x - ply.transform.position.x)*bounceIntensity;	
+			bounceAgentX = -0.065f*(thisTransform.position.x - ply.transform.position.x)*bounceIntensity;	
 		}		
 				
 		

@@ -195,21 +195,27 @@ public class SteeringEnemyTests : GameTest
 	}
 
 	[Fact]
-	public void AScorpinchKnocksThePlayerAwayFromItOnEachContact()
+	public void AScorpinchAndAPinchKnockThePlayerAwayFromThemOnEachContact()
 	{
 		SafeDoorScript.ready = true;
 		GameObject player = null;
 		AIScorpinch scorp = null;
+		AIPinch pinch = null;
 		World.Build(() => {
 			player = MakePlayer();
 			scorp = Rig<AIScorpinch>("Scorpinch", new Vector3(-2, 0, 0));
 			scorp.you = scorp.transform;
+			pinch = Rig<AIPinch>("Pinch", new Vector3(3, 0, -2));
 		});
 		World.Frames(2);
 		World.Contact(scorp.gameObject, player);
 		World.Contact(scorp.gameObject, player);
 		// The player 2 to its right: 0.065 * 2 * 4 toward +x.
 		Assert.Equal(0.52f, Player.bounceX, 2);
+		// The player left of the pinch and above it: toward -x and +z.
+		World.Contact(pinch.gameObject, player);
+		Assert.True(Player.bounceX < 0);
+		Assert.True(Player.bounceY > 0);
 		Assert.Empty(World.Log.FindAll(l => l.StartsWith("error:")));
 	}
 
