@@ -76,6 +76,7 @@ public class LevelRewards : MonoBehaviour
 				if ((rewtime > 2) && check[1])
 				{
 					namer = "not achieved";
+					check[1] = false;
 					check[2] = true;
 				}
 				if ((Player.curHP == Player.maxHP) && check[2])

@@ -133,6 +133,24 @@ public class SavingTests : GameTest
 	}
 
 	[Fact]
+	public void AMissedMedalBeforeTheLastIsPassedOverOnce()
+	{
+		// All monsters killed and full HP, but damage taken on the way.
+		LoadingScript.monsta = LoadingScript.killd = 6;
+		LoadingScript.dmgT = 2;
+		Player.curHP = Player.maxHP = 10;
+		Player.score = 1000;
+		LevelRewards board = null;
+		World.Build(() => board = RewardBoard());
+		World.Run(3);
+		Assert.Equal("Health Concious!", board.bestText.text);
+		World.Run(2.5f);
+		Assert.Equal("loading", World.LoadedLevel);
+		// 5000 and 3000 are each tallied once, over 2 s and at most one frame (1/60 s) more.
+		Assert.InRange(board.startscore, 9000, 9000 + 8000 / 2 / 60f + 1);
+	}
+
+	[Fact]
 	public void AMissedMedalIsPassedOverAndTheNextFloorStillLoads()
 	{
 		// Not all monsters killed, no damage taken, HP not full.
